@@ -1,0 +1,482 @@
+using System;
+using System.Windows.Forms;
+using 电梯管理系统.Common;
+using 电梯管理系统.Model;
+using 电梯管理系统.BLL;
+
+namespace 电梯管理系统
+{
+    public partial class 业主卡 : Form
+    {
+        /// <summary>
+        /// Builds the card payload as space-separated hex byte pairs and sends it to the USB
+        /// writer. Any parse failure, failed lookup or writer exception ends in the catch, so
+        /// nothing is written and only the exception message is shown.
+        /// </summary>
+        private void button17_Click(object sender, EventArgs e)
+        {
+            this.GetCardIdToMemery();
+            电梯管理系统.Model.Yezhuka yz = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
+            if (yz != null)
+            {
+                // Sets the floor used for the fee lookup further down, so this must run before the
+                // ride balance is computed. If no record is found, the value left from an earlier
+                // call is kept.
+                UserHelper.shoufeilouceng = yz.Shoufeilouceng;
+            }
+
+            // Builds one character per weekday box, in the order checkBox28 down to checkBox22. A
+            // checked box gives "1", so every box checked gives "1111111".
+            if (rdbyz36.Checked)
+            {
+                string temp2 = "";
+                if (checkBox28.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+                }
+                if (checkBox27.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+
+                }
+                if (checkBox26.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+                }
+                if (checkBox25.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+
+                }
+                if (checkBox24.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+
+                }
+                if (checkBox23.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+
+                }
+                if (checkBox22.Checked)
+                {
+                    temp2 += "1";
+                }
+                else
+                {
+                    temp2 += "0";
+
+                }
+                tempyongtixingqi = temp2;
+            }
+            try
+            {
+                caozuo = "WriteCard";
+
+                // If no record exists for this card number, yezhuka is null. Reading Dijicibuban
+                // below then throws, and the catch reports it.
+                电梯管理系统.Model.Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
+
+                string a1 = "10 ";
+                string a2 = txtyz49.Text;
+                string a3 = "";
+                // Card numbers above 65535 take three bytes: five hex digits with a leading "1".
+                // For example, 70000 becomes 11170, then "111170", then "11 11 70 ". Smaller
+                // numbers take two bytes behind the fixed "10 " byte, so 1000 becomes "10 03 e8 ".
+                // Both forms are three bytes long. Numbers of 0x100000 or more give more than six
+                // digits, and the slices then drop the low ones.
+                if (Convert.ToInt32(a2.Trim()) > 65535)
+                {
+                    // Convert.ToString with base 16 gives lowercase digits.
+                    a3 = Convert.ToString(Convert.ToInt32(a2), 16).PadLeft(5, '0');
+                    a3 = "1" + a3;
+                    a3 = a3.Substring(0, 2) + " " + a3.Substring(2, 2) + " " + a3.Substring(4, 2) + " ";
+                }
+                else
+                {
+                    a3 = Convert.ToString(Convert.ToInt32(a2), 16).PadLeft(4, '0');
+                    a3 = a3.Substring(0, 2) + " " + a3.Substring(2, 2) + " ";
+                    a3 = a1 + a3;
+                }
+
+                // txtyz51 must hold at least four decimal digits. Each pair becomes one byte, so
+                // "1230" gives "0c 1e ".
+                string a4 = Convert.ToString(Convert.ToInt32(txtyz51.Text.Substring(0, 2)), 16).PadLeft(2, '0');
+                string a5 = Convert.ToString(Convert.ToInt32(txtyz51.Text.Substring(2, 2)), 16).PadLeft(2, '0');
+
+                string a6 = a4 + " " + a5 + " ";
+
+                // GetDiantiByMc is called twice for the same name. If the name is not found, this
+                // line or the next throws into the catch.
+                int dianti0 = BLL.DiantiManager.GetDiantiByMc(txtyz45.Text).Id;
+                string a7 = Convert.ToString(dianti0, 16).PadLeft(2, '0') + " ";
+
+                string a8 = "";
+                string type0 = "普通电梯";
+                if (BLL.DiantiManager.GetDiantiByMc(txtyz45.Text).Type == true) { type0 = "贯通门电梯"; }
+                // An ordinary elevator sends its seven floor masks as they are, from the 56 group
+                // down to the 8 group.
+                if (type0 == "普通电梯")
+                {
+                    string a81 = GetDkxlc(UserHelper.dianti1Amen56);
+                    string a82 = GetDkxlc(UserHelper.dianti1Amen48);
+                    string a83 = GetDkxlc(UserHelper.dianti1Amen40);
+                    string a84 = GetDkxlc(UserHelper.dianti1Amen32);
+                    string a85 = GetDkxlc(UserHelper.dianti1Amen24);
+                    string a86 = GetDkxlc(UserHelper.dianti1Amen16);
+                    string a87 = GetDkxlc(UserHelper.dianti1Amen8);
+                    a8 = a81 + a82 + a83 + a84 + a85 + a86 + a87;
+                }
+                else
+                {
+                    string d11 = "";
+                    if (UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4) { d11 = UserHelper.dianti1Amen32.Substring(0, 4); }
+                    string d22 = "";
+                    if (UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4) { d22 = UserHelper.dianti1Bmen32.Substring(0, 4); }
+                    // A through-door elevator takes the first 28 characters of the A-door and
+                    // B-door masks. Only the first 4 characters of each 32 group are used.
+                    string dd1 = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + d11;
+                    string dd2 = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + d22;
+                    // If the two strings differ in length, a8 stays empty and this elevator sends
+                    // no floor bytes. The payload is then shorter than expected.
+                    if (dd1.Length == dd2.Length)
+                    {
+                        if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
+                        string ddd = "";
+                        // Interleaves the two doors character by character: A1 B1 A2 B2 and so on,
+                        // giving 56 characters. These are then formatted as 7 bytes (14 hex
+                        // digits).
+                        for (int ii = 0; ii < 28; ii++)
+                        {
+                            ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
+                        }
+                        a8 = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                        a8 = a8.Substring(0, 2) + " " + a8.Substring(2, 2) + " " + a8.Substring(4, 2) + " " + a8.Substring(6, 2) + " " + a8.Substring(8, 2) + " " + a8.Substring(10, 2) + " " + a8.Substring(12, 2) + " ";
+                    }
+                }
+
+                string a9 = "";
+                // rdbyz39 sends the entered count directly. rdbyz40 converts a money amount into a
+                // number of rides. Both fill 3 bytes, so the largest value is 0xFFFFFF.
+                if (rdbyz40.Checked || rdbyz39.Checked)
+                {
+                    if (rdbyz39.Checked)
+                    {
+                        string a91 = Convert.ToString(Convert.ToInt32(txtyz47.Text), 16).PadLeft(6, '0');
+                        a9 = a91.Substring(0, 2) + " " + a91.Substring(2, 2) + " " + a91.Substring(4, 2) + " ";
+                    }
+                    else
+                    {
+                        double shoufei = Convert.ToDouble(txtyz48.Text);
+                        double danciShF = 0;
+                        电梯管理系统.Model.Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
+                        if (sf != null)
+                        {
+                            danciShF = Convert.ToDouble(sf.DanciShoufei);
+
+                            // Convert.ToInt32 rounds to the nearest integer, with halves going to
+                            // the even number. For example, 50 / 3 = 16.67 gives 17, and 2.5 gives
+                            // 2. A fee standard of zero gives an infinite count, which throws
+                            // OverflowException.
+                            double cishu = shoufei / danciShF;
+                            a9 = Convert.ToString(Convert.ToInt32(cishu), 16).PadLeft(6, '0');
+                            a9 = a9.Substring(0, 2) + " " + a9.Substring(2, 2) + " " + a9.Substring(4, 2) + " ";
+                        }
+                        else
+                        {
+                            a9 = "00 00 00 ";
+                        }
+                    }
+                }
+                else
+                {
+                    a9 = "00 00 00 ";
+                }
+
+                string a10 = "";
+                if (rdbyz38.Checked)
+                {
+                    // The date text is split on '-', so the picker must show yyyy-MM-dd. Each date
+                    // packs into 16 bits: year within the century in 7 bits, month in 4, day in 5.
+                    // For example, 2024-05-09 gives 0011000 0101 01001.
+                    string[] sips = dateTimePicker8.Text.Split('-');
+                    string dd11 = sips[0].Substring(2);
+                    string dd22 = sips[1];
+                    string dd33 = sips[2];
+                    dd11 = Convert.ToString(Convert.ToInt32(dd11), 2).PadLeft(7, '0');
+                    dd22 = Convert.ToString(Convert.ToInt32(dd22), 2).PadLeft(4, '0');
+                    dd33 = Convert.ToString(Convert.ToInt32(dd33), 2).PadLeft(5, '0');
+                    string ddsy = dd11 + dd22 + dd33;
+
+                    string[] sips2 = dateTimePicker7.Text.Split('-');
+                    string ddd11 = sips2[0].Substring(2);
+                    string ddd22 = sips2[1];
+                    string ddd33 = sips2[2];
+                    ddd11 = Convert.ToString(Convert.ToInt32(ddd11), 2).PadLeft(7, '0');
+                    ddd22 = Convert.ToString(Convert.ToInt32(ddd22), 2).PadLeft(4, '0');
+                    ddd33 = Convert.ToString(Convert.ToInt32(ddd33), 2).PadLeft(5, '0');
+                    string ddsy2 = ddd11 + ddd22 + ddd33;
+
+                    // The two dates give four hex digits each, 4 bytes in all.
+                    ddsy = Getkxlc(ddsy).PadLeft(4, '0');
+                    ddsy2 = Getkxlc(ddsy2).PadLeft(4, '0');
+                    a10 = ddsy.Trim() + ddsy2.Trim();
+                    a10 = a10.Substring(0, 2) + " " + a10.Substring(2, 2) + " " + a10.Substring(4, 2) + " " + a10.Substring(6, 2) + " ";
+
+                }
+                else
+                {
+                    a10 = "00 00 00 00 ";
+                }
+
+                string a11 = "";
+                if (rdbyz35.Checked)
+                {
+                    // The time must read HH:mm. The hour takes 5 bits and the minute 6, so 08:30
+                    // gives 01000 011110. Two times make 22 bits, padded to 3 bytes.
+                    string[] sips = domainUpDown8.Text.Split(':');
+                    string sipi0 = sips[0];
+                    string sipi1 = sips[1];
+                    sipi0 = Convert.ToString(Convert.ToInt32(sipi0), 2).PadLeft(5, '0');
+                    sipi1 = Convert.ToString(Convert.ToInt32(sipi1), 2).PadLeft(6, '0');
+                    string gzsy = sipi0 + sipi1;
+
+                    string[] sipis = domainUpDown7.Text.Split(':');
+                    string sipi00 = sipis[0];
+                    string sipi11 = sipis[1];
+                    sipi00 = Convert.ToString(Convert.ToInt32(sipi00), 2).PadLeft(5, '0');
+                    sipi11 = Convert.ToString(Convert.ToInt32(sipi11), 2).PadLeft(6, '0');
+                    string gzsy22 = sipi00 + sipi11;
+
+                    a11 = gzsy + gzsy22;
+                    a11 = Getkxlc(a11).Trim().PadLeft(6, '0');
+                    a11 = a11.Substring(0, 2) + " " + a11.Substring(2, 2) + " " + a11.Substring(4, 2) + " ";
+                }
+                else
+                {
+                    a11 = "00 00 00 ";
+                }
+
+                // This second time window defaults to zeros when it is not selected, just like the
+                // first.
+                string a12 = "00 00 00 ";
+                if (rdbyz50.Checked)
+                {
+                    string[] sipps = domainUpDown14.Text.Split(':');
+                    string sippi0 = sipps[0];
+                    string sippi1 = sipps[1];
+                    sippi0 = Convert.ToString(Convert.ToInt32(sippi0), 2).PadLeft(5, '0');
+                    sippi1 = Convert.ToString(Convert.ToInt32(sippi1), 2).PadLeft(6, '0');
+                    string gzsyy = sippi0 + sippi1;
+
+                    string[] sipiis = domainUpDown13.Text.Split(':');
+                    string sipi000 = sipiis[0];
+                    string sipi110 = sipiis[1];
+                    sipi000 = Convert.ToString(Convert.ToInt32(sipi000), 2).PadLeft(5, '0');
+                    sipi110 = Convert.ToString(Convert.ToInt32(sipi110), 2).PadLeft(6, '0');
+                    string gzsyyy = sipi000 + sipi110;
+
+                    a12 = gzsyy + gzsyyy;
+                    a12 = Getkxlc(a12).Trim().PadLeft(6, '0');
+                    a12 = a12.Substring(0, 2) + " " + a12.Substring(2, 2) + " " + a12.Substring(4, 2) + " ";
+                }
+
+                string a14 = "";
+                if (rdbyz36.Checked)
+                {
+                    a14 = tempyongtixingqi;
+                    a14 = Getkxlc(a14);
+                }
+                else
+                {
+                    a14 = "00 ";
+                }
+
+                // The stored count plus one goes out as a single byte. Values above 255 produce
+                // more than two hex digits.
+                int cc = yezhuka.Dijicibuban + 1;
+                string a13 = Convert.ToString(cc, 16).PadLeft(2, '0') + " ";
+
+                // The flag byte holds five bits in this order: second time window, validity dates,
+                // ride balance, a second elevator present, and not rdbyz44. The three high bits
+                // are zeros.
+                string a15 = "";
+                if (rdbyz50.Checked)
+                {
+                    a15 += "1";
+                }
+                else
+                {
+                    a15 += "0";
+                }
+                if (rdbyz38.Checked)
+                {
+                    a15 += "1";
+                }
+                else
+                {
+                    a15 += "0";
+                }
+                if (rdbyz39.Checked || rdbyz40.Checked)
+                {
+                    a15 += "1";
+                }
+                else
+                {
+                    a15 += "0";
+                }
+                if (txtyz43.Text.Length == 0)
+                {
+                    a15 += "0";
+                }
+                else
+                {
+                    a15 += "1";
+                }
+                if (rdbyz44.Checked)
+                {
+                    a15 += "0";
+                }
+                else
+                {
+                    a15 += "1";
+                }
+                a15 = a15.PadLeft(8, '0');
+                a15 = Getkxlc(a15);
+
+                string xlh00 = UserHelper.xuliehao;
+                // The serial must fit in 16 bits; larger values give more than four hex digits.
+                xlh00 = Convert.ToString(Convert.ToInt32(xlh00), 16).PadLeft(4, '0');
+                xlh00 = xlh00.Substring(0, 2) + " " + xlh00.Substring(2, 2) + " ";
+
+                // The segment order is the card layout and must stay as it is. After the header
+                // come the serial, card number, the two a6 bytes, the main elevator id and floors,
+                // then balance, dates, window 1, window 2, weekdays, count and flags.
+                string wd = ICCard.ICWriteDataHead + xlh00 + a3 + a6 + a7 + a8 + a9 + a10 + a11 + a12 + a14 + a13 + a15;
+
+                //////////副电梯
+                if (txtyz43.Text.Length > 0)
+                {
+                    int dianti2 = BLL.DiantiManager.GetDiantiByMc(txtyz43.Text).Id;
+                    string sa7 = Convert.ToString(dianti2, 16).PadLeft(2, '0') + " ";
+                    string sa8 = "";
+                    string stype0 = "普通电梯";
+                    if (BLL.DiantiManager.GetDiantiByMc(txtyz43.Text).Type == true) { stype0 = "贯通门电梯"; }
+                    if (stype0 == "普通电梯")
+                    {
+                        string sa81 = GetDkxlc(UserHelper.dianti2Amen56);
+                        string sa82 = GetDkxlc(UserHelper.dianti2Amen48);
+                        string sa83 = GetDkxlc(UserHelper.dianti2Amen40);
+                        string sa84 = GetDkxlc(UserHelper.dianti2Amen32);
+                        string sa85 = GetDkxlc(UserHelper.dianti2Amen24);
+                        string sa86 = GetDkxlc(UserHelper.dianti2Amen16);
+                        string sa87 = GetDkxlc(UserHelper.dianti2Amen8);
+                        sa8 = sa81 + sa82 + sa83 + sa84 + sa85 + sa86 + sa87;
+                    }
+                    else
+                    {
+                        string d11 = "";
+                        if (UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4) { d11 = UserHelper.dianti2Amen32.Substring(0, 4); }
+                        string d22 = "";
+                        if (UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4) { d22 = UserHelper.dianti2Bmen32.Substring(0, 4); }
+                        string dd1 = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + d11;
+                        string dd2 = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + d22;
+                        if (dd1.Length == dd2.Length)
+                        {
+                            if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
+                            string ddd = "";
+                            for (int ii = 0; ii < 28; ii++)
+                            {
+                                ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
+                            }
+                            sa8 = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                            sa8 = sa8.Substring(0, 2) + " " + sa8.Substring(2, 2) + " " + sa8.Substring(4, 2) + " " + sa8.Substring(6, 2) + " " + sa8.Substring(8, 2) + " " + sa8.Substring(10, 2) + " " + sa8.Substring(12, 2) + " ";
+                        }
+                    }
+
+                    // Blocks for the second and third elevators are added only after the main
+                    // record. The third is only ever considered when a second one is given, so a
+                    // third name without a second is ignored.
+                    wd = wd + sa7 + sa8;
+                    if (txtyz41.Text.Length > 0)
+                    {
+                        int dianti3 = BLL.DiantiManager.GetDiantiByMc(txtyz41.Text).Id;
+                        string ssa7 = Convert.ToString(dianti3, 16).PadLeft(2, '0') + " ";
+                        string ssa8 = "";
+                        string sstype0 = "普通电梯";
+                        if (BLL.DiantiManager.GetDiantiByMc(txtyz41.Text).Type == true) { sstype0 = "贯通门电梯"; }
+                        if (sstype0 == "普通电梯")
+                        {
+                            string ssa81 = GetDkxlc(UserHelper.dianti3Amen56);
+                            string ssa82 = GetDkxlc(UserHelper.dianti3Amen48);
+                            string ssa83 = GetDkxlc(UserHelper.dianti3Amen40);
+                            string ssa84 = GetDkxlc(UserHelper.dianti3Amen32);
+                            string ssa85 = GetDkxlc(UserHelper.dianti3Amen24);
+                            string ssa86 = GetDkxlc(UserHelper.dianti3Amen16);
+                            string ssa87 = GetDkxlc(UserHelper.dianti3Amen8);
+                            ssa8 = ssa81 + ssa82 + ssa83 + ssa84 + ssa85 + ssa86 + ssa87;
+                        }
+                        else
+                        {
+                            string d11 = "";
+                            if (UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4) { d11 = UserHelper.dianti3Amen32.Substring(0, 4); }
+                            string d22 = "";
+                            if (UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4) { d22 = UserHelper.dianti3Bmen32.Substring(0, 4); }
+                            string dd1 = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + d11;
+                            string dd2 = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + d22;
+                            if (dd1.Length == dd2.Length)
+                            {
+                                if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
+                                string ddd = "";
+                                for (int ii = 0; ii < 28; ii++)
+                                {
+                                    ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
+                                }
+                                ssa8 = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                                ssa8 = ssa8.Substring(0, 2) + " " + ssa8.Substring(2, 2) + " " + ssa8.Substring(4, 2) + " " + ssa8.Substring(6, 2) + " " + ssa8.Substring(8, 2) + " " + ssa8.Substring(10, 2) + " " + ssa8.Substring(12, 2) + " ";
+                            }
+                        }
+
+                        wd = wd + ssa7 + ssa8;
+                    }
+                }
+
+
+
+                // The whole payload goes to sector shanqu1 in a single write.
+                MainFrm.f.WriteCard(MainFrm.usb, UserHelper.shanqu1, wd);
+
+
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
+
+        }
+    }
+}

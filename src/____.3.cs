@@ -1,0 +1,790 @@
+using System;
+using System.Windows.Forms;
+
+namespace 电梯管理系统
+{
+	public partial class 管理人卡 : global::System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Validates the form, builds a Guanliyuanka from the inputs and a hex block from the same
+		/// inputs, then writes the block to the card. Any exception thrown inside the try is shown
+		/// as a message and nothing is written.
+		/// </summary>
+		private void button7_Click(object sender, global::System.EventArgs e)
+		{
+			this.GetCardIdToMemery();
+			if (this.textBox1.Text.Trim().Length == 0)
+			{
+				global::System.Windows.Forms.MessageBox.Show("请输入持卡人姓名！");
+				this.textBox1.Focus();
+				return;
+			}
+			if (this.textBox4.Text.Trim().Length == 0)
+			{
+				global::System.Windows.Forms.MessageBox.Show("请输入卡号！");
+				this.textBox4.Focus();
+				return;
+			}
+			// The elevator and floor boxes are required only in the radioButton3 mode.
+			if (this.radioButton3.Checked)
+			{
+				if (this.textBox5.Text.Trim().Length == 0)
+				{
+					global::System.Windows.Forms.MessageBox.Show("请选择可使用的电梯！", "提示信息", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+					return;
+				}
+				if (this.textBox6.Text.Trim().Length == 0)
+				{
+					global::System.Windows.Forms.MessageBox.Show("请选择可使用的楼层！", "提示信息", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+					return;
+				}
+			}
+			// A card number that already exists stops here, before any card data is built.
+			global::电梯管理系统.Model.Guanliyuanka existing = global::电梯管理系统.BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text);
+			bool cardExists = existing != null;
+			if (cardExists)
+			{
+				global::System.Windows.Forms.MessageBox.Show("已存在此卡号！");
+				this.textBox4.Focus();
+				return;
+			}
+			bool duplicate = global::电梯管理系统.BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null;
+			if (duplicate)
+			{
+				this.richTextBox1.Text = "已经存在此卡片，不能重复！";
+				return;
+			}
+			global::电梯管理系统.Model.Guanliyuanka card = new global::电梯管理系统.Model.Guanliyuanka();
+			// textBox4 must hold a decimal integer. This conversion runs outside the try block, so
+			// a bad value is not caught by the handler below.
+			card.Kahao = global::System.Convert.ToInt32(this.textBox4.Text);
+			card.Xuliehao = this._CurrentCardID;
+			card.SoftDogNo = UserHelper.xuliehao;
+			card.Chikaren = this.textBox1.Text;
+			bool firstModeChecked = this.radioButton1.Checked;
+			if (firstModeChecked)
+			{
+				card.Xuancengfangshi = false;
+			}
+			else
+			{
+				card.Xuancengfangshi = true;
+			}
+			bool allElevators = this.radioButton4.Checked;
+			if (allElevators)
+			{
+				card.Shiyongsuoyoudiantijilouceng = true;
+			}
+			else
+			{
+				card.Shiyongsuoyoudiantijilouceng = false;
+				bool hasElevator1 = this.textBox5.Text.Trim().Length > 0;
+				if (hasElevator1)
+				{
+					card.Dianti1 = this.textBox5.Text;
+					card.Dianti1id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
+				}
+				bool hasFloors1 = this.textBox6.Text.Trim().Length > 0;
+				if (hasFloors1)
+				{
+					card.Dianti1Amen8 = UserHelper.dianti1Amen8;
+					card.Dianti1Amen16 = UserHelper.dianti1Amen16;
+					card.Dianti1Amen24 = UserHelper.dianti1Amen24;
+					card.Dianti1Amen32 = UserHelper.dianti1Amen32;
+					card.Dianti1Amen40 = UserHelper.dianti1Amen40;
+					card.Dianti1Amen48 = UserHelper.dianti1Amen48;
+					card.Dianti1Amen56 = UserHelper.dianti1Amen56;
+					card.Dianti1Bmen8 = UserHelper.dianti1Bmen8;
+					card.Dianti1Bmen16 = UserHelper.dianti1Bmen16;
+					card.Dianti1Bmen24 = UserHelper.dianti1Bmen24;
+					card.Dianti1Bmen32 = UserHelper.dianti1Bmen32;
+					card.Dianti1Bmen40 = UserHelper.dianti1Bmen40;
+					card.Dianti1Bmen48 = UserHelper.dianti1Bmen48;
+					card.Dianti1Bmen56 = UserHelper.dianti1Bmen56;
+				}
+				bool hasElevator2 = this.textBox7.Text.Trim().Length > 0;
+				if (hasElevator2)
+				{
+					card.Dianti2 = this.textBox7.Text;
+					card.Dianti2id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
+				}
+				bool hasFloors2 = this.textBox8.Text.Trim().Length > 0;
+				if (hasFloors2)
+				{
+					card.Dianti2Amen8 = UserHelper.dianti2Amen8;
+					card.Dianti2Amen16 = UserHelper.dianti2Amen16;
+					card.Dianti2Amen24 = UserHelper.dianti2Amen24;
+					card.Dianti2Amen32 = UserHelper.dianti2Amen32;
+					card.Dianti2Amen40 = UserHelper.dianti2Amen40;
+					card.Dianti2Amen48 = UserHelper.dianti2Amen48;
+					card.Dianti2Amen56 = UserHelper.dianti2Amen56;
+					card.Dianti2Bmen8 = UserHelper.dianti2Bmen8;
+					card.Dianti2Bmen16 = UserHelper.dianti2Bmen16;
+					card.Dianti2Bmen24 = UserHelper.dianti2Bmen24;
+					card.Dianti2Bmen32 = UserHelper.dianti2Bmen32;
+					card.Dianti2Bmen40 = UserHelper.dianti2Bmen40;
+					card.Dianti2Bmen48 = UserHelper.dianti2Bmen48;
+					card.Dianti2Bmen56 = UserHelper.dianti2Bmen56;
+				}
+				bool hasElevator3 = this.textBox9.Text.Trim().Length > 0;
+				if (hasElevator3)
+				{
+					card.Dianti3 = this.textBox9.Text;
+					card.Dianti3id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
+				}
+				bool hasFloors3 = this.textBox10.Text.Trim().Length > 0;
+				if (hasFloors3)
+				{
+					card.Dianti3Amen8 = UserHelper.dianti3Amen8;
+					card.Dianti3Amen16 = UserHelper.dianti3Amen16;
+					card.Dianti3Amen24 = UserHelper.dianti3Amen24;
+					card.Dianti3Amen32 = UserHelper.dianti3Amen32;
+					card.Dianti3Amen40 = UserHelper.dianti3Amen40;
+					card.Dianti3Amen48 = UserHelper.dianti3Amen48;
+					card.Dianti3Amen56 = UserHelper.dianti3Amen56;
+					card.Dianti3Bmen8 = UserHelper.dianti3Bmen8;
+					card.Dianti3Bmen16 = UserHelper.dianti3Bmen16;
+					card.Dianti3Bmen24 = UserHelper.dianti3Bmen24;
+					card.Dianti3Bmen32 = UserHelper.dianti3Bmen32;
+					card.Dianti3Bmen40 = UserHelper.dianti3Bmen40;
+					card.Dianti3Bmen48 = UserHelper.dianti3Bmen48;
+					card.Dianti3Bmen56 = UserHelper.dianti3Bmen56;
+				}
+			}
+			// Formatting to a date string and parsing it back drops the time of day.
+			card.Chaxunriqi = global::System.Convert.ToDateTime(global::System.DateTime.Now.ToString("yyyy-MM-dd"));
+			bool limitCount = this.radioButton6.Checked;
+			if (limitCount)
+			{
+				card.Xiandingcishu = true;
+				// textBox12 must parse as an integer whenever the count limit is on.
+				card.Shengyucishu = global::System.Convert.ToInt32(this.textBox12.Text);
+			}
+			else
+			{
+				card.Xiandingcishu = false;
+				card.Shengyucishu = 0;
+			}
+			bool limitPeriod = this.radioButton7.Checked;
+			if (limitPeriod)
+			{
+				card.Xiandingqixian = true;
+				card.Youxiaoqiqishishijian = global::System.Convert.ToDateTime(this.dateTimePicker1.Text);
+				card.Youxiaoqijieshushijian = global::System.Convert.ToDateTime(this.dateTimePicker2.Text);
+			}
+			else
+			{
+				card.Xiandingqixian = false;
+			}
+			bool limitWeekdays = this.radioButton8.Checked;
+			if (limitWeekdays)
+			{
+				card.Xiandingriqi = true;
+				// The string has seven characters, one per checkbox, with checkBox1 first. Each is
+				// "1" when that day is allowed.
+				global::System.String weekdays = "";
+				bool day1 = this.checkBox1.Checked;
+				if (day1)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				bool day2 = this.checkBox2.Checked;
+				if (day2)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				bool day3 = this.checkBox3.Checked;
+				if (day3)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				bool day4 = this.checkBox4.Checked;
+				if (day4)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				bool day5 = this.checkBox5.Checked;
+				if (day5)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				bool day6 = this.checkBox6.Checked;
+				if (day6)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				bool day7 = this.checkBox7.Checked;
+				if (day7)
+				{
+					weekdays += "1";
+				}
+				else
+				{
+					weekdays += "0";
+				}
+				card.Keshiyongriqi = weekdays;
+				this.tempyongtixingqi = card.Keshiyongriqi;
+			}
+			else
+			{
+				card.Xiandingriqi = false;
+			}
+			bool limitTimeRange = this.radioButton11.Checked;
+			if (limitTimeRange)
+			{
+				card.Xiandingshiduan = true;
+				// The domainUpDown text must read as a time in "H:mm" form. The same text is split
+				// on ':' when the card block is built.
+				card.Shiduanqishishike = global::System.Convert.ToDateTime(this.domainUpDown1.Text);
+				card.Shiduanjieshushike = global::System.Convert.ToDateTime(this.domainUpDown2.Text);
+			}
+			else
+			{
+				card.Xiandingshiduan = false;
+			}
+			// Only the date is stored, as with the query date.
+			card.Zhikariqi = global::System.Convert.ToDateTime(global::System.DateTime.Now.ToString("yyyy-MM-dd"));
+			card.Zhikaren = UserHelper.username;
+			try
+			{
+				this.caozuo = "WriteCard";
+				global::System.String prefix = "20 ";
+				global::System.String cardNumber = this.textBox4.Text;
+				global::System.String cardField = "";
+				// The 65535 boundary decides which of the two card-number layouts below is used.
+				bool isLarge = global::System.Convert.ToInt32(cardNumber.Trim()) > 65535;
+				// Numbers above 65535 take five hex digits behind a leading "2" instead of the "20
+				// " prefix, so both forms give three bytes. 100000 is 186a0, which gives "21 86 a0
+				// ". Five hex digits reach at most 1048575.
+				if (isLarge)
+				{
+					cardField = global::System.Convert.ToString(global::System.Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
+					cardField = "2" + cardField;
+					cardField = string.Concat(new string[]
+					{
+						cardField.Substring(0, 2),
+						" ",
+						cardField.Substring(2, 2),
+						" ",
+						cardField.Substring(4, 2),
+						" "
+					});
+				}
+				else
+				{
+					// Numbers up to 65535 take two bytes after the "20 " prefix. 1234 becomes
+					// "04d2", which gives "20 04 d2 ".
+					cardField = global::System.Convert.ToString(global::System.Convert.ToInt32(cardNumber), 16).PadLeft(4, '0');
+					cardField = cardField.Substring(0, 2) + " " + cardField.Substring(2, 2) + " ";
+					cardField = prefix + cardField;
+				}
+				// This always yields "00 00 ", two zero bytes kept in the layout.
+				global::System.String reservedField = global::System.Convert.ToString(global::System.Convert.ToInt32("0000"), 16).PadLeft(4, '0');
+				reservedField = reservedField.Substring(0, 2) + " " + reservedField.Substring(2) + " ";
+				// All seven floor bytes default to zero and are kept when no first elevator is
+				// chosen.
+				global::System.String floors1 = "00 00 00 00 00 00 00 ";
+				global::System.String elevator1Field = "";
+				bool noElevator1 = this.textBox5.Text == "";
+				if (noElevator1)
+				{
+					elevator1Field = "00 ";
+				}
+				else
+				{
+					global::System.Int32 elevator1Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
+					// The elevator id fills one byte written as two hex digits. Ids above 255
+					// would widen the field.
+					elevator1Field = global::System.Convert.ToString(elevator1Id, 16).PadLeft(2, '0') + " ";
+					global::System.String elevator1Type = "普通电梯";
+					bool throughDoor1 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type;
+					if (throughDoor1)
+					{
+						elevator1Type = "贯通门电梯";
+					}
+					bool isNormal1 = elevator1Type == "普通电梯";
+					if (isNormal1)
+					{
+						global::System.String e1Mask56 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
+						global::System.String e1Mask48 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
+						global::System.String e1Mask40 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
+						global::System.String e1Mask32 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
+						global::System.String e1Mask24 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
+						global::System.String e1Mask16 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
+						global::System.String e1Mask8 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
+						// A normal elevator concatenates the floor groups from the 56 group down
+						// to the 8 group, so the highest floors come first on the card.
+						floors1 = e1Mask56 + e1Mask48 + e1Mask40 + e1Mask32 + e1Mask24 + e1Mask16 + e1Mask8;
+					}
+					else
+					{
+						global::System.String e1ADoor32 = "";
+						// Only the first four characters of the 32 group are taken, and only when
+						// at least four are present.
+						bool hasE1A32 = UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4;
+						if (hasE1A32)
+						{
+							e1ADoor32 = UserHelper.dianti1Amen32.Substring(0, 4);
+						}
+						global::System.String e1BDoor32 = "";
+						bool hasE1B32 = UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4;
+						if (hasE1B32)
+						{
+							e1BDoor32 = UserHelper.dianti1Bmen32.Substring(0, 4);
+						}
+						global::System.String e1ADoors = string.Concat(new string[]
+						{
+							UserHelper.dianti1Amen8,
+							UserHelper.dianti1Amen16,
+							UserHelper.dianti1Amen24,
+							e1ADoor32
+						});
+						global::System.String e1BDoors = string.Concat(new string[]
+						{
+							UserHelper.dianti1Bmen8,
+							UserHelper.dianti1Bmen16,
+							UserHelper.dianti1Bmen24,
+							e1BDoor32
+						});
+						bool e1SameLength = e1ADoors.Length == e1BDoors.Length;
+						// When the A and B strings differ in length, nothing is interleaved.
+						// Elevator 1 then keeps its all-zero floor bytes, while elevators 2 and 3
+						// append only their id byte.
+						if (e1SameLength)
+						{
+							bool e1TooShort = e1ADoors.Length < 28;
+							if (e1TooShort)
+							{
+								e1ADoors = e1ADoors.PadRight(28, '0');
+								e1BDoors = e1BDoors.PadRight(28, '0');
+							}
+							global::System.String e1Interleaved = "";
+							// A through-door elevator interleaves one A-door character with one
+							// B-door character, so 28 per side give 56 characters. Only the first
+							// 28 of each side are read, and the result is cut to 14 characters,
+							// seven bytes.
+							for (global::System.Int32 i = 0; i < 28; i++)
+							{
+								e1Interleaved = e1Interleaved + e1ADoors.Substring(i, 1) + e1BDoors.Substring(i, 1);
+							}
+							// The result is left-padded to 14 characters and split into seven
+							// space-separated bytes.
+							floors1 = 业主卡.GetDkxlc(e1Interleaved).Trim().PadLeft(14, '0');
+							floors1 = string.Concat(new string[]
+							{
+								floors1.Substring(0, 2),
+								" ",
+								floors1.Substring(2, 2),
+								" ",
+								floors1.Substring(4, 2),
+								" ",
+								floors1.Substring(6, 2),
+								" ",
+								floors1.Substring(8, 2),
+								" ",
+								floors1.Substring(10, 2),
+								" ",
+								floors1.Substring(12, 2),
+								" "
+							});
+						}
+					}
+				}
+				global::System.String countField = "";
+				bool useCount = this.radioButton6.Checked;
+				if (useCount)
+				{
+					// The use count takes six hex digits, three bytes, up to 16777215. 500 becomes
+					// "0001f4", which gives "00 01 f4 ".
+					global::System.String countHex = global::System.Convert.ToString(global::System.Convert.ToInt32(this.textBox12.Text), 16).PadLeft(6, '0');
+					countField = string.Concat(new string[]
+					{
+						countHex.Substring(0, 2),
+						" ",
+						countHex.Substring(2, 2),
+						" ",
+						countHex.Substring(4, 2),
+						" "
+					});
+				}
+				else
+				{
+					// With no count limit, the three count bytes are zero.
+					countField = "00 00 00 ";
+				}
+				global::System.String periodField = "";
+				bool usePeriod = this.radioButton7.Checked;
+				if (usePeriod)
+				{
+					global::System.String[] startParts = this.dateTimePicker1.Text.Split(new global::System.Char[]
+					{
+						'-'
+					});
+					global::System.String startYear = startParts[0].Substring(2);
+					global::System.String startMonth = startParts[1];
+					global::System.String startDay = startParts[2];
+					startYear = global::System.Convert.ToString(global::System.Convert.ToInt32(startYear), 2).PadLeft(7, '0');
+					startMonth = global::System.Convert.ToString(global::System.Convert.ToInt32(startMonth), 2).PadLeft(4, '0');
+					startDay = global::System.Convert.ToString(global::System.Convert.ToInt32(startDay), 2).PadLeft(5, '0');
+					global::System.String startBits = startYear + startMonth + startDay;
+					global::System.String[] endParts = this.dateTimePicker2.Text.Split(new global::System.Char[]
+					{
+						'-'
+					});
+					global::System.String endYear = endParts[0].Substring(2);
+					global::System.String endMonth = endParts[1];
+					global::System.String endDay = endParts[2];
+					endYear = global::System.Convert.ToString(global::System.Convert.ToInt32(endYear), 2).PadLeft(7, '0');
+					endMonth = global::System.Convert.ToString(global::System.Convert.ToInt32(endMonth), 2).PadLeft(4, '0');
+					endDay = global::System.Convert.ToString(global::System.Convert.ToInt32(endDay), 2).PadLeft(5, '0');
+					global::System.String endBits = endYear + endMonth + endDay;
+					startBits = 业主卡.Getkxlc(startBits).PadLeft(4, '0');
+					endBits = 业主卡.Getkxlc(endBits).PadLeft(4, '0');
+					periodField = startBits.Trim() + endBits.Trim();
+					// Each date is packed as 7 bits of the two-digit year, 4 bits of month and 5
+					// bits of day, 16 bits in all. For 2024-03-15 the bits are 0011000 0011 01111.
+					// The picker text must split on '-' into year, month and day, or the indexing
+					// throws.
+					periodField = string.Concat(new string[]
+					{
+						periodField.Substring(0, 2),
+						" ",
+						periodField.Substring(2, 2),
+						" ",
+						periodField.Substring(4, 2),
+						" ",
+						periodField.Substring(6, 2),
+						" "
+					});
+				}
+				else
+				{
+					// With no period limit, the four period bytes are zero.
+					periodField = "00 00 00 00 ";
+				}
+				global::System.String timeField = "";
+				bool useTime = this.radioButton11.Checked;
+				if (useTime)
+				{
+					global::System.String startHour = this.domainUpDown1.Text.Split(new global::System.Char[]
+					{
+						':'
+					})[0];
+					global::System.String startMinute = this.domainUpDown1.Text.Split(new global::System.Char[]
+					{
+						':'
+					})[1];
+					startHour = global::System.Convert.ToString(global::System.Convert.ToInt32(startHour), 2).PadLeft(5, '0');
+					startMinute = global::System.Convert.ToString(global::System.Convert.ToInt32(startMinute), 2).PadLeft(6, '0');
+					global::System.String startTime = startHour + startMinute;
+					global::System.String endHour = this.domainUpDown2.Text.Split(new global::System.Char[]
+					{
+						':'
+					})[0];
+					global::System.String endMinute = this.domainUpDown2.Text.Split(new global::System.Char[]
+					{
+						':'
+					})[1];
+					endHour = global::System.Convert.ToString(global::System.Convert.ToInt32(endHour), 2).PadLeft(5, '0');
+					endMinute = global::System.Convert.ToString(global::System.Convert.ToInt32(endMinute), 2).PadLeft(6, '0');
+					global::System.String endTime = endHour + endMinute;
+					// Each time is 5 bits of hour and 6 bits of minute, so the pair is 22 bits and
+					// fits the three bytes kept here. For 08:30 to 17:45 the bits are 01000 011110
+					// 10001 101101.
+					timeField = startTime + endTime;
+					timeField = 业主卡.Getkxlc(timeField).Trim().PadLeft(6, '0');
+					timeField = string.Concat(new string[]
+					{
+						timeField.Substring(0, 2),
+						" ",
+						timeField.Substring(2, 2),
+						" ",
+						timeField.Substring(4, 2),
+						" "
+					});
+				}
+				else
+				{
+					// With no time limit, the three time bytes are zero.
+					timeField = "00 00 00 ";
+				}
+				// Three zero bytes stay in the layout between the time and weekday fields.
+				global::System.String spareField = "00 00 00 ";
+				global::System.String weekdayField = "";
+				bool useWeekdays = this.radioButton8.Checked;
+				if (useWeekdays)
+				{
+					// tempyongtixingqi is assigned in this same click under the same radioButton8
+					// check, so it holds the days just chosen.
+					weekdayField = this.tempyongtixingqi;
+					weekdayField = 业主卡.Getkxlc(weekdayField);
+				}
+				else
+				{
+					weekdayField = "00 ";
+				}
+				// Dijicibuban becomes a single byte of two hex digits.
+				global::System.String shiftField = global::System.Convert.ToString(card.Dijicibuban, 16).PadLeft(2, '0') + " ";
+				global::System.String flags = "";
+				bool flagPeriod = this.radioButton7.Checked;
+				if (flagPeriod)
+				{
+					flags += "1";
+				}
+				else
+				{
+					flags += "0";
+				}
+				bool flagCount = this.radioButton6.Checked;
+				if (flagCount)
+				{
+					flags += "1";
+				}
+				else
+				{
+					flags += "0";
+				}
+				bool flagAll = this.radioButton4.Checked;
+				if (flagAll)
+				{
+					flags += "0";
+				}
+				else
+				{
+					flags += "1";
+				}
+				bool flagMode = this.radioButton1.Checked;
+				if (flagMode)
+				{
+					flags += "0";
+				}
+				else
+				{
+					flags += "1";
+				}
+				// The four flags fill the low bits, from high to low: period, count, specific
+				// elevators and the second selection mode. Period on, count off, all elevators and
+				// radioButton1 checked give "00001000".
+				flags = flags.PadLeft(8, '0');
+				flags = 业主卡.Getkxlc(flags);
+				global::System.String dogField = UserHelper.xuliehao;
+				// xuliehao must parse as a decimal integer. It becomes four hex digits in two
+				// bytes, so 4660 gives "12 34 ".
+				dogField = global::System.Convert.ToString(global::System.Convert.ToInt32(dogField), 16).PadLeft(4, '0');
+				dogField = dogField.Substring(0, 2) + " " + dogField.Substring(2, 2) + " ";
+				// The field order here is the card layout, with every field ending in a space.
+				// Reordering or resizing any field shifts everything after it.
+				global::System.String data = ICCard.ICWriteDataHead + dogField + cardField + reservedField + elevator1Field + floors1 + countField + periodField + timeField + spareField + weekdayField + shiftField + flags;
+				// Elevator 2 is appended only after the base block, and elevator 3 only inside
+				// this branch. A third elevator is never written unless a second one is present.
+				bool hasSecond = this.textBox7.Text.Length > 0;
+				if (hasSecond)
+				{
+					global::System.Int32 elevator2Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
+					global::System.String elevator2Field = global::System.Convert.ToString(elevator2Id, 16).PadLeft(2, '0') + " ";
+					global::System.String floors2 = "";
+					global::System.String elevator2Type = "普通电梯";
+					bool throughDoor2 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type;
+					if (throughDoor2)
+					{
+						elevator2Type = "贯通门电梯";
+					}
+					bool isNormal2 = elevator2Type == "普通电梯";
+					if (isNormal2)
+					{
+						global::System.String e2Mask56 = 业主卡.GetDkxlc(UserHelper.dianti2Amen56);
+						global::System.String e2Mask48 = 业主卡.GetDkxlc(UserHelper.dianti2Amen48);
+						global::System.String e2Mask40 = 业主卡.GetDkxlc(UserHelper.dianti2Amen40);
+						global::System.String e2Mask32 = 业主卡.GetDkxlc(UserHelper.dianti2Amen32);
+						global::System.String e2Mask24 = 业主卡.GetDkxlc(UserHelper.dianti2Amen24);
+						global::System.String e2Mask16 = 业主卡.GetDkxlc(UserHelper.dianti2Amen16);
+						global::System.String e2Mask8 = 业主卡.GetDkxlc(UserHelper.dianti2Amen8);
+						floors2 = e2Mask56 + e2Mask48 + e2Mask40 + e2Mask32 + e2Mask24 + e2Mask16 + e2Mask8;
+					}
+					else
+					{
+						global::System.String e2ADoor32 = "";
+						bool hasE2A32 = UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4;
+						if (hasE2A32)
+						{
+							e2ADoor32 = UserHelper.dianti2Amen32.Substring(0, 4);
+						}
+						global::System.String e2BDoor32 = "";
+						bool hasE2B32 = UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4;
+						if (hasE2B32)
+						{
+							e2BDoor32 = UserHelper.dianti2Bmen32.Substring(0, 4);
+						}
+						global::System.String e2ADoors = string.Concat(new string[]
+						{
+							UserHelper.dianti2Amen8,
+							UserHelper.dianti2Amen16,
+							UserHelper.dianti2Amen24,
+							e2ADoor32
+						});
+						global::System.String e2BDoors = string.Concat(new string[]
+						{
+							UserHelper.dianti2Bmen8,
+							UserHelper.dianti2Bmen16,
+							UserHelper.dianti2Bmen24,
+							e2BDoor32
+						});
+						bool e2SameLength = e2ADoors.Length == e2BDoors.Length;
+						if (e2SameLength)
+						{
+							bool e2TooShort = e2ADoors.Length < 28;
+							if (e2TooShort)
+							{
+								e2ADoors = e2ADoors.PadRight(28, '0');
+								e2BDoors = e2BDoors.PadRight(28, '0');
+							}
+							global::System.String e2Interleaved = "";
+							for (global::System.Int32 j = 0; j < 28; j++)
+							{
+								e2Interleaved = e2Interleaved + e2ADoors.Substring(j, 1) + e2BDoors.Substring(j, 1);
+							}
+							floors2 = 业主卡.GetDkxlc(e2Interleaved).Trim().PadLeft(14, '0');
+							floors2 = string.Concat(new string[]
+							{
+								floors2.Substring(0, 2),
+								" ",
+								floors2.Substring(2, 2),
+								" ",
+								floors2.Substring(4, 2),
+								" ",
+								floors2.Substring(6, 2),
+								" ",
+								floors2.Substring(8, 2),
+								" ",
+								floors2.Substring(10, 2),
+								" ",
+								floors2.Substring(12, 2),
+								" "
+							});
+						}
+					}
+					data = data + elevator2Field + floors2;
+					bool hasThird = this.textBox9.Text.Length > 0;
+					if (hasThird)
+					{
+						global::System.Int32 elevator3Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
+						global::System.String elevator3Field = global::System.Convert.ToString(elevator3Id, 16).PadLeft(2, '0') + " ";
+						global::System.String floors3 = "";
+						global::System.String elevator3Type = "普通电梯";
+						bool throughDoor3 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type;
+						if (throughDoor3)
+						{
+							elevator3Type = "贯通门电梯";
+						}
+						bool isNormal3 = elevator3Type == "普通电梯";
+						if (isNormal3)
+						{
+							global::System.String e3Mask56 = 业主卡.GetDkxlc(UserHelper.dianti3Amen56);
+							global::System.String e3Mask48 = 业主卡.GetDkxlc(UserHelper.dianti3Amen48);
+							global::System.String e3Mask40 = 业主卡.GetDkxlc(UserHelper.dianti3Amen40);
+							global::System.String e3Mask32 = 业主卡.GetDkxlc(UserHelper.dianti3Amen32);
+							global::System.String e3Mask24 = 业主卡.GetDkxlc(UserHelper.dianti3Amen24);
+							global::System.String e3Mask16 = 业主卡.GetDkxlc(UserHelper.dianti3Amen16);
+							global::System.String e3Mask8 = 业主卡.GetDkxlc(UserHelper.dianti3Amen8);
+							floors3 = e3Mask56 + e3Mask48 + e3Mask40 + e3Mask32 + e3Mask24 + e3Mask16 + e3Mask8;
+						}
+						else
+						{
+							global::System.String e3ADoor32 = "";
+							bool hasE3A32 = UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4;
+							if (hasE3A32)
+							{
+								e3ADoor32 = UserHelper.dianti3Amen32.Substring(0, 4);
+							}
+							global::System.String e3BDoor32 = "";
+							bool hasE3B32 = UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4;
+							if (hasE3B32)
+							{
+								e3BDoor32 = UserHelper.dianti3Bmen32.Substring(0, 4);
+							}
+							global::System.String e3ADoors = string.Concat(new string[]
+							{
+								UserHelper.dianti3Amen8,
+								UserHelper.dianti3Amen16,
+								UserHelper.dianti3Amen24,
+								e3ADoor32
+							});
+							global::System.String e3BDoors = string.Concat(new string[]
+							{
+								UserHelper.dianti3Bmen8,
+								UserHelper.dianti3Bmen16,
+								UserHelper.dianti3Bmen24,
+								e3BDoor32
+							});
+							bool e3SameLength = e3ADoors.Length == e3BDoors.Length;
+							if (e3SameLength)
+							{
+								bool e3TooShort = e3ADoors.Length < 28;
+								if (e3TooShort)
+								{
+									e3ADoors = e3ADoors.PadRight(28, '0');
+									e3BDoors = e3BDoors.PadRight(28, '0');
+								}
+								global::System.String e3Interleaved = "";
+								for (global::System.Int32 k = 0; k < 28; k++)
+								{
+									e3Interleaved = e3Interleaved + e3ADoors.Substring(k, 1) + e3BDoors.Substring(k, 1);
+								}
+								floors3 = 业主卡.GetDkxlc(e3Interleaved).Trim().PadLeft(14, '0');
+								floors3 = string.Concat(new string[]
+								{
+									floors3.Substring(0, 2),
+									" ",
+									floors3.Substring(2, 2),
+									" ",
+									floors3.Substring(4, 2),
+									" ",
+									floors3.Substring(6, 2),
+									" ",
+									floors3.Substring(8, 2),
+									" ",
+									floors3.Substring(10, 2),
+									" ",
+									floors3.Substring(12, 2),
+									" "
+								});
+							}
+						}
+						data = data + elevator3Field + floors3;
+					}
+				}
+				// The whole block is written to the sector in shanqu2 through the reader in
+				// MainFrm.usb.
+				this.f.WriteCard(MainFrm.usb, UserHelper.shanqu2, data);
+			}
+			catch (global::System.Exception ex)
+			{
+				global::System.Windows.Forms.MessageBox.Show(ex.Message);
+			}
+		}
+	}
+}

@@ -1,0 +1,448 @@
+using System;
+using System.Windows.Forms;
+using 电梯管理系统.Model;
+using UsbLibrary;
+using 电梯管理系统.BLL;
+
+namespace 电梯管理系统
+{
+    /// <summary>
+    /// 管理人卡
+    /// </summary>
+    public partial class 管理人卡 : Form
+    {
+        #region 定义控件
+
+        /// <summary>
+        /// 限定有效期结束时间选择控件
+        /// </summary>
+        public DateTimePicker dateTimePicker5;
+        /// <summary>
+        /// 限定有效期开始时间选择控件
+        /// </summary>
+        public DateTimePicker dateTimePicker6;
+        /// <summary>
+        /// 限定有效期选择项
+        /// </summary>
+        public RadioButton radioButton26;
+        /// <summary>
+        /// 限定有效时段结束时间选择控件
+        /// </summary>
+        public DomainUpDown domainUpDown5;
+        /// <summary>
+        /// 限定有效时段开始时间选择控件
+        /// </summary>
+        public DomainUpDown domainUpDown6;
+        /// <summary>
+        /// 不限定时段
+        /// </summary>
+        public RadioButton radioButton27;
+        /// <summary>
+        /// 限定时段
+        /// </summary>
+        public RadioButton radioButton28;
+        public CheckBox checkBox15;
+        public CheckBox checkBox16;
+        public CheckBox checkBox17;
+        public CheckBox checkBox18;
+        public CheckBox checkBox19;
+        public CheckBox checkBox20;
+        public CheckBox checkBox21;
+        /// <summary>
+        /// 限定周期使用日期
+        /// </summary>
+        public RadioButton radioButton29;
+        /// <summary>
+        /// 不限定使用日期
+        /// </summary>
+        public RadioButton radioButton30;
+        /// <summary>
+        /// 允许使用所有电梯的记录层
+        /// </summary>
+        public RadioButton radioButton31;
+        /// <summary>
+        /// 只能使用指定的电梯的指定楼层
+        /// </summary>
+        public RadioButton radioButton32;
+        /// <summary>
+        /// 电梯3可用楼层
+        /// </summary>
+        public TextBox textBox21;
+        /// <summary>
+        /// 电梯3名
+        /// </summary>
+        public TextBox textBox22;
+        /// <summary>
+        /// 电梯2可用楼层
+        /// </summary>
+        public TextBox textBox23;
+        /// <summary>
+        /// 电梯2名
+        /// </summary>
+        public TextBox textBox24;
+        /// <summary>
+        /// 电梯1可用楼层
+        /// </summary>
+        public TextBox textBox25;
+        /// <summary>
+        /// 电梯1名
+        /// </summary>
+        public TextBox textBox26;
+        /// <summary>
+        /// 限定使用次数
+        /// </summary>
+        public RadioButton radioButton33;
+        /// <summary>
+        /// 剩余次数
+        /// </summary>
+        public TextBox textBox28;
+        /// <summary>
+        /// 按选层方式选梯
+        /// </summary>
+        public RadioButton radioButton35;
+        /// <summary>
+        /// 按语音方式选梯
+        /// </summary>
+        public RadioButton radioButton36;
+        /// <summary>
+        /// 卡号
+        /// </summary>
+        public TextBox textBox29;
+        /// <summary>
+        /// 持卡人
+        /// </summary>
+        public TextBox textBox30;
+        /// <summary>
+        /// 卡的其它信息
+        /// </summary>
+        public RichTextBox richTextBox2;
+
+        #endregion
+
+        #region 卡号输入后的响应事件
+        /// <summary>
+        /// 卡号输入后的响应事件
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">数据</param>
+        private void textBox29_TextChanged(object sender, EventArgs e)
+        {
+            // Clear the three elevator name and floor boxes first, so a card that fails to look
+            // up, or that allows all elevators, does not show the previous card's elevator values.
+            textBox21.Clear();
+            textBox22.Clear();
+            textBox23.Clear();
+            textBox24.Clear();
+            textBox25.Clear();
+            textBox26.Clear();
+
+            // This lookup runs on every text change, so a partly typed number is also looked up,
+            // and null comes back until a stored card number is matched.
+            Model.Guanliyuanka 管理人卡 = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(textBox29.Text);
+            if (管理人卡 == null)
+            {
+                // Returns here before any holder, elevator or limit field is written.
+                richTextBox2.Text = "不存在此卡号信息！";
+                return;
+            }
+            textBox30.Text = 管理人卡.Chikaren;
+            // True selects floor-selection mode and false selects voice mode; exactly one of the
+            // two radio buttons is set.
+            if (管理人卡.Xuancengfangshi)
+            {
+                radioButton35.Checked = true;
+            }
+            else
+            {
+                radioButton36.Checked = true;
+            }
+            
+            // When all elevators are allowed, the elevator boxes stay empty from the clearing
+            // above; otherwise all three elevator slots are filled in order 1, 2, 3.
+            if (管理人卡.Shiyongsuoyoudiantijilouceng)
+            {
+                radioButton31.Checked = true;
+            }
+            else
+            {
+                radioButton32.Checked = true;
+                textBox26.Text = 管理人卡.Dianti1;
+                // Each stored segment is right-padded with '0' to 8 characters, so the seven
+                // A-door segments joined below give 56 characters. For example "101" becomes
+                // "10100000". PadRight never shortens, so a longer stored segment would make the
+                // joined string longer than 56. These shared UserHelper fields are overwritten on
+                // every lookup.
+                UserHelper.dianti1Amen8 = 管理人卡.Dianti1Amen8.PadRight(8, '0');
+                UserHelper.dianti1Amen16 = 管理人卡.Dianti1Amen16.PadRight(8, '0');
+                UserHelper.dianti1Amen24 = 管理人卡.Dianti1Amen24.PadRight(8, '0');
+                UserHelper.dianti1Amen32 = 管理人卡.Dianti1Amen32.PadRight(8, '0');
+                UserHelper.dianti1Amen40 = 管理人卡.Dianti1Amen40.PadRight(8, '0');
+                UserHelper.dianti1Amen48 = 管理人卡.Dianti1Amen48.PadRight(8, '0');
+                UserHelper.dianti1Amen56 = 管理人卡.Dianti1Amen56.PadRight(8, '0');
+                UserHelper.dianti1Bmen8 = 管理人卡.Dianti1Bmen8.PadRight(8, '0');
+                UserHelper.dianti1Bmen16 = 管理人卡.Dianti1Bmen16.PadRight(8, '0');
+                UserHelper.dianti1Bmen24 = 管理人卡.Dianti1Bmen24.PadRight(8, '0');
+                UserHelper.dianti1Bmen32 = 管理人卡.Dianti1Bmen32.PadRight(8, '0');
+                UserHelper.dianti1Bmen40 = 管理人卡.Dianti1Bmen40.PadRight(8, '0');
+                UserHelper.dianti1Bmen48 = 管理人卡.Dianti1Bmen48.PadRight(8, '0');
+                UserHelper.dianti1Bmen56 = 管理人卡.Dianti1Bmen56.PadRight(8, '0');
+                // The elevator is looked up by its id as a string. If it is not found, the name
+                // box still shows the elevator name but the floor box stays empty.
+                电梯管理系统.Model.Dianti dt = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(管理人卡.Dianti1id));
+                if (dt != null)
+                {
+                    int Zongceng = dt.Zongceng;
+                    string dianti1cats = "普通电梯";
+                    // Type true marks a through-door elevator, which has separate A-door and
+                    // B-door floor strings. Any other value is treated as an ordinary elevator
+                    // that uses only the A-door string.
+                    if (dt.Type == true)
+                        dianti1cats = "贯通门电梯";
+                    if (dianti1cats == "普通电梯")
+                    {
+                        int qishiceng = dt.Qishiceng;
+                        string strUsedStations = 
+                            UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24
+                            + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48
+                            + UserHelper.dianti1Amen56; 
+                        // The floor text is built from the elevator's start floor, its total
+                        // floors, the 56-character station string and its memo.
+                        textBox25.Text = ICCard.GetUsedFloors(qishiceng, Zongceng, strUsedStations, dt.Memo);
+                    }
+                    else
+                    {
+                        int qishiceng = dt.Qishiceng;
+                        string strUsedStations =
+                            UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24
+                            + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48
+                            + UserHelper.dianti1Amen56;
+            
+                        // The A-door text is written first with "=". The B-door text below is
+                        // appended with "+=", directly after it.
+                        textBox25.Text = "A门: " + ICCard.GetUsedFloors(qishiceng, Zongceng, strUsedStations, dt.Memo);
+
+                        qishiceng = dt.Qishiceng;
+                        strUsedStations = 
+                            UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24
+                            + UserHelper.dianti1Bmen32 + UserHelper.dianti1Bmen40 + UserHelper.dianti1Bmen48
+                            + UserHelper.dianti1Bmen56;
+                        textBox25.Text += "B门: " + ICCard.GetUsedFloors(qishiceng, Zongceng, strUsedStations, dt.Memo);
+                    }
+                }
+                // Elevator 2 follows the same steps as elevator 1 and fills textBox24 and
+                // textBox23.
+                textBox24.Text = 管理人卡.Dianti2;
+                UserHelper.dianti2Amen8 = 管理人卡.Dianti2Amen8.PadRight(8, '0');
+                UserHelper.dianti2Amen16 = 管理人卡.Dianti2Amen16.PadRight(8, '0');
+                UserHelper.dianti2Amen24 = 管理人卡.Dianti2Amen24.PadRight(8, '0');
+                UserHelper.dianti2Amen32 = 管理人卡.Dianti2Amen32.PadRight(8, '0');
+                UserHelper.dianti2Amen40 = 管理人卡.Dianti2Amen40.PadRight(8, '0');
+                UserHelper.dianti2Amen48 = 管理人卡.Dianti2Amen48.PadRight(8, '0');
+                UserHelper.dianti2Amen56 = 管理人卡.Dianti2Amen56.PadRight(8, '0');
+                UserHelper.dianti2Bmen8 = 管理人卡.Dianti2Bmen8.PadRight(8, '0');
+                UserHelper.dianti2Bmen16 = 管理人卡.Dianti2Bmen16.PadRight(8, '0');
+                UserHelper.dianti2Bmen24 = 管理人卡.Dianti2Bmen24.PadRight(8, '0');
+                UserHelper.dianti2Bmen32 = 管理人卡.Dianti2Bmen32.PadRight(8, '0');
+                UserHelper.dianti2Bmen40 = 管理人卡.Dianti2Bmen40.PadRight(8, '0');
+                UserHelper.dianti2Bmen48 = 管理人卡.Dianti2Bmen48.PadRight(8, '0');
+                UserHelper.dianti2Bmen56 = 管理人卡.Dianti2Bmen56.PadRight(8, '0');
+                电梯管理系统.Model.Dianti dt2 = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(管理人卡.Dianti2id));
+                if (dt2 != null)
+                {
+                    int Zongceng2 = dt2.Zongceng;
+                    string dianti2cats = "普通电梯";
+                    if (dt2.Type == true)
+                        dianti2cats = "贯通门电梯";
+                    if (dianti2cats == "普通电梯")
+                    {
+                        int qishiceng2 = dt2.Qishiceng;
+                        string strUsedStations =
+                            UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24
+                            + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48
+                            + UserHelper.dianti2Amen56;
+                        textBox23.Text = ICCard.GetUsedFloors(qishiceng2, Zongceng2, strUsedStations, dt2.Memo);
+                    }
+                    else
+                    {
+                        int qishiceng2 = dt2.Qishiceng;
+                        string strUsedStations =
+                            UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24
+                            + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48
+                            + UserHelper.dianti2Amen56;
+                        
+                        textBox23.Text = "A门: " + ICCard.GetUsedFloors(qishiceng2, Zongceng2, strUsedStations, dt2.Memo);
+
+                        qishiceng2 = dt2.Qishiceng;
+                        strUsedStations =
+                            UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24
+                            + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48
+                            + UserHelper.dianti2Bmen56;
+                        
+                        textBox23.Text += "B门: " + ICCard.GetUsedFloors(qishiceng2, Zongceng2, strUsedStations, dt2.Memo);
+                    }
+                }
+                // Elevator 3 follows the same steps and fills textBox22 and textBox21.
+                textBox22.Text = 管理人卡.Dianti3;
+                UserHelper.dianti3Amen8 = 管理人卡.Dianti3Amen8.PadRight(8, '0');
+                UserHelper.dianti3Amen16 = 管理人卡.Dianti3Amen16.PadRight(8, '0');
+                UserHelper.dianti3Amen24 = 管理人卡.Dianti3Amen24.PadRight(8, '0');
+                UserHelper.dianti3Amen32 = 管理人卡.Dianti3Amen32.PadRight(8, '0');
+                UserHelper.dianti3Amen40 = 管理人卡.Dianti3Amen40.PadRight(8, '0');
+                UserHelper.dianti3Amen48 = 管理人卡.Dianti3Amen48.PadRight(8, '0');
+                UserHelper.dianti3Amen56 = 管理人卡.Dianti3Amen56.PadRight(8, '0');
+                UserHelper.dianti3Bmen8 = 管理人卡.Dianti3Bmen8.PadRight(8, '0');
+                UserHelper.dianti3Bmen16 = 管理人卡.Dianti3Bmen16.PadRight(8, '0');
+                UserHelper.dianti3Bmen24 = 管理人卡.Dianti3Bmen24.PadRight(8, '0');
+                UserHelper.dianti3Bmen32 = 管理人卡.Dianti3Bmen32.PadRight(8, '0');
+                UserHelper.dianti3Bmen40 = 管理人卡.Dianti3Bmen40.PadRight(8, '0');
+                UserHelper.dianti3Bmen48 = 管理人卡.Dianti3Bmen48.PadRight(8, '0');
+                UserHelper.dianti3Bmen56 = 管理人卡.Dianti3Bmen56.PadRight(8, '0');
+                电梯管理系统.Model.Dianti dt3 = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(管理人卡.Dianti3id));
+                if (dt3 != null)
+                {
+                    int Zongceng3 = dt3.Zongceng;
+                    string dianti3cats = "普通电梯";
+                    if (dt3.Type == true)
+                        dianti3cats = "贯通门电梯";
+                    if (dianti3cats == "普通电梯")
+                    {
+                        int qishiceng3 = dt3.Qishiceng;
+                        string strUsedStations = 
+                            UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24
+                            + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48
+                            + UserHelper.dianti3Amen56;
+                        textBox21.Text = ICCard.GetUsedFloors(qishiceng3, Zongceng3, strUsedStations, dt3.Memo);
+                    }
+                    else
+                    {
+                        int qishiceng3 = dt3.Qishiceng;
+                        string strUsedStations =
+                          UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24
+                          + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48
+                          + UserHelper.dianti3Amen56;
+                        
+                        textBox21.Text = "A门: " + ICCard.GetUsedFloors(qishiceng3, Zongceng3, strUsedStations, dt3.Memo);
+
+                        qishiceng3 = dt3.Qishiceng;
+                        strUsedStations =
+                            UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24
+                            + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48
+                            + UserHelper.dianti3Bmen56;
+                        
+                        textBox21.Text += "B门: " + ICCard.GetUsedFloors(qishiceng3, Zongceng3, strUsedStations, dt3.Memo);
+                    }
+                }
+            }
+            // The remaining count is shown only when uses are limited.
+            if (管理人卡.Xiandingcishu)
+            {
+                radioButton33.Checked = true;
+                textBox28.Text = 管理人卡.Shengyucishu.ToString();
+            }
+            
+            // Assigning a date outside a picker's MinDate to MaxDate range throws
+            // ArgumentOutOfRangeException.
+            if (管理人卡.Xiandingqixian)
+            {
+                radioButton26.Checked = true;
+                dateTimePicker6.Value = 管理人卡.Youxiaoqiqishishijian;
+                dateTimePicker5.Value = 管理人卡.Youxiaoqijieshushijian;
+            }
+            // Keshiyongriqi holds one '1' or other character per day. It must be at least 7
+            // characters long, or Substring throws. Position 0 drives checkBox21 and position 6
+            // drives checkBox15, so the box numbers run in reverse. For example "1100000" checks
+            // only checkBox21 and checkBox20.
+            if (管理人卡.Xiandingriqi)
+            {
+                radioButton29.Checked = true;
+                if (管理人卡.Keshiyongriqi.Substring(0, 1) == "1")
+                {
+                    checkBox21.Checked = true;
+                }
+                else
+                {
+                    checkBox21.Checked = false;
+                }
+                if (管理人卡.Keshiyongriqi.Substring(1, 1) == "1")
+                {
+                    checkBox20.Checked = true;
+                }
+                else
+                {
+                    checkBox20.Checked = false;
+                }
+                if (管理人卡.Keshiyongriqi.Substring(2, 1) == "1")
+                {
+                    checkBox19.Checked = true;
+                }
+                else
+                {
+                    checkBox19.Checked = false;
+                }
+                if (管理人卡.Keshiyongriqi.Substring(3, 1) == "1")
+                {
+                    checkBox18.Checked = true;
+                }
+                else
+                {
+                    checkBox18.Checked = false;
+                }
+                if (管理人卡.Keshiyongriqi.Substring(4, 1) == "1")
+                {
+                    checkBox17.Checked = true;
+                }
+                else
+                {
+                    checkBox17.Checked = false;
+                }
+                if (管理人卡.Keshiyongriqi.Substring(5, 1) == "1")
+                {
+                    checkBox16.Checked = true;
+                }
+                else
+                {
+                    checkBox16.Checked = false;
+                }
+                if (管理人卡.Keshiyongriqi.Substring(6, 1) == "1")
+                {
+                    checkBox15.Checked = true;
+                }
+                else
+                {
+                    checkBox15.Checked = false;
+                }
+            }
+            else
+            {
+                radioButton30.Checked = true;
+            }
+            if (管理人卡.Xiandingshiduan)
+            {
+                radioButton28.Checked = true;
+                // The times are shown as 24-hour "HH:mm", for example 8:30 in the evening becomes
+                // "20:30". Only the time of day is kept from each stored value.
+                domainUpDown6.Text = 管理人卡.Shiduanqishishike.ToString("HH:mm");
+                domainUpDown5.Text = 管理人卡.Shiduanjieshushike.ToString("HH:mm");
+            }
+            else
+            {
+                radioButton27.Checked = true;
+            }
+            string strSC = "";
+
+            // Zero means the card is not a reissue. Any other value, including a negative one,
+            // counts as a reissue, and the raw number is also shown as the reissue count.
+            int S1 = 管理人卡.Dijicibuban;
+            if (S1 == 0)
+                strSC = "非补办卡";
+            else
+                strSC = "补办卡";
+
+            // The issue time is shown to the minute as "yyyy-MM-dd HH:mm". This overwrites any
+            // earlier message in the info box.
+            richTextBox2.Text = GetInfoQita(管理人卡.Xuliehao, strSC, 管理人卡.Dijicibuban.ToString(), 管理人卡.Zhikaren, 管理人卡.Zhikariqi.ToString("yyyy-MM-dd HH:mm"));
+
+        }
+        #endregion
+    }
+}
