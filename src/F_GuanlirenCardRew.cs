@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using UsbLibrary;
-using 电梯管理系统.Common;
 using 电梯管理系统.BLL;
 using 电梯管理系统.Model;
-using Excel = Microsoft.Office.Interop.Excel;
 namespace 电梯管理系统
 {
     /// <summary>

@@ -143,18 +143,39 @@ namespace 电梯管理系统
         public Label label31;
         public Label label32;
         public GroupBox groupBox14;
+        /// <summary>
+        /// 限定有效期结束时间选择控件
+        /// </summary>
         public DateTimePicker dateTimePicker5;
         public RadioButton radioButton25;
+        /// <summary>
+        /// 限定有效期开始时间选择控件
+        /// </summary>
         public DateTimePicker dateTimePicker6;
+        /// <summary>
+        /// 限定有效期选择项
+        /// </summary>
         public RadioButton radioButton26;
         public Label label33;
         public Label label34;
         public Button button17;
         public Button button18;
         public GroupBox groupBox15;
+        /// <summary>
+        /// 限定有效时段结束时间选择控件
+        /// </summary>
         public DomainUpDown domainUpDown5;
+        /// <summary>
+        /// 限定有效时段开始时间选择控件
+        /// </summary>
         public DomainUpDown domainUpDown6;
+        /// <summary>
+        /// 不限定时段
+        /// </summary>
         public RadioButton radioButton27;
+        /// <summary>
+        /// 限定时段
+        /// </summary>
         public RadioButton radioButton28;
         public Label label35;
         public GroupBox groupBox16;
@@ -165,22 +186,52 @@ namespace 电梯管理系统
         public CheckBox checkBox19;
         public CheckBox checkBox20;
         public CheckBox checkBox21;
+        /// <summary>
+        /// 限定周期使用日期
+        /// </summary>
         public RadioButton radioButton29;
+        /// <summary>
+        /// 不限定使用日期
+        /// </summary>
         public RadioButton radioButton30;
         public GroupBox groupBox17;
+        /// <summary>
+        /// 允许使用所有电梯的记录层
+        /// </summary>
         public RadioButton radioButton31;
+        /// <summary>
+        /// 只能使用指定的电梯的指定楼层
+        /// </summary>
         public RadioButton radioButton32;
+        /// <summary>
+        /// 电梯3可用楼层
+        /// </summary>
         public TextBox textBox21;
         public Button button19;
+        /// <summary>
+        /// 电梯3名
+        /// </summary>
         public TextBox textBox22;
         public Button button20;
+        /// <summary>
+        /// 电梯2可用楼层
+        /// </summary>
         public TextBox textBox23;
         public Label label36;
         public Button button21;
+        /// <summary>
+        /// 电梯2名
+        /// </summary>
         public TextBox textBox24;
         public Button button22;
+        /// <summary>
+        /// 电梯1可用楼层
+        /// </summary>
         public TextBox textBox25;
         public Button button23;
+        /// <summary>
+        /// 电梯1名
+        /// </summary>
         public TextBox textBox26;
         public Button button24;
         public Label label37;
@@ -191,15 +242,33 @@ namespace 电梯管理系统
         public Label label42;
         public GroupBox groupBox18;
         public GroupBox groupBox20;
+        /// <summary>
+        /// 限定使用次数
+        /// </summary>
         public RadioButton radioButton33;
         public RadioButton radioButton34;
+        /// <summary>
+        /// 剩余次数
+        /// </summary>
         public TextBox textBox28;
         public Label label43;
         public Label label44;
         public GroupBox groupBox21;
+        /// <summary>
+        /// 按选层方式选梯
+        /// </summary>
         public RadioButton radioButton35;
+        /// <summary>
+        /// 按语音方式选梯
+        /// </summary>
         public RadioButton radioButton36;
+        /// <summary>
+        /// 卡号
+        /// </summary>
         public TextBox textBox29;
+        /// <summary>
+        /// 持卡人
+        /// </summary>
         public TextBox textBox30;
         public Label label45;
         public Label label46;
@@ -211,6 +280,9 @@ namespace 电梯管理系统
         /// </summary>
         public UsbHidPort usbHidPort1;
         public RichTextBox richTextBox1;
+        /// <summary>
+        /// 卡的其它信息
+        /// </summary>
         public RichTextBox richTextBox2;
         public Button button35;
         public Button button34;
@@ -226,6 +298,12 @@ namespace 电梯管理系统
         private string caozuo;
         private string str;
         private int tempbiaoji;
+        //读卡器返回的卡序列号
+        private string _CurrentCardID = "";
+        //本窗口的读写器方法类
+        private FangfaClass f = new FangfaClass();
+        //可用星期串，写卡时转为星期字节
+        private string tempyongtixingqi = "";
 
         /// <summary>
         /// Follows the standard dispose pattern: disposing is true for an explicit Dispose or a
@@ -239,6 +317,17 @@ namespace 电梯管理系统
             // must not be touched.
             if (disposing && this.components != null)
                 this.components.Dispose();
+            // The handlers the constructor subscribed to the shared reader leave with the window,
+            // so that a closed window no longer answers the reader's replies.
+            if (disposing)
+            {
+                MainFrm.usb.OnDataRecieved -= usbHidPort1_OnDataRecieved;
+                MainFrm.usb.OnDataSend -= usbHidPort1_OnDataSend;
+                MainFrm.usb.OnDeviceArrived -= usbHidPort1_OnDeviceArrived;
+                MainFrm.usb.OnDeviceRemoved -= usbHidPort1_OnDeviceRemoved;
+                MainFrm.usb.OnSpecifiedDeviceArrived -= usbHidPort1_OnSpecifiedDeviceArrived;
+                MainFrm.usb.OnSpecifiedDeviceRemoved -= usbHidPort1_OnSpecifiedDeviceRemoved;
+            }
             // Base disposal runs last so the form's window handle and child controls are torn down
             // after the container's components. Leaving this call out would leak the handle and
             // every control on the tabs.

@@ -351,9 +351,9 @@ namespace 电梯管理系统
             lou.flage = 1;
             lou.diantimingcheng = this.textBox16.Text;
             lou.yixuanlouceng = this.textBox15.Text;
-            // radioButton1 checked turns automatic floor selection off; every other state turns it
-            // on.
-            if (this.radioButton1.Checked)
+            // radioButton24 (manual selection) checked turns automatic floor selection off; every
+            // other state turns it on.
+            if (this.radioButton24.Checked)
             {
                 lou.FloorSelectAuto = false;
             }
@@ -405,7 +405,7 @@ namespace 电梯管理系统
             lou.flage = 2;
             lou.diantimingcheng = this.textBox14.Text;
             lou.yixuanlouceng = this.textBox11.Text;
-            if (this.radioButton1.Checked)
+            if (this.radioButton24.Checked)
             {
                 lou.FloorSelectAuto = false;
             }
@@ -454,7 +454,7 @@ namespace 电梯管理系统
             lou.flage = 3;
             lou.diantimingcheng = this.textBox3.Text;
             lou.yixuanlouceng = this.textBox2.Text;
-            if (this.radioButton1.Checked)
+            if (this.radioButton24.Checked)
             {
                 lou.FloorSelectAuto = false;
             }
@@ -606,6 +606,127 @@ namespace 电梯管理系统
             this.label3.Enabled = false;
             this.dateTimePicker4.Enabled = false;
             this.dateTimePicker3.Enabled = false;
+        }
+
+        /// <summary>
+        /// Tab 0 pickers: button1/3/5 choose elevator 1-3 into textBox5/7/9, button2/4/6 its
+        /// floors into textBox6/8/10, as the tab 1 pickers above.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.XuanzeDianti(this.textBox5, this.textBox6);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.XuanzeLouceng(1, this.textBox5, this.textBox6);
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.XuanzeDianti(this.textBox7, this.textBox8);
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            this.XuanzeLouceng(2, this.textBox7, this.textBox8);
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            this.XuanzeDianti(this.textBox9, this.textBox10);
+        }
+
+        private void button6_Click(object sender, EventArgs e)
+        {
+            this.XuanzeLouceng(3, this.textBox9, this.textBox10);
+        }
+
+        private void XuanzeDianti(TextBox dianti, TextBox louceng)
+        {
+            电梯选择 xuanze = new 电梯选择();
+            if (xuanze.ShowDialog() == DialogResult.OK)
+            {
+                dianti.Text = UserHelper.xuanzedianti;
+                louceng.Text = "";
+            }
+            else
+            {
+                dianti.Text = "";
+            }
+        }
+
+        private void XuanzeLouceng(int flage, TextBox dianti, TextBox louceng)
+        {
+            if (dianti.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("请先选择乘坐的电梯！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            楼层选择 lou = new 楼层选择();
+            lou.flage = flage;
+            lou.diantimingcheng = dianti.Text;
+            lou.yixuanlouceng = louceng.Text;
+            lou.FloorSelectAuto = !this.radioButton1.Checked;
+            if (lou.ShowDialog() == DialogResult.OK)
+            {
+                louceng.Text = UserHelper.louceng;
+            }
+            else
+            {
+                louceng.Text = "";
+            }
+        }
+
+        /// <summary>
+        /// Tab 0 limits: radioButton5 none, radioButton6 the use count, radioButton7 the validity
+        /// dates. Each change resets the count to "0".
+        /// </summary>
+        private void radioButton5_CheckedChanged(object sender, EventArgs e)
+        {
+            this.label16.Enabled = this.radioButton6.Checked;
+            this.textBox12.Enabled = this.radioButton6.Checked;
+            this.label20.Enabled = this.radioButton6.Checked;
+            this.textBox12.Text = "0";
+            this.label17.Enabled = this.radioButton7.Checked;
+            this.label18.Enabled = this.radioButton7.Checked;
+            this.dateTimePicker1.Enabled = this.radioButton7.Checked;
+            this.dateTimePicker2.Enabled = this.radioButton7.Checked;
+            if (this.radioButton7.Checked)
+            {
+                this.dateTimePicker1.Value = DateTime.Now;
+                this.dateTimePicker2.Value = DateTime.Now;
+            }
+        }
+
+        /// <summary>
+        /// Tab 0 weekday boxes, enabled with radioButton8 and disabled with radioButton9.
+        /// </summary>
+        private void radioButton8_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.radioButton8.Checked || this.radioButton9.Checked)
+            {
+                this.checkBox1.Enabled = this.radioButton8.Checked;
+                this.checkBox2.Enabled = this.radioButton8.Checked;
+                this.checkBox3.Enabled = this.radioButton8.Checked;
+                this.checkBox4.Enabled = this.radioButton8.Checked;
+                this.checkBox5.Enabled = this.radioButton8.Checked;
+                this.checkBox6.Enabled = this.radioButton8.Checked;
+                this.checkBox7.Enabled = this.radioButton8.Checked;
+            }
+        }
+
+        /// <summary>
+        /// Tab 0 time window, enabled with radioButton11 and disabled with radioButton10.
+        /// </summary>
+        private void radioButton11_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.radioButton11.Checked || this.radioButton10.Checked)
+            {
+                this.domainUpDown1.Enabled = this.radioButton11.Checked;
+                this.domainUpDown2.Enabled = this.radioButton11.Checked;
+                this.label21.Enabled = this.radioButton11.Checked;
+            }
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using USBHIDDRIVER;
 using UsbLibrary;
 using System.Drawing.Printing;
 using System.Data.OleDb;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using UsbLibrary;
 using 电梯管理系统.BLL;
-using Execl = Microsoft.Office.Interop.Excel;
 #endregion
 
 namespace 电梯管理系统
@@ -702,6 +701,75 @@ namespace 电梯管理系统
                     Application.DoEvents();
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
+        }
+
+        public 管理人卡()
+        {
+            InitializeComponent();
+            // The replies come from the shared reader of the main window.
+            MainFrm.usb.OnDataRecieved += usbHidPort1_OnDataRecieved;
+            MainFrm.usb.OnDataSend += usbHidPort1_OnDataSend;
+            MainFrm.usb.OnDeviceArrived += usbHidPort1_OnDeviceArrived;
+            MainFrm.usb.OnDeviceRemoved += usbHidPort1_OnDeviceRemoved;
+            MainFrm.usb.OnSpecifiedDeviceArrived += usbHidPort1_OnSpecifiedDeviceArrived;
+            MainFrm.usb.OnSpecifiedDeviceRemoved += usbHidPort1_OnSpecifiedDeviceRemoved;
+        }
+
+        private void 管理人卡_Load(object sender, EventArgs e)
+        {
+            // The first tab is one that tabControl1_SelectedIndexChanged allows for Quanxian2.
+            电梯管理系统.Model.User u = UserManager.GetUserByLoginID(UserHelper.username);
+            if (u.Quanxian2 == (int)UserManage.GuanliyuankaShengji || u.Quanxian2 == (int)UserManage.GuanliyuankaBenjiShengji)
+                tabControl1.SelectedIndex = 1;
+            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaChexiao)
+                tabControl1.SelectedIndex = 2;
+            else
+                // Tab 0 is already selected, so no change event fills the card number and resets it.
+                tabControl1_SelectedIndexChanged(sender, e);
+            ImeFullTohalf.SetIme(this);
+        }
+
+        private void button8_Click(object sender, EventArgs e)//连接读写器
+        {
+            try
+            {
+                caozuo = "ConnectRead";
+                if (f.lianjieDuxieQi(MainFrm.usb) != null)
+                {
+                    // Enables what the tab change disabled until the reader is connected.
+                    if (tabControl1.SelectedIndex == 0)
+                    {
+                        this.button7.Enabled = true;
+                        this.button35.Enabled = true;
+                        this.groupBox1.Enabled = true;
+                        this.groupBox2.Enabled = true;
+                        this.groupBox4.Enabled = true;
+                        this.groupBox5.Enabled = true;
+                        this.groupBox6.Enabled = true;
+                        this.groupBox19.Enabled = true;
+                    }
+                    if (tabControl1.SelectedIndex == 1)
+                        this.button10.Enabled = true;
+                    if (tabControl1.SelectedIndex == 2)
+                        this.button18.Enabled = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void button18_Click(object sender, EventArgs e)//查找卡
+        {
+            // The lost card is the one whose number is in textBox29; its record fills the tab.
+            if (GuanlirenkaManager.GetGuanlirenkaByKahao(textBox29.Text) == null)
+            {
+                richTextBox2.Text = "不存在此卡号信息！";
+                textBox29.Focus();
+                return;
+            }
+            button17.Enabled = true;
         }
     }
 }
