@@ -5,7 +5,6 @@ using UsbLibrary;
 using System.Drawing.Printing;
 using 电梯管理系统.BLL;
 using 电梯管理系统.Model;
-using Microsoft.Office.Interop.Excel;
 
 namespace 电梯管理系统
 {
@@ -789,28 +788,9 @@ namespace 电梯管理系统
                         command = command + dianti3 + temp3;
                     }
                 }
-                // The card write has to succeed before a top-up is logged. A null result means the
-                // charge record is skipped.
-                object result = MainFrm.f.WriteCard(MainFrm.usb, UserHelper.shanqu1, command);
-                if (result != null)//把业主信息添加到收费记录表中
-                {
-                    // Only money top-ups are logged as charges. Ride-count cards record no
-                    // payment.
-                    if (this.rdbyz5.Checked)
-                    {
-                        ShoufeijiluManager.AddShoufeijilu(new Shoufeijilu()
-                        {
-                            Shoufeixuhao = ShoufeijiluManager.GetShoufeiMaxID(),
-                            Yezhukahao = model.Kahao,
-                            Yezhuxingming = model.Yezhuxingming,
-                            Yezhumenpai = model.Yezhumenpai,
-                            Ickaxuliehao = model.Xuliehao,
-                            Chongzhijine = Convert.ToInt32(this.txtyz11.Text),
-                            Chongzhiriqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm")),
-                            Shoufeiren = UserHelper.username
-                        });
-                    }
-                }
+                // The charge for a prepaid card is logged by Xierushujuku once the reader reports
+                // the card written.
+                MainFrm.f.WriteCard(MainFrm.usb, UserHelper.shanqu1, command);
             }
             catch (Exception exc)
             {
@@ -836,6 +816,28 @@ namespace 电梯管理系统
                 // A 16-bit date field comes out as up to four hex digits with a trailing space.
                 // The callers then pad and re-split it into byte pairs.
                 str1 = System.Convert.ToString(System.Convert.ToInt32(str, 2), 16);
+                str1 = str1.PadLeft(2, '0') + " ";
+            }
+
+            return str1;
+        }
+
+        /// <summary>
+        /// 选层位串转16进制：第一个字符为最低位（先倒序再转换），经Int64可转56位串，后跟一个空格；空串为"00 "。
+        /// 例："10000000"（第1层）为"01 "。读卡时每个字节倒序，第0位即最低楼层。
+        /// </summary>
+        public static string GetDkxlc(string bits)
+        {
+            string str1 = "";
+            if (bits.Length == 0)
+            {
+                str1 = "00 ";
+            }
+            else
+            {
+                char[] arr = bits.ToCharArray();
+                Array.Reverse(arr);
+                str1 = System.Convert.ToString(System.Convert.ToInt64(new string(arr), 2), 16);
                 str1 = str1.PadLeft(2, '0') + " ";
             }
 

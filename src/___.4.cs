@@ -303,6 +303,10 @@ namespace 电梯管理系统
                         domainUpDown12.Text = yz.Vipshiduan1.ToString("HH:mm");
                         domainUpDown11.Text = yz.Vipshiduan2.ToString("HH:mm");
                     }
+                    else
+                    {
+                        rdbyz47.Checked = true;
+                    }
 
                     string 卡类型 = "";
                     int 补办次数 = yz.Dijicibuban;
@@ -557,7 +561,7 @@ namespace 电梯管理系统
                     caozuo = "UserChongZhi";
                     // The card is written before the database is touched. A null return stops
                     // everything after this point, so nothing is logged for a failed write.
-                    string piaozhongshijian = MainFrm.f.UserChongZhi(MainFrm.usb, UserHelper.shanqu1, shuju.Trim());
+                    UsbLibrary.SpecifiedDevice piaozhongshijian = MainFrm.f.UserChongZhi(MainFrm.usb, UserHelper.shanqu1, shuju.Trim());
                     if (piaozhongshijian != null)
                     {
                         Model.Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(kahao);

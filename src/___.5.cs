@@ -4,94 +4,11 @@ using System.Windows.Forms;
 using UsbLibrary;
 using 电梯管理系统.BLL;
 using 电梯管理系统.Model;
-using 电梯管理系统.SQLServerDAL;
 
 namespace 电梯管理系统
 {
     public partial class 业主卡 : System.Windows.Forms.Form
     {
-        public TabControl tabctlyz;
-        //写数据页面
-        public TextBox txtyz4;
-        public TextBox txtyz3;
-        public TextBox txtyz2;
-        public TextBox txtyz1;
-        public RadioButton rdbyz1;
-        public TextBox txtyz5;
-        public TextBox txtyz10;
-        public TextBox txtyz9;
-        public TextBox txtyz8;
-        public TextBox txtyz7;
-        public TextBox txtyz6;
-        public RadioButton rdbyz5;
-        public RadioButton rdbyz7;
-        public RadioButton rdbyz6;
-        public TextBox txtyz12;
-        public DateTimePicker dateTimePicker1;
-        public DateTimePicker dateTimePicker2;
-        public RadioButton rdbyz8;
-        public CheckBox checkBox1;
-        public CheckBox checkBox7;
-        public CheckBox checkBox6;
-        public CheckBox checkBox5;
-        public CheckBox checkBox4;
-        public CheckBox checkBox3;
-        public CheckBox checkBox2;
-        public DomainUpDown domainUpDown1;
-        public RadioButton rdbyz11;
-        public DomainUpDown domainUpDown2;
-        public TextBox txtyz23;
-        public DomainUpDown domainUpDown7;
-        public DomainUpDown domainUpDown8;     
-
-        public RadioButton rdbyz35;
-        public CheckBox checkBox22;
-        public CheckBox checkBox23;
-        public CheckBox checkBox24;
-        public CheckBox checkBox25;
-        public CheckBox checkBox26;
-        public CheckBox checkBox27;
-        public CheckBox checkBox28;
-        public RadioButton rdbyz36;      
-       
-        public TextBox txtyz40;
-        public TextBox txtyz41;
-        public TextBox txtyz42;
-        public TextBox txtyz43;
-        public TextBox txtyz44;
-        public TextBox txtyz45;
-        public DateTimePicker dateTimePicker7;
-        public DateTimePicker dateTimePicker8;
-        public RadioButton rdbyz38;
-        public RadioButton rdbyz39;
-        public RadioButton rdbyz40;
-        public TextBox txtyz47;
-        public TextBox txtyz48;
-
-
-        //补办页面
-        public RadioButton rdbyz44;
-        public TextBox txtyz49;
-        public TextBox txtyz50;
-        public TextBox txtyz51;
-        public TextBox txtyz52;
-        public RadioButton rdbyz46;
-        public RadioButton rdbyz50;
-
-        //读卡信息
-        public Label lblyz90;      
-
-        public RichTextBox richTextBox1;
-        public RichTextBox richTextBox2;
-        public RichTextBox richTextBox3;
-        public RichTextBox richTextBox4;
-        public TextBox txtyz11;
-
-        private string caozuo;
-        private string str;
-        private string djcbb;
-        private static string _CurrentCardID;
-
         private void usbHidPort1_OnDataRecieved(object sender, DataRecievedEventArgs args)
         {
             if (this.InvokeRequired)
@@ -128,6 +45,31 @@ namespace 电梯管理系统
                     for (int i = 0; i < Kxx.Length; i++)
                     {
                         UserHelper.kafanhuizhi = UserHelper.kafanhuizhi + Kxx[i] + "\n";
+                    }
+                    //读写器已连接，启用换页时禁用的按钮和输入区
+                    if (tabctlyz.SelectedIndex == 0)
+                    {
+                        button7.Enabled = true;
+                        button34.Enabled = true;
+                        button35.Enabled = true;
+                        gbxyz1.Enabled = true;
+                        gbxyz2.Enabled = true;
+                        gbxyz3.Enabled = true;
+                        gbxyz5.Enabled = true;
+                        gbxyz6.Enabled = true;
+                        gbxyz7.Enabled = true;
+                    }
+                    if (tabctlyz.SelectedIndex == 1)
+                    {
+                        button10.Enabled = true;
+                    }
+                    if (tabctlyz.SelectedIndex == 2)
+                    {
+                        button32.Enabled = true;
+                    }
+                    if (tabctlyz.SelectedIndex == 3)
+                    {
+                        button18.Enabled = true;
                     }
                 }
                 //读卡信息

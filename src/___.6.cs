@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using 电梯管理系统.Common;
 using 电梯管理系统.Model;
 using 电梯管理系统.BLL;
 

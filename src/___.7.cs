@@ -656,7 +656,22 @@ namespace 电梯管理系统
             if (count == 1)
             {
                 richTextBox1.Text = "数据写入成功！";
-                
+                // Only money top-ups are logged as charges, and only for a card the reader wrote.
+                // Ride-count cards record no payment.
+                if (rdbyz5.Checked)
+                {
+                    BLL.ShoufeijiluManager.AddShoufeijilu(new Shoufeijilu()
+                    {
+                        Shoufeixuhao = BLL.ShoufeijiluManager.GetShoufeiMaxID(),
+                        Yezhukahao = yzk.Kahao,
+                        Yezhuxingming = yzk.Yezhuxingming,
+                        Yezhumenpai = yzk.Yezhumenpai,
+                        Ickaxuliehao = yzk.Xuliehao,
+                        Chongzhijine = Convert.ToInt32(txtyz11.Text),
+                        Chongzhiriqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm")),
+                        Shoufeiren = UserHelper.username
+                    });
+                }
             }
             else
             {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ICCard6030;
-using VBCompatible;
 using 电梯管理系统.Model;
 using 电梯管理系统.BLL;
 

@@ -399,6 +399,13 @@ namespace 电梯管理系统
 				// check keeps Dispose from throwing on such a form.
 				if( components != null )
 					components.Dispose();
+				// 构造时订阅了共用读写器的事件，关闭后取消，免得已关闭的窗口再处理返回数据
+				MainFrm.usb.OnDataRecieved -= usbHidPort1_OnDataRecieved;
+				MainFrm.usb.OnDataSend -= usbHidPort1_OnDataSend;
+				MainFrm.usb.OnDeviceArrived -= usbHidPort1_OnDeviceArrived;
+				MainFrm.usb.OnDeviceRemoved -= usbHidPort1_OnDeviceRemoved;
+				MainFrm.usb.OnSpecifiedDeviceArrived -= usbHidPort1_OnSpecifiedDeviceArrived;
+				MainFrm.usb.OnSpecifiedDeviceRemoved -= usbHidPort1_OnSpecifiedDeviceRemoved;
 			}
 			// This runs in every case and comes last, so the form's own window handle and child
 			// controls are freed whether or not disposing is true, and only after the components.

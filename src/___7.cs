@@ -82,6 +82,92 @@ namespace 电梯管理系统
 			}
 		}
 
+		private void button3_Click(object sender, System.EventArgs e)
+		{
+			电梯选择 电梯选择 = new 电梯选择();
+			if (电梯选择.ShowDialog() == DialogResult.OK)
+			{
+				txtyz7.Text = UserHelper.xuanzedianti;
+				txtyz8.Text = "";
+			}
+			else
+			{
+				txtyz7.Text = "";
+			}
+		}
+
+		private void button4_Click(object sender, System.EventArgs e)
+		{
+			if (txtyz7.Text.Trim().Length == 0)
+			{
+				MessageBox.Show("请先选择乘坐的电梯！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			楼层选择 楼层选择 = new 楼层选择();
+			楼层选择.flage = 2;
+			楼层选择.diantimingcheng = txtyz7.Text;
+			楼层选择.yixuanlouceng = txtyz8.Text;
+			if (rdbyz1.Checked)
+			{
+				楼层选择.FloorSelectAuto = false;
+			}
+			else
+			{
+				楼层选择.FloorSelectAuto = true;
+			}
+			if (楼层选择.ShowDialog() == DialogResult.OK)
+			{
+				txtyz8.Text = UserHelper.louceng;
+			}
+			else
+			{
+				txtyz8.Text = "";
+			}
+		}
+
+		private void button5_Click(object sender, System.EventArgs e)
+		{
+			电梯选择 电梯选择 = new 电梯选择();
+			if (电梯选择.ShowDialog() == DialogResult.OK)
+			{
+				txtyz9.Text = UserHelper.xuanzedianti;
+				txtyz10.Text = "";
+			}
+			else
+			{
+				txtyz9.Text = "";
+			}
+		}
+
+		private void button6_Click(object sender, System.EventArgs e)
+		{
+			if (txtyz9.Text.Trim().Length == 0)
+			{
+				MessageBox.Show("请先选择乘坐的电梯！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			楼层选择 楼层选择 = new 楼层选择();
+			楼层选择.flage = 3;
+			楼层选择.diantimingcheng = txtyz9.Text;
+			楼层选择.yixuanlouceng = txtyz10.Text;
+			if (rdbyz1.Checked)
+			{
+				楼层选择.FloorSelectAuto = false;
+			}
+			else
+			{
+				楼层选择.FloorSelectAuto = true;
+			}
+			if (楼层选择.ShowDialog() == DialogResult.OK)
+			{
+				txtyz10.Text = UserHelper.louceng;
+			}
+			else
+			{
+				txtyz10.Text = "";
+			}
+		}
+
 		/// <summary>
 		/// Only one limit type is active at a time. Each branch resets both count boxes to "0" so a
 		/// value from a limit that was switched off is never kept.
@@ -176,6 +262,266 @@ namespace 电梯管理系统
 				domainUpDown2.Enabled = false;
 				label21.Enabled = false;
 			}
+		}
+
+		private void radioButton13_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rdbyz13.Checked)
+			{
+				domainUpDown4.Enabled = true;
+				domainUpDown3.Enabled = true;
+				label22.Enabled = true;
+			}
+			else if (rdbyz12.Checked)
+			{
+				domainUpDown4.Enabled = false;
+				domainUpDown3.Enabled = false;
+				label22.Enabled = false;
+			}
+		}
+
+		private void radioButton35_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rdbyz35.Checked)
+			{
+				domainUpDown8.Enabled = true;
+				domainUpDown7.Enabled = true;
+				label64.Enabled = true;
+			}
+			else if (rdbyz34.Checked)
+			{
+				domainUpDown8.Enabled = false;
+				domainUpDown7.Enabled = false;
+				label64.Enabled = false;
+			}
+		}
+
+		private void radioButton14_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rdbyz14.Checked)
+			{
+				checkBox8.Enabled = true;
+				checkBox9.Enabled = true;
+				checkBox10.Enabled = true;
+				checkBox11.Enabled = true;
+				checkBox12.Enabled = true;
+				checkBox13.Enabled = true;
+				checkBox14.Enabled = true;
+			}
+			else if (rdbyz15.Checked)
+			{
+				checkBox8.Enabled = false;
+				checkBox9.Enabled = false;
+				checkBox10.Enabled = false;
+				checkBox11.Enabled = false;
+				checkBox12.Enabled = false;
+				checkBox13.Enabled = false;
+				checkBox14.Enabled = false;
+			}
+		}
+
+		private void radioButton36_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rdbyz36.Checked)
+			{
+				checkBox22.Enabled = true;
+				checkBox23.Enabled = true;
+				checkBox24.Enabled = true;
+				checkBox25.Enabled = true;
+				checkBox26.Enabled = true;
+				checkBox27.Enabled = true;
+				checkBox28.Enabled = true;
+			}
+			else if (rdbyz37.Checked)
+			{
+				checkBox22.Enabled = false;
+				checkBox23.Enabled = false;
+				checkBox24.Enabled = false;
+				checkBox25.Enabled = false;
+				checkBox26.Enabled = false;
+				checkBox27.Enabled = false;
+				checkBox28.Enabled = false;
+			}
+		}
+
+		/// <summary>
+		/// 数据变更页的限制方式，同radioButton5_CheckedChanged：分层计费rdbyz18、限定次数rdbyz17、限定期限rdbyz16
+		/// </summary>
+		private void radioButton18_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rdbyz18.Checked)
+			{
+				lblyz34.Enabled = true;
+				txtyz22.Enabled = true;
+				lblyz33.Enabled = true;
+				txtyz22.Text = "0";
+				lblyz31.Enabled = false;
+				txtyz21.Enabled = false;
+				lblyz32.Enabled = false;
+				txtyz21.Text = "0";
+				lblyz30.Enabled = false;
+				lblyz29.Enabled = false;
+				dateTimePicker4.Enabled = false;
+				dateTimePicker3.Enabled = false;
+			}
+			else if (rdbyz17.Checked)
+			{
+				lblyz34.Enabled = false;
+				txtyz22.Enabled = false;
+				lblyz33.Enabled = false;
+				txtyz22.Text = "0";
+				lblyz31.Enabled = true;
+				txtyz21.Enabled = true;
+				lblyz32.Enabled = true;
+				txtyz21.Text = "0";
+				lblyz30.Enabled = false;
+				lblyz29.Enabled = false;
+				dateTimePicker4.Enabled = false;
+				dateTimePicker3.Enabled = false;
+			}
+			else if (rdbyz16.Checked)
+			{
+				lblyz34.Enabled = false;
+				txtyz22.Enabled = false;
+				lblyz33.Enabled = false;
+				txtyz22.Text = "0";
+				lblyz31.Enabled = false;
+				txtyz21.Enabled = false;
+				lblyz32.Enabled = false;
+				txtyz21.Text = "0";
+				lblyz30.Enabled = true;
+				lblyz29.Enabled = true;
+				dateTimePicker4.Enabled = true;
+				dateTimePicker3.Enabled = true;
+				dateTimePicker4.Value = System.DateTime.Now;
+				dateTimePicker3.Value = System.DateTime.Now;
+			}
+		}
+
+		/// <summary>
+		/// 遗失补办页的限制方式，同radioButton5_CheckedChanged：分层计费rdbyz40、限定次数rdbyz39、限定期限rdbyz38
+		/// </summary>
+		private void radioButton40_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rdbyz40.Checked)
+			{
+				lblyz76.Enabled = true;
+				txtyz48.Enabled = true;
+				lblyz75.Enabled = true;
+				txtyz48.Text = "0";
+				lblyz73.Enabled = false;
+				txtyz47.Enabled = false;
+				lblyz74.Enabled = false;
+				txtyz47.Text = "0";
+				lblyz72.Enabled = false;
+				lblyz71.Enabled = false;
+				dateTimePicker8.Enabled = false;
+				dateTimePicker7.Enabled = false;
+			}
+			else if (rdbyz39.Checked)
+			{
+				lblyz76.Enabled = false;
+				txtyz48.Enabled = false;
+				lblyz75.Enabled = false;
+				txtyz48.Text = "0";
+				lblyz73.Enabled = true;
+				txtyz47.Enabled = true;
+				lblyz74.Enabled = true;
+				txtyz47.Text = "0";
+				lblyz72.Enabled = false;
+				lblyz71.Enabled = false;
+				dateTimePicker8.Enabled = false;
+				dateTimePicker7.Enabled = false;
+			}
+			else if (rdbyz38.Checked)
+			{
+				lblyz76.Enabled = false;
+				txtyz48.Enabled = false;
+				lblyz75.Enabled = false;
+				txtyz48.Text = "0";
+				lblyz73.Enabled = false;
+				txtyz47.Enabled = false;
+				lblyz74.Enabled = false;
+				txtyz47.Text = "0";
+				lblyz72.Enabled = true;
+				lblyz71.Enabled = true;
+				dateTimePicker8.Enabled = true;
+				dateTimePicker7.Enabled = true;
+				dateTimePicker8.Value = System.DateTime.Now;
+				dateTimePicker7.Value = System.DateTime.Now;
+			}
+		}
+
+		/// <summary>
+		/// 只允许输入数字和退格键，同textBox54_KeyPress
+		/// </summary>
+		private void textBox4_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if ((!char.IsNumber(e.KeyChar) && e.KeyChar != 8))
+			{
+				e.Handled = true;
+			}
+		}
+
+		/// <summary>
+		/// 连接读写器（四个页面的连接按钮共用），读写器返回后启用本页的按钮和输入区
+		/// </summary>
+		private void button8_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				caozuo = "ConnectRead";
+				MainFrm.f.lianjieDuxieQi(MainFrm.usb);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// 数据变更页读取卡信息，同button32_Click，并启用修改按钮和换页时禁用的编辑控件
+		/// </summary>
+		private void button10_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				caozuo = "ReadCardInfo";
+				MainFrm.f.ReadCardInfo(MainFrm.usb, UserHelper.shanqu1);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+			button9.Enabled = true;
+			txtyz26.Enabled = true;
+			txtyz25.Enabled = true;
+			txtyz24.Enabled = true;
+			rdbyz22.Enabled = true;
+			rdbyz21.Enabled = true;
+			panel2.Enabled = true;
+			txtyz19.Enabled = true;
+			txtyz18.Enabled = true;
+			txtyz17.Enabled = true;
+			txtyz16.Enabled = true;
+			txtyz15.Enabled = true;
+			txtyz14.Enabled = true;
+			button16.Enabled = true;
+			button15.Enabled = true;
+			button14.Enabled = true;
+			button13.Enabled = true;
+			button12.Enabled = true;
+			button11.Enabled = true;
+			lblyz34.Enabled = true;
+			txtyz22.Enabled = true;
+			lblyz33.Enabled = true;
+			textBox2.Enabled = true;
+			rdbyz14.Enabled = true;
+			rdbyz15.Enabled = true;
+			rdbyz13.Enabled = true;
+			rdbyz12.Enabled = true;
+			rdbyz48.Enabled = true;
+			rdbyz47.Enabled = true;
 		}
 
 		/// <summary>
