@@ -454,9 +454,9 @@ namespace 电梯管理系统
                             {
                                 string kh = "";
                                 // The next number shown is the higher of the owner-card and
-                                // manager-card maximums, so the two card kinds draw from one
-                                // number range. For example, an owner maximum of 37 and a manager
-                                // maximum of 12 show "00037".
+                                // manager-card next numbers (each the largest number plus one), so
+                                // the two card kinds draw from one number range. For example, an
+                                // owner maximum of 37 and a manager maximum of 12 show "00038".
                                 int Y卡 = YezhukaManager.GetMaxKahao();
                                 int G卡 = GuanlirenkaManager.GetMaxKahao();
                                 if (Y卡 > G卡)
