@@ -141,7 +141,7 @@ namespace 电梯管理系统.UI
             }
             // The current floor text is passed in. Cancelling clears the floors instead of keeping
             // the old choice.
-            情景运行.楼层选择 lctx = new 情景运行.楼层选择();
+            楼层选择 lctx = new 楼层选择();
             lctx.flage = 1;
             lctx.diantimingcheng = this.textBox20.Text;
             lctx.yixuanlouceng = this.textBox21.Text;
@@ -443,19 +443,20 @@ namespace 电梯管理系统.UI
 
                                 // The expected confirmation is the header, then elevator Id,
                                 // address, 02 and 94, then AA. For Id 12 and controller 3 that is
-                                // "EB90EB900c030294AA". IndexOf is case-sensitive, so byteToHexStr
-                                // must produce the same letter case, with no separators.
+                                // "EB90EB900C030294AA", in upper case like byteToHexStr's text, with
+                                // no separators.
                                 string dz1 = Convert.ToString(0x02, 16).PadLeft(2, '0');
                                 string dz2 = Convert.ToString(0x94, 16);
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "设置电梯运行时段";
-                                SendData = "EB90EB90" + lujing.Trim() + tongxindizhi.Trim() + dz1.Trim() + dz2 + "AA";
+                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + dz1.Trim() + dz2 + "AA";
 
                                 //ReciveData接收的数据
                                 System.Threading.Thread.Sleep(100);
                                 int count = serialPort1.BytesToRead;
                                 byte[] ReciveDataBytes = new byte[count];
-                                serialPort1.Read(ReciveDataBytes, 0, count);
+                                // Nothing is read when nothing came: Mono's SerialPort waits on a read of 0 bytes.
+                                if (count > 0) serialPort1.Read(ReciveDataBytes, 0, count);
 
                                 ReciveData = byteToHexStr(ReciveDataBytes);
 
@@ -697,13 +698,13 @@ namespace 电梯管理系统.UI
                                 NowCaoZuo = "设置日期管理时段";
                                 // The confirmation has the same shape as the daily-window one, but
                                 // with 95 in place of 94.
-                                SendData = "EB90EB90" + lujing.Trim() + tongxindizhi.Trim() + dz1.Trim() + dz2 + "AA";
+                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + dz1.Trim() + dz2 + "AA";
 
                                 //ReciveData接收的数据
                                 System.Threading.Thread.Sleep(100);
                                 int count = serialPort1.BytesToRead;
                                 byte[] ReciveDataBytes = new byte[count];
-                                serialPort1.Read(ReciveDataBytes, 0, count);
+                                if (count > 0) serialPort1.Read(ReciveDataBytes, 0, count);
 
                                 ReciveData = byteToHexStr(ReciveDataBytes);
 

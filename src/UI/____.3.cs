@@ -113,7 +113,7 @@ namespace 电梯管理系统.UI
                                 //sendData
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "读取电梯运行时段";
-                                SendData = "EB90EB90" + str5.Trim() + num.Trim() +
+                                SendData = "EB90EB90" + str5.Trim().ToUpper() + num.Trim().ToUpper() +
                                     byteTransfer.Trim() + transferStart;
 
                                 // Only what has arrived within this 100 ms pause is read, so the
@@ -123,7 +123,8 @@ namespace 电梯管理系统.UI
                                 //receiveData
                                 int n = serialPort1.BytesToRead;        //先记录下来，避免某种原因，人为的原因，操作几次之间时间长，缓存不一致
                                 byte[] buf = new byte[n];               //声明一个临时数组存储当前来的串口数据 
-                                serialPort1.Read(buf, 0, n);            //读取缓冲数据
+                                // Nothing is read when nothing came: Mono's SerialPort waits on a read of 0 bytes.
+                                if (n > 0) serialPort1.Read(buf, 0, n);            //读取缓冲数据
 
                                 ReciveData = byteToHexStr(buf);
                                 string Data1 = ReciveData.Trim();
@@ -485,14 +486,14 @@ namespace 电梯管理系统.UI
                                 //sendData
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "读取日期管理时段";
-                                SendData = "EB90EB90" + str5.Trim() + num.Trim() +
+                                SendData = "EB90EB90" + str5.Trim().ToUpper() + num.Trim().ToUpper() +
                                     byteTransfer.Trim() + transferStart;
 
                                 Thread.Sleep(100);
                                 //receiveData
                                 int n = serialPort1.BytesToRead;        //先记录下来，避免某种原因，人为的原因，操作几次之间时间长，缓存不一致
                                 byte[] buf = new byte[n];               //声明一个临时数组存储当前来的串口数据 
-                                serialPort1.Read(buf, 0, n);            //读取缓冲数据
+                                if (n > 0) serialPort1.Read(buf, 0, n);            //读取缓冲数据
 
                                 ReciveData = byteToHexStr(buf);
                                 string Data1 = ReciveData.Trim();
@@ -692,20 +693,21 @@ namespace 电梯管理系统.UI
                                                 // year, month and day, at characters 36–41 and
                                                 // 42–47. Each byte is read as a plain binary number
                                                 // padded to two digits, so 0x0C gives "12". The
-                                                // joined text is parsed by Convert.ToDateTime with
-                                                // the current culture. A value that does not form a
+                                                // joined text is parsed by Convert.ToDateTime as
+                                                // zh-CN reads yy-MM-dd, whatever the machine's
+                                                // culture. A value that does not form a
                                                 // valid date throws, and this elevator's output
                                                 // stops there through the catch below.
                                                 string a1 = Convert.ToString(Convert.ToByte(Data1.Substring(36, 2), 16), 10).PadLeft(2, '0');
                                                 string a2 = Convert.ToString(Convert.ToByte(Data1.Substring(38, 2), 16), 10).PadLeft(2, '0');
                                                 string a3 = Convert.ToString(Convert.ToByte(Data1.Substring(40, 2), 16), 10).PadLeft(2, '0');
-                                                stime1 = Convert.ToDateTime(a1 + "-" + a2 + "-" + a3).ToString("yyyy-MM-dd");
+                                                stime1 = Convert.ToDateTime(a1 + "-" + a2 + "-" + a3, new System.Globalization.CultureInfo("zh-CN")).ToString("yyyy-MM-dd");
 
                                                 string etime1 = "";  //年
                                                 string b1 = Convert.ToString(Convert.ToByte(Data1.Substring(42, 2), 16), 10).PadLeft(2, '0');
                                                 string b2 = Convert.ToString(Convert.ToByte(Data1.Substring(44, 2), 16), 10).PadLeft(2, '0');
                                                 string b3 = Convert.ToString(Convert.ToByte(Data1.Substring(46, 2), 16), 10).PadLeft(2, '0');
-                                                etime1 = Convert.ToDateTime(b1 + "-" + b2 + "-" + b3).ToString("yyyy-MM-dd");
+                                                etime1 = Convert.ToDateTime(b1 + "-" + b2 + "-" + b3, new System.Globalization.CultureInfo("zh-CN")).ToString("yyyy-MM-dd");
                                                 richTextBox3.Text += "\n可用日期：" + stime1 + "至" + etime1;
 
 

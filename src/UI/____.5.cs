@@ -122,7 +122,7 @@ namespace 电梯管理系统.UI
                         }
                         // Each of the card's elevators is polled on addresses 1 up to the count
                         // returned here, not on the address check boxes.
-                        int txdizhi = BLL.DiantiManager.GetTxdibyid(Convert.ToInt32(dianti.Trim()));
+                        int txdizhi = BLL.DiantiManager.GetTxdibyid(Convert.ToInt32(dianti.Trim(), 16));
                         for (int j = 1; j <= txdizhi; j++)
                         {
                             qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
@@ -152,14 +152,15 @@ namespace 电梯管理系统.UI
                                 // same holds for 0x87, 0x88, 0x96 and 0x97 below. The match also
                                 // needs byteToHexStr to give the same letter case and no
                                 // separators.
-                                SendData = "EB90EB90" + dianti.Trim() + qijiandizhi.Trim() + qijiandizhi1.Trim() + cs1;
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
                                 // There is a fixed 100 ms wait, and then only bytes already
                                 // buffered are read. A reply that arrives later reads as empty,
                                 // which ends the whole handler as a communication failure.
                                 System.Threading.Thread.Sleep(100);
                                 int n = serialPort1.BytesToRead;
                                 byte[] spBackData = new byte[n];
-                                serialPort1.Read(spBackData, 0, n);
+                                // Nothing is read when nothing came: Mono's SerialPort waits on a read of 0 bytes.
+                                if (n > 0) serialPort1.Read(spBackData, 0, n);
                                 ReciveData = byteToHexStr(spBackData);
                                 string recivedata = ReciveData.Trim();
                                 string senddata = SendData.Trim();
@@ -259,13 +260,13 @@ namespace 电梯管理系统.UI
                                         serialPort1.Write(data, 0, data.Length);
                                         string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
                                         string cs1 = "87";
-                                        SendData = "EB90EB90" + dianti.Trim() + qijiandizhi.Trim() + qijiandizhi1.Trim() + cs1;
+                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
                                         NowDiantiDizhi = j;
                                         NowCaoZuo = "读取刷卡记录";
                                         System.Threading.Thread.Sleep(100);
                                         int n = serialPort1.BytesToRead;
                                         byte[] spBackData = new byte[n];
-                                        serialPort1.Read(spBackData, 0, n);
+                                        if (n > 0) serialPort1.Read(spBackData, 0, n);
                                         ReciveData = byteToHexStr(spBackData);
                                         if (ReciveData != "")
                                         {
@@ -376,12 +377,12 @@ namespace 电梯管理系统.UI
                                     NowCaoZuo = "指针归零";
                                     // A reset reply must carry length 02, command 0x88 and a
                                     // trailing AA byte.
-                                    SendData = "EB90EB90" + dianti.Trim() + qijiandizhi.Trim() + qijiandizhi1.Trim() + cs1 + "AA";
+                                    SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1 + "AA";
                                     // The wait is longer than the 100 ms used for record reads.
                                     System.Threading.Thread.Sleep(500);
                                     int n = serialPort1.BytesToRead;
                                     byte[] spBackData = new byte[n];
-                                    serialPort1.Read(spBackData, 0, n);
+                                    if (n > 0) serialPort1.Read(spBackData, 0, n);
                                     ReciveData = byteToHexStr(spBackData);
                                     string recivedata = ReciveData.Trim();
                                     string senddata = SendData.Trim();
@@ -446,11 +447,11 @@ namespace 电梯管理系统.UI
                                         serialPort1.Write(data, 0, data.Length);
                                         string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
                                         string cs1 = "87";
-                                        SendData = "EB90EB90" + dianti.Trim() + qijiandizhi.Trim() + qijiandizhi1.Trim() + cs1;
+                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
                                         System.Threading.Thread.Sleep(100);
                                         int n = serialPort1.BytesToRead;
                                         byte[] spBackData = new byte[n];
-                                        serialPort1.Read(spBackData, 0, n);
+                                        if (n > 0) serialPort1.Read(spBackData, 0, n);
                                         ReciveData = byteToHexStr(spBackData);
                                         if (ReciveData != "")
                                         {
@@ -532,7 +533,7 @@ namespace 电梯管理系统.UI
         /// </summary>
         private void button19_Click(object sender, EventArgs e)
         {
-            richTextBox1.Text = "";
+            richTextBox5.Text = "";
             if (textBox9.Text == "")
             {
                 MessageBox.Show("请选择电梯！");
@@ -560,7 +561,7 @@ namespace 电梯管理系统.UI
                 if (this.radioButton5.Checked)
                 {
                     chanshupodu = Convert.ToString(5, 16).PadLeft(2, '0') + " ";
-                    zhiling = "17";
+                    zhiling = "17 ";
                     int dianti1 = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
                     dianti = Convert.ToString(dianti1, 16).PadLeft(2, '0') + " ";
                     string huhao = "00 00 00 ";
@@ -594,9 +595,10 @@ namespace 电梯管理系统.UI
                             try
                             {
                                 serialPort1.Write(sen);
-                                // ReadExisting right after Write returns only what is already
-                                // buffered, with no wait.
-                                this.richTextBox5.Text = serialPort1.ReadExisting();
+                                // The reply is read after the same 100 ms wait as the other
+                                // commands; ReadExisting returns only what is buffered by then.
+                                System.Threading.Thread.Sleep(100);
+                                this.richTextBox5.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
                                 if (this.richTextBox5.Text.Trim() == "")
                                 {
                                     // On an empty reply the message shows and the loop moves on to
@@ -605,7 +607,7 @@ namespace 电梯管理系统.UI
                                     continue;
                                 }
                                 string qedi = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
-                                string mingling = "97";
+                                string mingling = "97 ";
                                 // The expected text uses lowercase "aa" and the lowercase hex from
                                 // Convert.ToString, so the compare is case sensitive. Command 0x97
                                 // is 0x17 plus 0x80.
@@ -628,7 +630,7 @@ namespace 电梯管理系统.UI
                 else if (this.radioButton4.Checked)
                 {
                     chanshupodu = Convert.ToString(4, 16).PadLeft(2, '0') + " ";
-                    zhiling = "16";
+                    zhiling = "16 ";
                     int dianti1 = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
                     dianti = Convert.ToString(dianti1, 16).PadLeft(2, '0') + " ";
                     string huhao = "00 00 ";
@@ -660,14 +662,15 @@ namespace 电梯管理系统.UI
                             try
                             {
                                 serialPort1.Write(sen);
-                                this.richTextBox5.Text = serialPort1.ReadExisting();
+                                System.Threading.Thread.Sleep(100);
+                                this.richTextBox5.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
                                 if (this.richTextBox5.Text.Trim() == "")
                                 {
                                     MessageBox.Show("电梯" + j + "读取失败！");
                                     continue;
                                 }
                                 string qedi = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
-                                string mingling = "96";
+                                string mingling = "96 ";
                                 // The expected reply for the floor command carries 0x96, which is
                                 // 0x16 plus 0x80. It is compared as exact text after trimming.
                                 string lzhis = "EB 90 EB 90 " + dianti + qijiandizhi + qedi + mingling + "aa ";

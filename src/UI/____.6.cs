@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using 电梯管理系统.BLL;
 using UsbLibrary;
 using System.IO.Ports;
@@ -18,7 +17,7 @@ namespace 电梯管理系统.UI
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
-            richTextBox1.Text = "";
+            richTextBox4.Text = "";
             if (textBox7.Text == "")
             {
                 System.Windows.Forms.MessageBox.Show("请选择电梯！");
@@ -55,7 +54,7 @@ namespace 电梯管理系统.UI
                 if (radioButton22.Checked)
                 {
                     str1 = Convert.ToString(4, 16).PadLeft(2, '0') + " ";
-                    str = "6";
+                    str = "06 ";
                     int dtid = DiantiManager.GetDiantiByMc(textBox7.Text).Id;
                     // Convert.ToString(n, 16) gives lowercase hex, so id 10 becomes "0a ". PadLeft
                     // only pads, so ids above 255 give three digits.
@@ -81,10 +80,12 @@ namespace 电梯管理系统.UI
                             try
                             {
                                 serialPort1.Write(mytable);
-                                // ReadExisting returns only what is already buffered, without
-                                // waiting. A reply that has not arrived yet reads as empty and is
+                                // The reply is read after the same 100 ms wait as the other
+                                // commands; one not buffered by then reads as empty and is
                                 // reported as a failure.
-                                richTextBox4.Text = serialPort1.ReadExisting();
+                                System.Threading.Thread.Sleep(100);
+                                // Nothing is read when nothing came: Mono's SerialPort waits on a read of 0 bytes.
+                                richTextBox4.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
                                 if (richTextBox4.Text.Trim() == "")
                                 {
                                     MessageBox.Show("电梯" + j.ToString() + "读取失败！");
@@ -119,7 +120,7 @@ namespace 电梯管理系统.UI
                     if (radioButton24.Checked)
                     {
                         str1 = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
-                        str = "7";
+                        str = "07 ";
                         int dtid = DiantiManager.GetDiantiByMc(textBox7.Text).Id;
                         str3 = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
                         for (int j = 1; j <= 10; j++)
@@ -133,7 +134,8 @@ namespace 电梯管理系统.UI
                                 try
                                 {
                                     serialPort1.Write(mytable);
-                                    richTextBox4.Text = serialPort1.ReadExisting();
+                                    System.Threading.Thread.Sleep(100);
+                                    richTextBox4.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
                                     if (richTextBox4.Text.Trim() == "")
                                     {
                                         MessageBox.Show("电梯" + j.ToString() + "读取失败！");
@@ -161,7 +163,7 @@ namespace 电梯管理系统.UI
                     else
                     {
                         str1 = Convert.ToString(1, 16).PadLeft(2, '0') + " ";
-                        str = "8";
+                        str = "08 ";
                         int dtid = DiantiManager.GetDiantiByMc(textBox7.Text).Id;
                         str3 = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
                         for (int j = 1; j <= 10; j++)
@@ -174,7 +176,8 @@ namespace 电梯管理系统.UI
                                 try
                                 {
                                     serialPort1.Write(mytable);
-                                    richTextBox4.Text = serialPort1.ReadExisting();
+                                    System.Threading.Thread.Sleep(100);
+                                    richTextBox4.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
                                     if (richTextBox4.Text.Trim() == "")
                                     {
                                         MessageBox.Show("电梯" + j.ToString() + "读取失败！");
@@ -183,9 +186,9 @@ namespace 电梯管理系统.UI
                                     {
                                         // Unlike the other modes, this reply must match exactly
                                         // after trimming. For elevator id 1 and address 3 it is
-                                        // "EB 90 EB 90 01 03 02 88aa".
+                                        // "EB 90 EB 90 01 03 02 88 aa".
                                         string str13 = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
-                                        String dd = "88";
+                                        String dd = "88 ";
                                         string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd + "aa ";
                                         if (richTextBox4.Text.Trim() == str14.Trim())
                                         {

@@ -1,8 +1,6 @@
 using System.IO.Ports;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
-using 电梯管理系统.Properties;
 using System.Data.OleDb;
 using UsbLibrary;
 using System.Drawing.Design;
@@ -217,6 +215,34 @@ namespace 电梯管理系统.UI {
         /// over from one closed earlier.
         /// </summary>
         private bool zhizhenguilingshifouduskjl = false;
+        //发送与接收的数据（16进制文本）、当前操作、当前通讯地址
+        private string SendData = "";
+        private string ReciveData = "";
+        private string NowCaoZuo = "";
+        private int NowDiantiDizhi;
+        //读取刷卡记录时是否继续读下一条
+        private bool tempzhi = false;
+
+        public 远程操作()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 字节数组转16进制字符串：每字节两位大写，无分隔
+        /// </summary>
+        private string byteToHexStr(byte[] bytes)
+        {
+            string returnStr = "";
+            if (bytes != null)
+            {
+                for (int i = 0; i < bytes.Length; i++)
+                {
+                    returnStr += bytes[i].ToString("X2");
+                }
+            }
+            return returnStr;
+        }
 
         /// <summary>
         /// Releases the window's resources. disposing is true when called through Dispose or Close
