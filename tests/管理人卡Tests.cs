@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using 电梯管理系统.BLL;
@@ -265,6 +266,42 @@ namespace 电梯管理系统.Tests
             Assert.Equal("1", bt2[35]);
             Assert.Contains("本卡为补办卡：1\n", Text("richTextBox1"));
             Delete(61005);
+        }
+
+        [Fact]
+        public void Changing_a_reissued_card_keeps_its_reissue_flag()
+        {
+            NewCard();
+            Issue(61012, "吴管理");
+            Tab(2, "button25");
+            C<TextBox>("textBox29").Text = "61012";
+            Click("button18");
+            NewCard();
+            Click("button17");
+            Tab(1, "button38");
+            Click("button10");
+            Wait(() => Text("textBox19") == "61012");
+            C<TextBox>("textBox20").Text = "郑管理";
+            Click("button9");
+            Wait(() => Text("richTextBox3") == "数据更改成功！");
+
+            Assert.True(GuanlirenkaManager.GetGuanlirenkaByKahao("61012").Shifouweibubanka);
+            Read();
+            Assert.Contains("本卡为补办卡：1\n", Text("richTextBox1"));
+            Delete(61012);
+        }
+
+        [Fact]
+        public void A_card_is_stored_after_the_owner_window_was_opened_and_closed()
+        {
+            m.button1.PerformClick();
+            Application.OpenForms.OfType<业主卡>().Single().Close();
+            // Going back to the window: under Xvfb no window manager activates it, so the test
+            // raises what one would.
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { EventArgs.Empty });
+            NewCard();
+            Issue(61013, "冯管理");
+            Delete(61013);
         }
 
         [Fact]

@@ -215,7 +215,7 @@ namespace 电梯管理系统.DAL
         }
 
         /// <summary>
-        /// 按卡号修改管理人卡的全部信息
+        /// 按卡号修改管理人卡的全部信息; the reissue flag stays as stored, as in the owner-card update.
         /// </summary>
         public static int ModifyYezhuka(Guanliyuanka guanliyuanka)
         {
@@ -235,8 +235,8 @@ namespace 电梯管理系统.DAL
                 "电梯3A门内32楼=@a54,电梯3A门内40楼=@a55,电梯3A门内48楼=@a56,电梯3A门内56楼=@a57," +
                 "电梯3B门内8楼=@a58,电梯3B门内16楼=@a59,电梯3B门内24楼=@a60,电梯3B门内32楼=@a61," +
                 "电梯3B门内40楼=@a62,电梯3B门内48楼=@a63,电梯3B门内56楼=@a64,制卡日期=@a65,制卡人=@a66," +
-                "是否为补办卡=@a67,第几次补办=@a68" +
-                " where 卡号=@a69";
+                "第几次补办=@a67" +
+                " where 卡号=@a68";
             OleDbParameter[] paras = {
                 new OleDbParameter("@a1", guanliyuanka.Xuliehao),
                 new OleDbParameter("@a2", guanliyuanka.SoftDogNo),
@@ -304,9 +304,8 @@ namespace 电梯管理系统.DAL
                 new OleDbParameter("@a64", guanliyuanka.Dianti3Bmen56),
                 new OleDbParameter("@a65", guanliyuanka.Zhikariqi),
                 new OleDbParameter("@a66", guanliyuanka.Zhikaren),
-                new OleDbParameter("@a67", guanliyuanka.Shifouweibubanka),
-                new OleDbParameter("@a68", guanliyuanka.Dijicibuban),
-                new OleDbParameter("@a69", guanliyuanka.Kahao)
+                new OleDbParameter("@a67", guanliyuanka.Dijicibuban),
+                new OleDbParameter("@a68", guanliyuanka.Kahao)
             };
             return DBHelper.ExecuteCommand(safeSql, paras);
         }
