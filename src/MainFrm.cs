@@ -13,7 +13,7 @@ namespace 电梯管理系统
     {
         public static UsbHidPort usb = new UsbHidPort();
         public static FangfaClass f = new FangfaClass();
-        //当前打开的发卡界面："业主卡"或"管理卡"，读写器返回时据此决定是否存入数据库
+        //当前操作的发卡界面："业主卡"或"管理卡"，读写器返回时据此决定是否存入数据库
         public static string nowcaozuojiemian = "";
 
         public MainFrm()
@@ -44,14 +44,22 @@ namespace 电梯管理系统
 
         private void button1_Click(object sender, EventArgs e)
         {
-            nowcaozuojiemian = "业主卡";
-            new 业主卡().Show();
+            Open(new 业主卡(), "业主卡");
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            nowcaozuojiemian = "管理卡";
-            new 管理人卡().Show();
+            Open(new 管理人卡(), "管理卡");
+        }
+
+        /// <summary>
+        /// 打开发卡界面；它每次成为活动窗口时重新记为当前操作界面
+        /// </summary>
+        private static void Open(Form form, string jiemian)
+        {
+            nowcaozuojiemian = jiemian;
+            form.Activated += delegate { nowcaozuojiemian = jiemian; };
+            form.Show();
         }
 
         private void button3_Click(object sender, EventArgs e)
