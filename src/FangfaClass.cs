@@ -131,6 +131,7 @@ namespace 电梯管理系统
             if (dianziQianbaoZiJies.Length < 4)
             {
                 MessageBox.Show("输入的电子钱包值不对！");
+                return null;
             }
             for (int j = 0; j < dianziQianbaoZiJies.Length; j++)
             {
@@ -161,9 +162,10 @@ namespace 电梯管理系统
             shanqu = Convert.ToString(Convert.ToInt32(shanqu), 16).PadLeft(2, '0');
             string zhiling = "EB 90 EB 90 08 09 " + shanqu + " ";
             string[] dianziQianbaoZiJies = time.Split(' ');
-            if (time.Length < 6)
+            if (dianziQianbaoZiJies.Length < 4)
             {
                 MessageBox.Show("日期输入错误！");
+                return null;
             }
             for (int j = 0; j < dianziQianbaoZiJies.Length; j++)
             {

@@ -4,6 +4,7 @@ using System.IO;
 using UsbLibrary;
 using Xunit;
 using 电梯管理系统;
+using 电梯管理系统.Tests;
 
 // FangfaClass's reader commands and reply parsers, against the card reader stand-in.
 public class 读卡器Tests : IDisposable
@@ -110,6 +111,26 @@ public class 读卡器Tests : IDisposable
         Assert.Equal("aa", f.getChuShiHuaCard(Reply()));
         f.ReadCardInfo(usb, "1");
         Assert.Equal("a5", f.getCardInfo(Reply()));
+    }
+
+    [Fact]
+    public void UserChongZhi_and_YianChangTime_send_nothing_for_too_few_bytes()
+    {
+        File.WriteAllText(cardFile, "11 22 33 44 05");
+        f.WriteCard(usb, "1", OwnerCard());
+        Reply();
+        SpecifiedDevice sent = usb.SpecifiedDevice;
+        Assert.Equal(new[] { "输入的电子钱包值不对！" }, Ui.Run(() => sent = f.UserChongZhi(usb, "1", "00 14")));
+        Assert.Null(sent);
+        Assert.Equal(new[] { "日期输入错误！" }, Ui.Run(() => sent = f.YianChangTime(usb, "1", "1c 4c 1c")));
+        Assert.Null(sent);
+        byte[] data;
+        Assert.False(replies.TryTake(out data, 500), "a command was sent");
+
+        f.UserChongZhi(usb, "1", "00 00 00 14");
+        Assert.Equal("aa", f.GetUserChongZhi(Reply()));
+        f.YianChangTime(usb, "1", "1c 4c 1c 6c");
+        Assert.Equal("aa", f.GetYanChangTime(Reply()));
     }
 
     [Fact]
