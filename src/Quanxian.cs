@@ -318,6 +318,10 @@ namespace 电梯管理系统
                 q = 168;
             if (cb1.Checked && cb2.Checked && cb3.Checked && cb4.Checked && cb6.Checked && cb7.Checked)
                 q = 183;
+            if (cb1.Checked && cb2.Checked && cb3.Checked && cb5.Checked && cb6.Checked && cb7.Checked)
+                q = 188;
+            if (cb1.Checked && cb2.Checked && cb4.Checked && cb5.Checked && cb6.Checked && cb7.Checked)
+                q = 189;
             if (cb1.Checked && cb3.Checked && cb4.Checked && cb5.Checked && cb6.Checked && cb7.Checked)
                 q = 167;
             // Ticking all seven ends at 177 only because this line comes last. In this overload
@@ -1076,6 +1080,22 @@ namespace 电梯管理系统
                     cb2.Checked = true;
                     cb3.Checked = true;
                     cb4.Checked = true;
+                    cb6.Checked = true;
+                    cb7.Checked = true;
+                    break;
+                case 188:
+                    cb1.Checked = true;
+                    cb2.Checked = true;
+                    cb3.Checked = true;
+                    cb5.Checked = true;
+                    cb6.Checked = true;
+                    cb7.Checked = true;
+                    break;
+                case 189:
+                    cb1.Checked = true;
+                    cb2.Checked = true;
+                    cb4.Checked = true;
+                    cb5.Checked = true;
                     cb6.Checked = true;
                     cb7.Checked = true;
                     break;

@@ -217,6 +217,20 @@ namespace 电梯管理系统.Tests
         }
 
         [Fact]
+        public void 用户_七项权限的勾选编码后解码不丢()
+        {
+            // Every set of the seven boxes that includes the first one.
+            for (int set = 1; set < 128; set += 2)
+            {
+                System.Windows.Forms.CheckBox[] ticked = Enumerable.Range(0, 7).Select(i => new System.Windows.Forms.CheckBox { Checked = (set >> i & 1) == 1 }).ToArray();
+                System.Windows.Forms.CheckBox[] shown = Enumerable.Range(0, 7).Select(i => new System.Windows.Forms.CheckBox()).ToArray();
+                int q = Quanxian.Getquanxian(ticked[0], ticked[1], ticked[2], ticked[3], ticked[4], ticked[5], ticked[6]);
+                Quanxian.Getquanxian1(q, shown[0], shown[1], shown[2], shown[3], shown[4], shown[5], shown[6]);
+                Assert.Equal(ticked.Select(c => c.Checked), shown.Select(c => c.Checked));
+            }
+        }
+
+        [Fact]
         public void 用户_改密码()
         {
             Assert.Equal(1, UserManager.ModifyUserByName("admin", "新密码"));
