@@ -71,8 +71,8 @@ namespace 电梯管理系统
 
             MemoArray = ICCard.MemoStringToDictionary(dianti.Memo);
 
-            // checkBox2.Enabled acts as the through-door flag for the rest of the form. The
-            // labelling loop and button129 test it instead of dianti.Type.
+            // checkBox2.Enabled acts as the through-door flag in the labelling loop below, and
+            // groupBox2.Enabled in button129, which auto mode leaves as set here.
             if (!dianti.Type)
             {
                 this.checkBox2.Enabled = false;
@@ -215,8 +215,8 @@ namespace 电梯管理系统
             // round the two-floor limit.
             if (FloorSelectAuto)
             {
-                // Because checkBox2.Enabled also controls the "A门:"/"B门:" prefixes in button129,
-                // an auto-mode summary is written without them.
+                // button129 takes the "A门:"/"B门:" prefixes from groupBox2.Enabled, so an
+                // auto-mode summary keeps them.
                 this.checkBox1.Enabled = false;
                 this.checkBox2.Enabled = false;
             }
@@ -261,7 +261,9 @@ namespace 电梯管理系统
                 bt.BackColor = Color.Yellow;
                 try
                 {
-                    FloorSelecteds.Remove(bt.Text);
+                    // The key is shared with the other door's button of the same label.
+                    if (btnb[Array.IndexOf(btna, bt)].BackColor == Color.Yellow)
+                        FloorSelecteds.Remove(bt.Text);
                 }
                 catch (Exception ex) 
                 { 
@@ -303,7 +305,9 @@ namespace 电梯管理系统
                 bt.BackColor = Color.Yellow;
                 try
                 {
-                    FloorSelecteds.Remove(bt.Text);
+                    // The key is shared with the other door's button of the same label.
+                    if (btna[Array.IndexOf(btnb, bt)].BackColor == Color.Yellow)
+                        FloorSelecteds.Remove(bt.Text);
                 }
                 catch (Exception ex)
                 {
@@ -942,7 +946,7 @@ namespace 电梯管理系统
 
             // The summary format written here must match the parser in the Load handler.
             // Through-door lifts give "A门: 1 2 B门: 4 ", and plain lifts give " 1 2 ".
-            if (checkBox2.Enabled)
+            if (groupBox2.Enabled)
             {
                 sss = "A门: ";
             }
@@ -1055,7 +1059,7 @@ namespace 电梯管理系统
             string bb5 = "";
             string bb6 = "";
             string bb7 = "";
-            if (checkBox2.Enabled)
+            if (groupBox2.Enabled)
             {
                 sss += "B门: ";
             }

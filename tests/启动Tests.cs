@@ -116,6 +116,20 @@ namespace 电梯管理系统.Tests
             }
             Assert.Equal("A门: 1 B门: 2 ", UserHelper.louceng);
             Assert.Equal(new[] { "10000000", "01000000" }, new[] { UserHelper.dianti3Amen8, UserHelper.dianti3Bmen8 });
+
+            // In auto mode too, and the doors come back apart when it reopens.
+            using (楼层选择 p = Picker("贯通梯", 3, "", true))
+            {
+                Ui.Get<Button>(p, "btna1").PerformClick();
+                Ui.Get<Button>(p, "btnb2").PerformClick();
+                Ui.Get<Button>(p, "button129").PerformClick();
+            }
+            Assert.Equal("A门: 1 B门: 2 ", UserHelper.louceng);
+            using (楼层选择 p = Picker("贯通梯", 3, UserHelper.louceng, true))
+            {
+                Assert.Equal(Color.SkyBlue, Ui.Get<Button>(p, "btnb2").BackColor);
+                Assert.Equal(Color.Yellow, Ui.Get<Button>(p, "btna2").BackColor);
+            }
         }
 
         [Fact]
