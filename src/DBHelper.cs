@@ -32,14 +32,15 @@ namespace 电梯管理系统
                     try
                     {
                         // If the first open fails, the error is shown and Application.Exit is
-                        // called. Exit does not stop this method, so the unopened connection is
-                        // still returned to the caller.
+                        // called. Exit does not stop this method, so the error is thrown on to
+                        // the caller rather than returning the unopened connection.
                         connection.Open();
                     }
                     catch (OleDbException ex)
                     {
                         System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
                         System.Windows.Forms.Application.Exit();
+                        throw;
                     }
                 }
                 else if (connection.State == ConnectionState.Closed)

@@ -167,6 +167,9 @@ namespace 电梯管理系统.Tests
             Assert.Equal(2, ShoufeibiaozhunManager.GetSfByLc(10).Xuhao);
             Assert.Null(ShoufeibiaozhunManager.GetSfByLc(0));
             Assert.Null(ShoufeibiaozhunManager.GetSfByLc(11));
+            // A bracket of one floor.
+            ShoufeibiaozhunManager.AddShoufeibiaozhun(Biaozhun(3, 12, 12, "3"));
+            Assert.Equal(3, ShoufeibiaozhunManager.GetSfByLc(12).Xuhao);
         }
 
         // ---- users

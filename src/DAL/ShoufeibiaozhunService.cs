@@ -60,10 +60,9 @@ namespace 电梯管理系统.DAL
 
         public static Shoufeibiaozhun GetSfByLc(int louceng)
         {
-            // A floor matches when lower < floor <= upper or lower <= floor < upper. For bracket
-            // 1–5, floors 1 through 5 all match, but a bracket whose lower and upper limits are
-            // equal never matches.
-            string commandText = "select * from 收费标准数据表 where (楼层上限>@lc and 楼层下限<=@lc1) or (楼层上限>=@lc and 楼层下限<@lc1)";
+            // A floor matches when lower <= floor <= upper. For bracket 1–5, floors 1 through 5
+            // all match, and a bracket whose lower and upper limits are equal matches that floor.
+            string commandText = "select * from 收费标准数据表 where (楼层上限>=@lc and 楼层下限<=@lc1) or (楼层上限>=@lc and 楼层下限<@lc1)";
             // The floor is passed twice because positional binding needs one value for each
             // placeholder occurrence.
             OleDbParameter[] op ={ new OleDbParameter("@lc",louceng),
