@@ -196,16 +196,21 @@ namespace 电梯管理系统.Tests
         public void 文本读取刷卡()
         {
             AddCard();
-            Open(2);
+            Open(2, 10, "10 12345 2024-05-01 08:30:00 99");
             Click("button5");
             Get<TextBox>("textBox7").Text = dianti.Name;
             Get<TextBox>("textBox10").Text = "12345";
             Check("checkBoxsk10");
+            // The frames go out as bytes: the stand-in answers a byte frame with bytes (a text one
+            // with text), shown as byteToHexStr's text.
             Assert.Equal(new[] { "电梯10读取成功！" }, Click("button6"));
+            Assert.Equal("EB90EB901A0A0C860030392405010830000063", Get<RichTextBox>("richTextBox4").Text);
             Get<RadioButton>("radioButton24").Checked = true;
             Assert.Equal(new[] { "电梯10读取成功！" }, Click("button6"));
+            Assert.Equal("EB90EB901A0A0C870030392405010830000063", Get<RichTextBox>("richTextBox4").Text);
             Get<RadioButton>("radioButton24").Checked = false;
             Assert.Equal(new[] { "电梯10读取成功！" }, Click("button6"));
+            Assert.Equal("EB90EB901A0A0288AA", Get<RichTextBox>("richTextBox4").Text);
         }
 
         [Fact]
@@ -218,11 +223,12 @@ namespace 电梯管理系统.Tests
             Get<TextBox>("textBox3").Text = "1201";
             Get<RadioButton>("radioButton7").Checked = true;
             Assert.Equal(new[] { "电梯10读取成功！" }, Click("button19"));
-            Assert.Equal("EB 90 EB 90 1a 0a 02 97 aa ", Get<RichTextBox>("richTextBox5").Text);
+            // Sent as bytes, answered as bytes (see 文本读取刷卡).
+            Assert.Equal("EB90EB901A0A0297AA", Get<RichTextBox>("richTextBox5").Text);
             Get<RadioButton>("radioButton4").Checked = true;
             Get<TextBox>("textBox4").Text = "0312";
             Assert.Equal(new[] { "电梯10读取成功！" }, Click("button19"));
-            Assert.Equal("EB 90 EB 90 1a 0a 02 96 aa ", Get<RichTextBox>("richTextBox5").Text);
+            Assert.Equal("EB90EB901A0A0296AA", Get<RichTextBox>("richTextBox5").Text);
         }
 
         [Fact]

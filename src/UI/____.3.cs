@@ -103,6 +103,9 @@ namespace 电梯管理系统.UI
                                 send[8] = Convert.ToByte(str6.Trim(), 16);   //电梯数据
                                 send[9] = Convert.ToByte(str7.Trim(), 16);   //电梯数据
 
+                                // Late bytes of an earlier reply are dropped, so this reply's
+                                // header is read at offset 0.
+                                serialPort1.DiscardInBuffer();
                                 serialPort1.Write(send, 0, send.Length);
 
                                 // The expected reply begins with the sync bytes, the same address
@@ -156,11 +159,10 @@ namespace 电梯管理系统.UI
                                                 richTextBox3.Text += "\n读取电梯运行时段：";
 
                                                 // The seven floor-mask bytes are the 14 hex
-                                                // characters right after the first "AA" in the text.
-                                                // With the status at 20–21 they occupy characters
-                                                // 22–35, which is why the time fields below start at
-                                                // 36.
-                                                string temp = Data1.Substring(Data1.IndexOf("AA") + 2, 14);
+                                                // characters right after the status at 20–21: they
+                                                // occupy characters 22–35, which is why the time
+                                                // fields below start at 36.
+                                                string temp = Data1.Substring(22, 14);
                                                 string 电梯 = "";
                                                 string 楼层 = "";
 
@@ -477,6 +479,9 @@ namespace 电梯管理系统.UI
                                 send[8] = Convert.ToByte(str6.Trim(), 16);   //电梯数据
                                 send[9] = Convert.ToByte(str7.Trim(), 16);   //电梯数据
 
+                                // Late bytes of an earlier reply are dropped, so this reply's
+                                // header is read at offset 0.
+                                serialPort1.DiscardInBuffer();
                                 serialPort1.Write(send, 0, send.Length);
 
                                 // The date-period reply is expected with length byte 0x15 and
@@ -522,7 +527,7 @@ namespace 电梯管理系统.UI
                                                 // This is the same 7-byte floor mask at characters
                                                 // 22–35, decoded exactly as in the running-hours
                                                 // branch.
-                                                string temp = Data1.Substring(Data1.IndexOf("AA") + 2, 14);
+                                                string temp = Data1.Substring(22, 14);
                                                 string 电梯 = "";
                                                 string 楼层 = "";
 

@@ -589,16 +589,20 @@ namespace 电梯管理系统.UI
                         if ((panel6.Controls["checkBoxqj" + j] as CheckBox).Visible && (panel6.Controls["checkBoxqj" + j] as CheckBox).Checked)
                         {
                             qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
-                            // This frame is text, hex pairs separated by spaces. Write(string)
-                            // sends those characters in the port's Encoding, not as raw bytes.
+                            // The frame is built as text, hex pairs separated by spaces, and sent
+                            // as the bytes they name, like the other commands.
                             string sen = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + dudu + huhao;
                             try
                             {
-                                serialPort1.Write(sen);
+                                byte[] data = Array.ConvertAll(sen.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                serialPort1.Write(data, 0, data.Length);
                                 // The reply is read after the same 100 ms wait as the other
-                                // commands; ReadExisting returns only what is buffered by then.
+                                // commands, and only what is buffered by then, as byteToHexStr's text.
                                 System.Threading.Thread.Sleep(100);
-                                this.richTextBox5.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
+                                int n = serialPort1.BytesToRead;
+                                byte[] spBackData = new byte[n];
+                                if (n > 0) serialPort1.Read(spBackData, 0, n);
+                                this.richTextBox5.Text = byteToHexStr(spBackData);
                                 if (this.richTextBox5.Text.Trim() == "")
                                 {
                                     // On an empty reply the message shows and the loop moves on to
@@ -608,11 +612,10 @@ namespace 电梯管理系统.UI
                                 }
                                 string qedi = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
                                 string mingling = "97 ";
-                                // The expected text uses lowercase "aa" and the lowercase hex from
-                                // Convert.ToString, so the compare is case sensitive. Command 0x97
-                                // is 0x17 plus 0x80.
+                                // The expected text drops its spaces and is upper-cased to match
+                                // byteToHexStr's text. Command 0x97 is 0x17 plus 0x80.
                                 string lzhis = "EB 90 EB 90 " + dianti + qijiandizhi + qedi + mingling + "aa ";
-                                if (this.richTextBox5.Text.Trim() == lzhis.Trim())
+                                if (this.richTextBox5.Text.Trim() == lzhis.Replace(" ", "").ToUpper())
                                 {
                                     // A non-empty reply that differs from the expected text gets
                                     // no message at all.
@@ -661,9 +664,13 @@ namespace 电梯管理系统.UI
                             string sen = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + dudu + huhao;
                             try
                             {
-                                serialPort1.Write(sen);
+                                byte[] data = Array.ConvertAll(sen.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                serialPort1.Write(data, 0, data.Length);
                                 System.Threading.Thread.Sleep(100);
-                                this.richTextBox5.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
+                                int n = serialPort1.BytesToRead;
+                                byte[] spBackData = new byte[n];
+                                if (n > 0) serialPort1.Read(spBackData, 0, n);
+                                this.richTextBox5.Text = byteToHexStr(spBackData);
                                 if (this.richTextBox5.Text.Trim() == "")
                                 {
                                     MessageBox.Show("电梯" + j + "读取失败！");
@@ -672,9 +679,9 @@ namespace 电梯管理系统.UI
                                 string qedi = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
                                 string mingling = "96 ";
                                 // The expected reply for the floor command carries 0x96, which is
-                                // 0x16 plus 0x80. It is compared as exact text after trimming.
+                                // 0x16 plus 0x80. It is compared as exact text, in the same form.
                                 string lzhis = "EB 90 EB 90 " + dianti + qijiandizhi + qedi + mingling + "aa ";
-                                if (this.richTextBox5.Text.Trim() == lzhis.Trim())
+                                if (this.richTextBox5.Text.Trim() == lzhis.Replace(" ", "").ToUpper())
                                 {
                                     MessageBox.Show("电梯" + j + "读取成功！");
                                 }

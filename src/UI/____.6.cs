@@ -79,26 +79,33 @@ namespace 电梯管理系统.UI
                             String mytable = "EB 90 EB 90 " + str3 + str2 + str1 + str + str4;
                             try
                             {
-                                serialPort1.Write(mytable);
+                                // The frame text names the bytes that are sent, like the other
+                                // commands.
+                                byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                serialPort1.Write(data, 0, data.Length);
                                 // The reply is read after the same 100 ms wait as the other
                                 // commands; one not buffered by then reads as empty and is
-                                // reported as a failure.
+                                // reported as a failure. It is shown as byteToHexStr's text.
                                 System.Threading.Thread.Sleep(100);
+                                int n1 = serialPort1.BytesToRead;
+                                byte[] spBackData = new byte[n1];
                                 // Nothing is read when nothing came: Mono's SerialPort waits on a read of 0 bytes.
-                                richTextBox4.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
+                                if (n1 > 0) serialPort1.Read(spBackData, 0, n1);
+                                richTextBox4.Text = byteToHexStr(spBackData);
                                 if (richTextBox4.Text.Trim() == "")
                                 {
                                     MessageBox.Show("电梯" + j.ToString() + "读取失败！");
                                 }
                                 else
                                 {
-                                    // The expected reply header uses "0c" and "86". Contains
-                                    // allows extra bytes around it. A non-empty reply without this
-                                    // header shows no message at all.
+                                    // The expected reply header uses "0c" and "86", without spaces
+                                    // and upper-cased like byteToHexStr's text. Contains allows extra
+                                    // bytes around it. A non-empty reply without this header shows
+                                    // no message at all.
                                     string str13 = Convert.ToString(12, 16).PadLeft(2, '0') + " ";
                                     String dd = "86";
                                     string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd;
-                                    if (richTextBox4.Text.Trim().Contains(str14.Trim()))
+                                    if (richTextBox4.Text.Trim().Contains(str14.Replace(" ", "").ToUpper()))
                                     {
                                         MessageBox.Show("电梯" + j.ToString() + "读取成功！");
                                         continue;
@@ -133,9 +140,13 @@ namespace 电梯管理系统.UI
                                 String mytable = "EB 90 EB 90 " + str3 + str2 + str1 + str + "01 ";
                                 try
                                 {
-                                    serialPort1.Write(mytable);
+                                    byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                    serialPort1.Write(data, 0, data.Length);
                                     System.Threading.Thread.Sleep(100);
-                                    richTextBox4.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
+                                    int n1 = serialPort1.BytesToRead;
+                                    byte[] spBackData = new byte[n1];
+                                    if (n1 > 0) serialPort1.Read(spBackData, 0, n1);
+                                    richTextBox4.Text = byteToHexStr(spBackData);
                                     if (richTextBox4.Text.Trim() == "")
                                     {
                                         MessageBox.Show("电梯" + j.ToString() + "读取失败！");
@@ -145,7 +156,7 @@ namespace 电梯管理系统.UI
                                         string str13 = Convert.ToString(12, 16).PadLeft(2, '0') + " ";
                                         String dd = "87";
                                         string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd;
-                                        if (richTextBox4.Text.Trim().Contains(str14.Trim()))
+                                        if (richTextBox4.Text.Trim().Contains(str14.Replace(" ", "").ToUpper()))
                                         {
                                             MessageBox.Show("电梯" + j.ToString() + "读取成功！");
                                             continue;
@@ -175,9 +186,13 @@ namespace 电梯管理系统.UI
                                 String mytable = "EB 90 EB 90 " + str3 + str2 + str1 + str;
                                 try
                                 {
-                                    serialPort1.Write(mytable);
+                                    byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                    serialPort1.Write(data, 0, data.Length);
                                     System.Threading.Thread.Sleep(100);
-                                    richTextBox4.Text = serialPort1.BytesToRead > 0 ? serialPort1.ReadExisting() : "";
+                                    int n1 = serialPort1.BytesToRead;
+                                    byte[] spBackData = new byte[n1];
+                                    if (n1 > 0) serialPort1.Read(spBackData, 0, n1);
+                                    richTextBox4.Text = byteToHexStr(spBackData);
                                     if (richTextBox4.Text.Trim() == "")
                                     {
                                         MessageBox.Show("电梯" + j.ToString() + "读取失败！");
@@ -186,11 +201,11 @@ namespace 电梯管理系统.UI
                                     {
                                         // Unlike the other modes, this reply must match exactly
                                         // after trimming. For elevator id 1 and address 3 it is
-                                        // "EB 90 EB 90 01 03 02 88 aa".
+                                        // "EB90EB9001030288AA".
                                         string str13 = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
                                         String dd = "88 ";
                                         string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd + "aa ";
-                                        if (richTextBox4.Text.Trim() == str14.Trim())
+                                        if (richTextBox4.Text.Trim() == str14.Replace(" ", "").ToUpper())
                                         {
                                             MessageBox.Show("电梯" + j.ToString() + "读取成功！");
                                             continue;
