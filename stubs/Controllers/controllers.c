@@ -5,9 +5,7 @@
    answers, as the controllers on that line would, the frames the window sends:
        EB 90 EB 90 | elevator id | address | length | command | payload
    where length counts the command and the payload. A reply has the same form, with the
-   command + 0x80. A frame comes as bytes, or as text (the same bytes as hex separated by spaces,
-   as SerialPort.Write(string) sends them); a text frame is answered as text in the window's own
-   style: "EB 90 EB 90 ", then each byte as two lower-case hex digits and a space.
+   command + 0x80. Frames and replies are raw bytes.
 
    Command (payload)                                   Reply (length command payload)
    14 set daily period (door mode f1..f7 h1 m1 h2 m2 week)       02 94 AA
@@ -36,7 +34,6 @@
    Runs until killed; SIGTERM, SIGINT and SIGHUP remove the link. Prints nothing but errors. */
 
 #define _GNU_SOURCE
-#include <ctype.h>
 #include <errno.h>
 #include <fcntl.h>
 #include <poll.h>
@@ -183,39 +180,8 @@ static int parse_bin(const unsigned char *s, int n, int final, unsigned char *f)
     return 7 + s[6];
 }
 
-static int hexval(int ch)
+static void send_reply(const unsigned char *r, int n)
 {
-    return isdigit(ch) ? ch - '0' : tolower(ch) - 'a' + 10;
-}
-
-/* Text frame at s (hex bytes of one or two digits, separated by white space), as parse_bin;
-   a one-digit byte at the very end counts once the line has gone quiet (final). */
-static int parse_text(const unsigned char *s, int n, int final, unsigned char *f)
-{
-    int i = 0, k = 0, j;
-    while (k < 7 || k < 7 + f[6]) {
-        while (i < n && isspace(s[i])) i++;
-        for (j = i; j < n && isxdigit(s[j]); j++) ;
-        if (j == n && j - i < 2 && !final) return 0;
-        if (j == i || j - i > 2) return -1;
-        f[k] = j - i > 1 ? hexval(s[i]) << 4 | hexval(s[i + 1]) : hexval(s[i]);
-        if (k < 4 && f[k] != sync_[k]) return -1;
-        k++;
-        i = j;
-    }
-    return i;
-}
-
-static void send_reply(const unsigned char *r, int n, int text)
-{
-    char t[1024];
-    int m = 0;
-    if (text) {
-        m = sprintf(t, "EB 90 EB 90 ");
-        for (int i = 4; i < n; i++) m += sprintf(t + m, "%02x ", r[i]);
-        r = (unsigned char *)t;
-        n = m;
-    }
     while (n > 0) {
         ssize_t w = write(master, r, n);
         if (w < 0 && errno == EINTR) continue;
@@ -231,15 +197,12 @@ static void process(int final)
     int off = 0;
     while (off < len) {
         unsigned char f[7 + 256], r[8 + 32];
-        int text = buf[off] == 'E' || buf[off] == 'e', used;
-        if (buf[off] == 0xEB) used = parse_bin(buf + off, len - off, final, f);
-        else if (text) used = parse_text(buf + off, len - off, final, f);
-        else used = -1;
+        int used = parse_bin(buf + off, len - off, final, f);
         if (used == 0) break;
         if (used < 0) { off++; continue; }
         off += used;
         int rn = answer(f, r);
-        if (rn) send_reply(r, rn, text);
+        if (rn) send_reply(r, rn);
     }
     memmove(buf, buf + off, len - off);
     len -= off;
