@@ -18,8 +18,9 @@ namespace 电梯管理系统
             }
             else
             {
-                // The floor and elevator boxes are cleared first, so a card that is not found does
-                // not leave the previous card's elevators on screen.
+                // The owner, floor and elevator boxes are cleared first, so a card that is not
+                // found does not leave the previous card's owner and elevators on screen.
+                textBox2.Clear(); txtyz26.Clear(); txtyz25.Clear(); txtyz24.Clear();
                 txtyz14.Clear(); txtyz15.Clear();
                 txtyz16.Clear(); txtyz17.Clear();
                 txtyz18.Clear(); txtyz19.Clear(); 
@@ -141,23 +142,22 @@ namespace 电梯管理系统
                         }
                     }
                     txtyz15.Text = yz.Dianti3;
-                    // Unlike elevators 1 and 2, elevator 3's masks are not padded. A mask shorter
-                    // than 8 characters therefore shifts the floors that come after it in the
-                    // joined string.
-                    UserHelper.dianti3Amen8 = yz.Dianti3Amen8;
-                    UserHelper.dianti3Amen16 = yz.Dianti3Amen16;
-                    UserHelper.dianti3Amen24 = yz.Dianti3Amen24;
-                    UserHelper.dianti3Amen32 = yz.Dianti3Amen32;
-                    UserHelper.dianti3Amen40 = yz.Dianti3Amen40;
-                    UserHelper.dianti3Amen48 = yz.Dianti3Amen48;
-                    UserHelper.dianti3Amen56 = yz.Dianti3Amen56;
-                    UserHelper.dianti3Bmen8 = yz.Dianti3Bmen8;
-                    UserHelper.dianti3Bmen16 = yz.Dianti3Bmen16;
-                    UserHelper.dianti3Bmen24 = yz.Dianti3Bmen24;
-                    UserHelper.dianti3Bmen32 = yz.Dianti3Bmen32;
-                    UserHelper.dianti3Bmen40 = yz.Dianti3Bmen40;
-                    UserHelper.dianti3Bmen48 = yz.Dianti3Bmen48;
-                    UserHelper.dianti3Bmen56 = yz.Dianti3Bmen56;
+                    // Elevator 3's masks are padded to 8 characters like those of elevators 1 and
+                    // 2, so a shorter stored mask does not shift the floors after it.
+                    UserHelper.dianti3Amen8 = yz.Dianti3Amen8.PadRight(8, '0');
+                    UserHelper.dianti3Amen16 = yz.Dianti3Amen16.PadRight(8, '0');
+                    UserHelper.dianti3Amen24 = yz.Dianti3Amen24.PadRight(8, '0');
+                    UserHelper.dianti3Amen32 = yz.Dianti3Amen32.PadRight(8, '0');
+                    UserHelper.dianti3Amen40 = yz.Dianti3Amen40.PadRight(8, '0');
+                    UserHelper.dianti3Amen48 = yz.Dianti3Amen48.PadRight(8, '0');
+                    UserHelper.dianti3Amen56 = yz.Dianti3Amen56.PadRight(8, '0');
+                    UserHelper.dianti3Bmen8 = yz.Dianti3Bmen8.PadRight(8, '0');
+                    UserHelper.dianti3Bmen16 = yz.Dianti3Bmen16.PadRight(8, '0');
+                    UserHelper.dianti3Bmen24 = yz.Dianti3Bmen24.PadRight(8, '0');
+                    UserHelper.dianti3Bmen32 = yz.Dianti3Bmen32.PadRight(8, '0');
+                    UserHelper.dianti3Bmen40 = yz.Dianti3Bmen40.PadRight(8, '0');
+                    UserHelper.dianti3Bmen48 = yz.Dianti3Bmen48.PadRight(8, '0');
+                    UserHelper.dianti3Bmen56 = yz.Dianti3Bmen56.PadRight(8, '0');
                     dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti3id.ToString());
                     if (dianti != null)
                     {
@@ -185,14 +185,21 @@ namespace 电梯管理系统
                         }
                     }
 
-                    // These usage-limit branches only set controls when a limit is on. Nothing is
-                    // reset when it is off, so the controls keep whatever the previous card set.
+                    // Each usage limit that is on is enabled and filled; one that is off is
+                    // disabled, unchecked and cleared, so nothing of the previous card stays.
                     if (yz.Chengtixiaofei)
                     {
                         rdbyz18.Enabled = true;
                         txtyz22.Enabled = true;
                         rdbyz18.Checked = true;
                         txtyz22.Text = yz.Shengyujine.ToString();
+                    }
+                    else
+                    {
+                        rdbyz18.Enabled = false;
+                        txtyz22.Enabled = false;
+                        rdbyz18.Checked = false;
+                        txtyz22.Text = "0";
                     }
 
                     if (yz.Xiandingcishu)
@@ -202,6 +209,13 @@ namespace 电梯管理系统
                         rdbyz17.Checked = true;
                         txtyz21.Text = yz.Shengyucishu.ToString();
                     }
+                    else
+                    {
+                        rdbyz17.Enabled = false;
+                        txtyz21.Enabled = false;
+                        rdbyz17.Checked = false;
+                        txtyz21.Text = "0";
+                    }
                     if (yz.Xiandingqixian)
                     {
                         rdbyz16.Enabled = true;
@@ -210,6 +224,15 @@ namespace 电梯管理系统
                         rdbyz16.Checked = true;
                         dateTimePicker4.Value = yz.Youxiaoqiqishishijian;
                         dateTimePicker3.Value = yz.Youxiaoqijieshushijian;
+                    }
+                    else
+                    {
+                        rdbyz16.Enabled = false;
+                        dateTimePicker4.Enabled = false;
+                        dateTimePicker3.Enabled = false;
+                        rdbyz16.Checked = false;
+                        dateTimePicker4.Value = DateTime.Now;
+                        dateTimePicker3.Value = DateTime.Now;
                     }
 
                     if (yz.Xiandianriqi)
@@ -495,6 +518,11 @@ namespace 电梯管理系统
             {
                 UserHelper.shoufeilouceng =yz.Shoufeilouceng;
             }
+            else
+            {
+                MessageBox.Show("不存在此卡号信息！");
+                return;
+            }
 
             if (txtyz54.Text.Trim().Length == 0)
             {
@@ -509,9 +537,8 @@ namespace 电梯管理系统
                 {
                     Model.User user4 = BLL.UserManager.GetUserByLoginID(UserHelper.username);
                     int xianshujie = user4.Chongzhishangxian;
-                    // A non-numeric amount, a missing user, or an amount too large for Int32 all
-                    // throw here. The catch below shows the same "over your limit" message for
-                    // each of them.
+                    // An amount too large for Int32 throws here and is over the limit as well. A
+                    // non-numeric amount or a missing user shows its own error.
                     if (Convert.ToInt32(txtyz54.Text) > xianshujie)
                     {
                         MessageBox.Show("充值金额已超过您的充值上限！请重新输入！");
@@ -519,9 +546,15 @@ namespace 电梯管理系统
                         return;
                     }
                 }
-                catch
+                catch (OverflowException)
                 {
                     MessageBox.Show("充值金额已超过您的充值上限！请重新输入！");
+                    txtyz54.Focus();
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
                     txtyz54.Focus();
                     return;
                 }
@@ -531,32 +564,32 @@ namespace 电梯管理系统
                     string shuju = "";
                     double shijian = Convert.ToDouble(txtyz54.Text);
                     double chongZhi = 0;
-                    // UserHelper.shoufeilouceng keeps its previous value when the card on lblyz90
-                    // was not found above, so a charge floor left over from an earlier card can be
-                    // used here.
+                    // A card on lblyz90 that was not found has been refused above, so
+                    // UserHelper.shoufeilouceng is this card's charge floor.
                     Model.Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                     if (sf != null)
                     {
                         chongZhi = Convert.ToDouble(sf.DanciShoufei);
                         // The top-up amount is divided by the per-ride charge of the card's charge
                         // floor, so the card stores a number of rides rather than money.
-                        // Convert.ToInt32 rounds the quotient to the nearest whole ride, with ties
-                        // going to the even value, so 2.5 rides becomes 2. A charge of zero gives
-                        // an infinite or NaN quotient; the conversion then throws, and the catch
-                        // at the end of this method shows the message.
+                        // Math.Floor rounds the quotient down to the whole rides paid for, so 2.5
+                        // and 2.9 rides both become 2. A charge of zero gives an infinite or NaN
+                        // quotient; the conversion then throws, and the catch at the end of this
+                        // method shows the message.
                         double ff = shijian / chongZhi;
                         // Worked example: a top-up of 100 with a per-ride charge of 5 gives 20,
                         // which is 0x14, padded to "00000014" and then split into "00 00 00 14 ".
                         // The ride count is written to the card as four hex bytes, high byte
                         // first.
-                        shuju = Convert.ToString(Convert.ToInt32(ff), 16).PadLeft(8, '0');
+                        shuju = Convert.ToString(Convert.ToInt32(Math.Floor(ff)), 16).PadLeft(8, '0');
                         shuju = "" + shuju.Substring(0, 2) + " " + shuju.Substring(2, 2) + " " + shuju.Substring(4, 2) + " " + shuju.Substring(6, 2) + " ";
                     }
                     else
                     {
-                        // When no charge standard exists for the floor, zero rides are written to
-                        // the card, yet the balance below is still raised by the full amount.
-                        shuju = "00 00 00 00 ";
+                        // Without a charge standard for the floor no rides can be worked out, so
+                        // the top-up is refused before the card is written.
+                        MessageBox.Show("此收费楼层没有收费标准！请先设置收费标准！");
+                        return;
                     }
                     caozuo = "UserChongZhi";
                     // The card is written before the database is touched. A null return stops
@@ -609,9 +642,9 @@ namespace 电梯管理系统
                                 yezhuka2.Shoufeiren2 = yezhuka.Shoufeiren2;
                             }
 
-                            // The charge record is added only when exactly one row was updated. If
-                            // adding the record fails, the card and balance stay changed and no
-                            // message is shown.
+                            // The charge record is added only when exactly one row was updated. A
+                            // failed update or record is told in the result box; the card already
+                            // written is not undone.
                             int result = BLL.YezhukaManager.ModifyYezhukaCZ(yezhuka2);
                             if (result == 1)
                             {
@@ -631,6 +664,14 @@ namespace 电梯管理系统
                                 {
                                     this.richTextBox4.Text = "充值成功！";
                                 }
+                                else
+                                {
+                                    this.richTextBox4.Text = "数据写入错误！";
+                                }
+                            }
+                            else
+                            {
+                                this.richTextBox4.Text = "数据写入错误！";
                             }
                         }
 

@@ -438,6 +438,12 @@ namespace 电梯管理系统
                                 {
                                     richTextBox2.Text = "补办成功！";
                                 }
+                                else
+                                {
+                                    // A failed update is told, and no success summary follows.
+                                    richTextBox2.Text = "数据写入错误！";
+                                    return;
+                                }
                                 // The new replacement count is kept as text so it can be printed
                                 // in the summary below.
                                 djcbb = yez.Dijicibuban.ToString();

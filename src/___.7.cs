@@ -7,8 +7,9 @@ namespace 电梯管理系统
     {
         private void textBox49_TextChanged(Object sender, EventArgs e)
         {
-            // Only the six elevator and floor boxes are emptied before the lookup, so a card
-            // number that is not found leaves the other fields showing the previous card.
+            // The owner, elevator and floor boxes are emptied before the lookup, so a card number
+            // that is not found does not leave them showing the previous card.
+            textBox3.Clear(); txtyz52.Clear(); txtyz51.Clear(); txtyz50.Clear();
             txtyz45.Clear();
             txtyz44.Clear();
             txtyz43.Clear();
@@ -227,8 +228,8 @@ namespace 电梯管理系统
                 }
             }
 
-            // Each limit group is enabled and filled only when its flag is true. Nothing is reset
-            // when the flag is false.
+            // Each limit group is enabled and filled when its flag is true, and disabled,
+            // unchecked and cleared when it is false, so nothing of the previous card stays.
             if (yzk.Chengtixiaofei == true)
             {
                 rdbyz40.Enabled = true;
@@ -236,12 +237,26 @@ namespace 电梯管理系统
                 rdbyz40.Checked = true;
                 txtyz48.Text = yzk.Shengyujine.ToString();
             }
+            else
+            {
+                rdbyz40.Enabled = false;
+                txtyz48.Enabled = false;
+                rdbyz40.Checked = false;
+                txtyz48.Text = "0";
+            }
             if (yzk.Xiandingcishu == true)
             {
                 rdbyz39.Enabled = true;
                 txtyz47.Enabled = true;
                 rdbyz39.Checked = true;
                 txtyz47.Text = yzk.Shengyucishu.ToString();
+            }
+            else
+            {
+                rdbyz39.Enabled = false;
+                txtyz47.Enabled = false;
+                rdbyz39.Checked = false;
+                txtyz47.Text = "0";
             }
             if (yzk.Xiandingqixian == true)
             {
@@ -251,6 +266,15 @@ namespace 电梯管理系统
                 rdbyz38.Checked = true;
                 dateTimePicker8.Value = yzk.Youxiaoqiqishishijian;
                 dateTimePicker7.Value = yzk.Youxiaoqijieshushijian;
+            }
+            else
+            {
+                rdbyz38.Enabled = false;
+                dateTimePicker8.Enabled = false;
+                dateTimePicker7.Enabled = false;
+                rdbyz38.Checked = false;
+                dateTimePicker8.Value = DateTime.Now;
+                dateTimePicker7.Value = DateTime.Now;
             }
             if (yzk.Xiandianriqi == true)
             {
@@ -858,15 +882,15 @@ namespace 电梯管理系统
                 if (sf != null)
                 {
                     yongtiShoufei =Convert.ToDouble(sf.DanciShoufei); 
-                    // The ride count is the amount divided by the per-ride fee, rounded by
-                    // Convert.ToInt32 to the nearest integer with ties to even. For example, 100 /
-                    // 30 = 3.33 gives 3, and 25 / 10 = 2.5 gives 2. A fee of 0 gives infinity, and
-                    // the conversion then throws an OverflowException.
+                    // The ride count is the amount divided by the per-ride fee, rounded down by
+                    // Math.Floor to the rides paid for. For example, 100 / 30 = 3.33 gives 3, and
+                    // 29 / 10 = 2.9 gives 2. A fee of 0 gives infinity, and the conversion then
+                    // throws an OverflowException.
                     double temp = year / yongtiShoufei;
                     // If no fee standard exists for the charged floor, the count stays 0.
-                    xianshicishu = Convert.ToInt32(temp);
+                    xianshicishu = Convert.ToInt32(Math.Floor(temp));
                 }
-                xinxi += "按次收费卡： 是\n";
+                xinxi += "是否收费： 是\n";
                 xinxi = xinxi + "可用次数： " + xianshicishu.ToString() + "\n";
             }
             else

@@ -191,6 +191,33 @@ namespace 电梯管理系统.Tests
             Assert.Equal("14", card[20]);
         }
 
+        // Cards 911-913 with one usage limit each (balance 100, 7 rides, a validity period) and 914
+        // with none, whose third elevator keeps floors 3 and 9 in masks stored shorter than 8.
+        static void Owners()
+        {
+            YezhukaManager.AddYezhuka(new Yezhuka { Kahao = 911, Chengtixiaofei = true, Shengyujine = 100 });
+            YezhukaManager.AddYezhuka(new Yezhuka { Kahao = 912, Xiandingcishu = true, Shengyucishu = 7 });
+            YezhukaManager.AddYezhuka(new Yezhuka { Kahao = 913, Xiandingqixian = true, Youxiaoqiqishishijian = new DateTime(2030, 1, 2), Youxiaoqijieshushijian = new DateTime(2031, 3, 4) });
+            YezhukaManager.AddYezhuka(new Yezhuka { Kahao = 914, Dianti3 = "测试普通梯", Dianti3id = Putong, Dianti3Amen8 = "001", Dianti3Amen16 = "1" });
+        }
+
+        [Fact]
+        public void Changing_shows_the_third_elevator_and_no_limits_of_the_card_before()
+        {
+            Owners();
+            Tab(1, w.button36, w.button10);
+            foreach (string kahao in new[] { "911", "912", "913" })
+            {
+                w.txtyz23.Text = kahao;
+                w.txtyz23.Text = "914";
+                Assert.False(w.rdbyz18.Checked || w.rdbyz17.Checked || w.rdbyz16.Checked, kahao);
+                Assert.False(w.txtyz22.Enabled || w.txtyz21.Enabled || w.dateTimePicker4.Enabled, kahao);
+                Assert.Equal("0 0", w.txtyz22.Text + " " + w.txtyz21.Text);
+                Assert.Equal(DateTime.Today, w.dateTimePicker3.Value.Date);
+            }
+            Assert.Equal("3 9 ", w.txtyz14.Text);
+        }
+
         [Fact]
         public void Topping_up_raises_the_balance_and_records_the_charge()
         {
@@ -213,6 +240,29 @@ namespace 电梯管理系统.Tests
             w.txtyz54.Text = "20000";
             Assert.Equal(new[] { "充值金额已超过您的充值上限！请重新输入！" }, Ui.Run(() => w.button31.PerformClick()));
             Assert.Equal(150, YezhukaManager.GetYezhukaByKahao("905").Shengyujine);
+        }
+
+        [Fact]
+        public void Topping_up_tells_a_failed_update_and_refuses_a_floor_without_fee()
+        {
+            Card("b6 00 19 0b 01");
+            Issue("915");
+            Tab(2, w.button37, w.button32);
+            w.button32.PerformClick();
+            Assert.True(Ui.Pump(() => w.lblyz90.Text == "915"));
+
+            // The database takes no update (a trigger stands in for a failed write): told, no record.
+            DBHelper.ExecuteCommand("create trigger 不更新 before update on 业主卡数据表 begin select raise(ignore); end");
+            w.txtyz54.Text = "50";
+            Assert.Empty(Ui.Run(() => w.button31.PerformClick()));
+            Assert.Equal("数据写入错误！", w.richTextBox4.Text);
+            Assert.Equal(1, DBHelper.GetDataSet("select 充值金额 from 收费记录数据表 where 业主卡号 = 915").Rows.Count);
+            DBHelper.ExecuteCommand("drop trigger 不更新");
+
+            // The fee standard of the card's charge floor is gone: refused, the balance stays.
+            ShoufeibiaozhunManager.DeleteShouFeiById(Shoufei);
+            Assert.Equal(new[] { "此收费楼层没有收费标准！请先设置收费标准！" }, Ui.Run(() => w.button31.PerformClick()));
+            Assert.Equal(100, YezhukaManager.GetYezhukaByKahao("915").Shengyujine);
         }
 
         [Fact]
@@ -262,6 +312,42 @@ namespace 电梯管理系统.Tests
             string[] card = OnCard();
             Assert.Equal("3 8b", card[9] + " " + card[10]);
             Assert.Equal("1", card[35]);
+        }
+
+        [Fact]
+        public void Reissuing_shows_no_limits_of_the_card_before()
+        {
+            Owners();
+            Tab(3, w.button38, w.button18);
+            foreach (string kahao in new[] { "911", "912", "913" })
+            {
+                w.txtyz49.Text = kahao;
+                w.txtyz49.Text = "914";
+                Assert.False(w.rdbyz40.Checked || w.rdbyz39.Checked || w.rdbyz38.Checked, kahao);
+                Assert.False(w.txtyz48.Enabled || w.txtyz47.Enabled || w.dateTimePicker8.Enabled, kahao);
+                Assert.Equal("0 0", w.txtyz48.Text + " " + w.txtyz47.Text);
+                Assert.Equal(DateTime.Today, w.dateTimePicker7.Value.Date);
+            }
+        }
+
+        [Fact]
+        public void Reissuing_tells_a_record_that_was_not_updated()
+        {
+            Card("b6 00 19 0b 02");
+            Issue("927");
+            Tab(3, w.button38, w.button18);
+            Ui.Run(() => w.button18.PerformClick(), dialog =>
+            {
+                DataGridView grid = Ui.Get<DataGridView>(dialog, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["卡号"].Value.ToString() == "927").Cells[0];
+                Ui.Get<Button>(dialog, "button1").PerformClick();
+            });
+            // The database takes no update (a trigger stands in for a failed write).
+            DBHelper.ExecuteCommand("create trigger 不更新 before update on 业主卡数据表 begin select raise(ignore); end");
+            Card("b6 00 19 0b 12");
+            Assert.Empty(Ui.Run(() => w.button17.PerformClick()));
+            Assert.True(Ui.Pump(() => w.richTextBox2.Text == "数据写入错误！"), w.richTextBox2.Text);
+            Assert.Equal(0, YezhukaManager.GetYezhukaByKahao("927").Dijicibuban);
         }
 
         [Fact]
