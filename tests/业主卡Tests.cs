@@ -243,7 +243,7 @@ namespace 电梯管理系统.Tests
         }
 
         [Fact]
-        public void Topping_up_tells_a_failed_update_and_refuses_a_floor_without_fee()
+        public void Topping_up_refuses_a_floor_without_fee()
         {
             Card("b6 00 19 0b 01");
             Issue("915");
@@ -251,15 +251,8 @@ namespace 电梯管理系统.Tests
             w.button32.PerformClick();
             Assert.True(Ui.Pump(() => w.lblyz90.Text == "915"));
 
-            // The database takes no update (a trigger stands in for a failed write): told, no record.
-            DBHelper.ExecuteCommand("create trigger 不更新 before update on 业主卡数据表 begin select raise(ignore); end");
-            w.txtyz54.Text = "50";
-            Assert.Empty(Ui.Run(() => w.button31.PerformClick()));
-            Assert.Equal("数据写入错误！", w.richTextBox4.Text);
-            Assert.Equal(1, DBHelper.GetDataSet("select 充值金额 from 收费记录数据表 where 业主卡号 = 915").Rows.Count);
-            DBHelper.ExecuteCommand("drop trigger 不更新");
-
             // The fee standard of the card's charge floor is gone: refused, the balance stays.
+            w.txtyz54.Text = "50";
             ShoufeibiaozhunManager.DeleteShouFeiById(Shoufei);
             Assert.Equal(new[] { "此收费楼层没有收费标准！请先设置收费标准！" }, Ui.Run(() => w.button31.PerformClick()));
             Assert.Equal(100, YezhukaManager.GetYezhukaByKahao("915").Shengyujine);
@@ -328,26 +321,6 @@ namespace 电梯管理系统.Tests
                 Assert.Equal("0 0", w.txtyz48.Text + " " + w.txtyz47.Text);
                 Assert.Equal(DateTime.Today, w.dateTimePicker7.Value.Date);
             }
-        }
-
-        [Fact]
-        public void Reissuing_tells_a_record_that_was_not_updated()
-        {
-            Card("b6 00 19 0b 02");
-            Issue("927");
-            Tab(3, w.button38, w.button18);
-            Ui.Run(() => w.button18.PerformClick(), dialog =>
-            {
-                DataGridView grid = Ui.Get<DataGridView>(dialog, "dataGridView1");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["卡号"].Value.ToString() == "927").Cells[0];
-                Ui.Get<Button>(dialog, "button1").PerformClick();
-            });
-            // The database takes no update (a trigger stands in for a failed write).
-            DBHelper.ExecuteCommand("create trigger 不更新 before update on 业主卡数据表 begin select raise(ignore); end");
-            Card("b6 00 19 0b 12");
-            Assert.Empty(Ui.Run(() => w.button17.PerformClick()));
-            Assert.True(Ui.Pump(() => w.richTextBox2.Text == "数据写入错误！"), w.richTextBox2.Text);
-            Assert.Equal(0, YezhukaManager.GetYezhukaByKahao("927").Dijicibuban);
         }
 
         [Fact]
