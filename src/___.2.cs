@@ -49,10 +49,14 @@ namespace 电梯管理系统
                 return;
             }
 
-            // The result is thrown away. The call is there so that a non-numeric card number
-            // throws early. Because it sits outside the try block, that exception is not caught by
-            // this handler.
-            Convert.ToInt32(this.txtyz4.Text.Trim());
+            // The card number is stored and written as a whole number, so anything else is
+            // refused here, before anything is saved or written.
+            if (!int.TryParse(this.txtyz4.Text.Trim(), out _))
+            {
+                MessageBox.Show("请输入正确卡号！");
+                this.txtyz4.Focus();
+                return;
+            }
 
             if (this.txtyz5.Text.Trim().Length == 0)
             {
@@ -70,11 +74,24 @@ namespace 电梯管理系统
                 string danciChongzhi_Final = "";//16进制表达的数
                 if (rdbyz6.Checked == true)//按次数充值
                 {
+                    if (!int.TryParse(txtyz12.Text, out _))
+                    {
+                        MessageBox.Show("请输入正确乘坐次数！");
+                        this.txtyz12.Focus();
+                        return;
+                    }
                     danciChongzhi_Final = Convert.ToString(Convert.ToInt32(txtyz12.Text.ToString()), 16);
 
                 }
                 else //按单次扣费金额充值
                 {
+                    // The amount is stored and logged as a whole number, so it is checked as one.
+                    if (!int.TryParse(this.txtyz11.Text, out _))
+                    {
+                        MessageBox.Show("请输入正确储值金额！");
+                        this.txtyz11.Focus();
+                        return;
+                    }
                     double money = Convert.ToDouble(this.txtyz11.Text.ToString());
                     double dancidikou = 0.0;
                     Shoufeibiaozhun lcsf = ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
@@ -82,11 +99,11 @@ namespace 电梯管理系统
                     {
                         dancidikou = Convert.ToDouble(lcsf.DanciShoufei);
                         // The amount is converted to a number of rides using the per-ride fee for
-                        // the charging floor. Convert.ToInt32 rounds to the nearest whole ride.
+                        // the charging floor, rounded down to the rides paid for.
                         // Example: 100 at 3 per ride gives 33, which is 0x21. If no fee is
                         // configured, the value stays empty here and is sent as zero later.
                         double dancichongzhicishu = money / dancidikou;
-                        danciChongzhi_Final = Convert.ToString(Convert.ToInt32(dancichongzhicishu), 16);
+                        danciChongzhi_Final = Convert.ToString(Convert.ToInt32(Math.Floor(dancichongzhicishu)), 16);
                     }
                 }
                 // A balance or ride count must fit the three-byte card field, so at most six hex
@@ -436,6 +453,8 @@ namespace 电梯管理系统
                     }
                     string a_All = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + a_1;
                     string b_All = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + b_1;
+                    a_All = a_All.PadRight(b_All.Length, '0');
+                    b_All = b_All.PadRight(a_All.Length, '0');
                     if (a_All.Length == b_All.Length)
                     {
                         // Padding on the right adds closed floors at the high end, so the
@@ -449,8 +468,8 @@ namespace 电梯管理系统
 
                         // For a through-door lift, the A-side and B-side floor bits are
                         // interleaved as A1 B1 A2 B2 and so on. This gives 56 bits, which GetDkxlc
-                        // turns into seven bytes. If the A and B strings differ in length, nothing
-                        // is built and temp1 stays empty, which shortens the command.
+                        // turns into seven bytes. A side whose masks are shorter or unset was padded
+                        // above with closed floors, so the command always gets these seven bytes.
                         string t = "";
                         for (int i = 0; i < 28; i++)
                         {
@@ -484,7 +503,7 @@ namespace 电梯管理系统
                             // the value checked there is the value written here. If one copy
                             // changes, the other must change too.
                             double dancichongzhicishu = money / dancidikou;
-                            chengtidikouMoney = Convert.ToString(Convert.ToInt32(dancichongzhicishu), 16).PadLeft(6, '0');
+                            chengtidikouMoney = Convert.ToString(Convert.ToInt32(Math.Floor(dancichongzhicishu)), 16).PadLeft(6, '0');
                             chengtidikouMoney = chengtidikouMoney.Substring(0, 2) + " " + chengtidikouMoney.Substring(2, 2) + " " + chengtidikouMoney.Substring(4, 2) + " ";
                         }
                         else
@@ -704,6 +723,8 @@ namespace 电梯管理系统
                         }
                         string a_All = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + a_1;
                         string b_All = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + b_1;
+                        a_All = a_All.PadRight(b_All.Length, '0');
+                        b_All = b_All.PadRight(a_All.Length, '0');
                         if (a_All.Length == b_All.Length)
                         {
                             if (a_All.Length < 28)
@@ -765,6 +786,8 @@ namespace 电梯管理系统
                             }
                             string a_All = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + a_1;
                             string b_All = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + b_1;
+                            a_All = a_All.PadRight(b_All.Length, '0');
+                            b_All = b_All.PadRight(a_All.Length, '0');
                             if (a_All.Length == b_All.Length)
                             {
                                 if (a_All.Length < 28)

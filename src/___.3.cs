@@ -52,12 +52,25 @@ namespace 电梯管理系统
                 string xhlc = "";
                 if (rdbyz17.Checked)
                 {
+                    if (!int.TryParse(txtyz21.Text, out _))
+                    {
+                        MessageBox.Show("请输入正确乘坐次数！");
+                        txtyz21.Focus();
+                        return;
+                    }
                     xhlc = Convert.ToString(Convert.ToInt32(txtyz21.Text), 16);
                 }
                 else
                 {
-                    // The amount is converted to a ride count by dividing by the per-ride fee.
-                    // Convert.ToInt32 rounds half to even, so 100 / 3 = 33.33 gives 33. When no
+                    // The amount is stored and logged as a whole number, so it is checked as one.
+                    if (!int.TryParse(txtyz22.Text, out _))
+                    {
+                        MessageBox.Show("请输入正确储值金额！");
+                        txtyz22.Focus();
+                        return;
+                    }
+                    // The amount is converted to a ride count by dividing by the per-ride fee,
+                    // rounded down to the rides paid for, so 100 / 3 = 33.33 gives 33. When no
                     // fee standard exists, xhlc stays empty and the check below passes.
                     double jine = Convert.ToDouble(txtyz22.Text);
                     double xishu = 0;
@@ -66,7 +79,7 @@ namespace 电梯管理系统
                     {
                         xishu = Convert.ToDouble(sfbz.DanciShoufei);
                         double lx = jine / xishu;
-                        xhlc = Convert.ToString(Convert.ToInt32(lx), 16);
+                        xhlc = Convert.ToString(Convert.ToInt32(Math.Floor(lx)), 16);
                     }
                 }
                 // If this check is removed, larger values reach the PadLeft(6) below unchanged and
@@ -363,8 +376,8 @@ namespace 电梯管理系统
                 string loucengfanghao = louceng + " " + fanghao + " ";
 
                 string diti = "";
-                // "00 " marks that no first elevator is set. The GetDiantiByMc(...).Type lookup
-                // below still runs with the empty name.
+                // "00 " marks that no first elevator is set; its floors are then written as for
+                // a normal elevator.
                 if (txtyz19.Text == "")
                 {
                     diti = "00 ";
@@ -379,7 +392,7 @@ namespace 电梯管理系统
 
                 string dkxlc = "";
                 string pt = "普通电梯";
-                if (DiantiManager.GetDiantiByMc(txtyz19.Text).Type)
+                if (txtyz19.Text != "" && DiantiManager.GetDiantiByMc(txtyz19.Text).Type)
                 {
                     pt = "贯通门电梯";
                 }
@@ -400,8 +413,8 @@ namespace 电梯管理系统
                 {
                     // A through-door elevator uses 28 floors per side: three 8-floor groups plus
                     // the first 4 of the 32 group. A and B bits are interleaved into 56 bits,
-                    // which gives 14 hex digits, or 7 bytes. When the A and B strings differ in
-                    // length, dkxlc stays empty and the frame is shorter.
+                    // which gives 14 hex digits, or 7 bytes. A side whose masks are shorter or
+                    // unset is first padded with closed floors, so the frame always gets 7 bytes.
                     string str32a = "";
                     if (UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4)
                     {
@@ -414,6 +427,8 @@ namespace 电梯管理系统
                     }
                     string stra = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + str32a;
                     string strb = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + str32b;
+                    stra = stra.PadRight(strb.Length, '0');
+                    strb = strb.PadRight(stra.Length, '0');
                     //必须是两个都为28位
                     if (stra.Length == strb.Length)
                     {
@@ -457,7 +472,7 @@ namespace 电梯管理系统
                         {
                             xishu = Convert.ToDouble(sfbz.DanciShoufei);
                             double lx = jine / xishu;
-                            chongzhicishu = Convert.ToString(Convert.ToInt32(lx), 16).PadLeft(6, '0');
+                            chongzhicishu = Convert.ToString(Convert.ToInt32(Math.Floor(lx)), 16).PadLeft(6, '0');
                             chongzhicishu = chongzhicishu.Substring(0, 2) + " " + chongzhicishu.Substring(2, 2) + " " + chongzhicishu.Substring(4, 2) + " ";
                         }
                         else
@@ -706,6 +721,8 @@ namespace 电梯管理系统
                         }
                         string stra = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + str32a;
                         string strb = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + str32b;
+                        stra = stra.PadRight(strb.Length, '0');
+                        strb = strb.PadRight(stra.Length, '0');
                         //必须是两个都为28位
                         if (stra.Length == strb.Length)
                         {
@@ -762,6 +779,8 @@ namespace 电梯管理系统
                             }
                             string stra = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + str32a;
                             string strb = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + str32b;
+                            stra = stra.PadRight(strb.Length, '0');
+                            strb = strb.PadRight(stra.Length, '0');
                             //必须是两个都为28位
                             if (stra.Length == strb.Length)
                             {
@@ -803,7 +822,7 @@ namespace 电梯管理系统
                             Yezhuxingming = yzk.Yezhuxingming,
                             Yezhumenpai = yzk.Yezhumenpai,
                             Ickaxuliehao = yzk.Xuliehao,
-                            Chongzhijine = Convert.ToInt32(txtyz22.Text),
+                            Chongzhijine = yzk.Shengyujine,
                             Chongzhiriqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm")),
                             Shoufeiren = UserHelper.username
                         });

@@ -192,6 +192,72 @@ namespace 电梯管理系统.Tests
         }
 
         [Fact]
+        public void Changing_a_card_refuses_an_amount_or_ride_count_that_is_no_whole_number()
+        {
+            Card("b6 00 00 00 21");
+            Issue("921");
+            Tab(1, w.button36, w.button10);
+            w.button10.PerformClick();
+            Assert.True(Ui.Pump(() => w.richTextBox3.Text.StartsWith("本卡为业主卡！")), w.richTextBox3.Text);
+            Assert.True(w.rdbyz18.Checked);
+            foreach (string jine in new[] { "", "100.5" })
+            {
+                w.txtyz22.Text = jine;
+                Assert.Equal(new[] { "请输入正确储值金额！" }, Ui.Run(() => w.button9.PerformClick()));
+            }
+            w.rdbyz17.Checked = true;
+            w.txtyz21.Text = "";
+            Assert.Equal(new[] { "请输入正确乘坐次数！" }, Ui.Run(() => w.button9.PerformClick()));
+            Assert.Equal(100, YezhukaManager.GetYezhukaByKahao("921").Shengyujine);
+        }
+
+        [Fact]
+        public void Changing_a_card_writes_it_without_an_amount_a_first_elevator_or_B_door_floors()
+        {
+            Card("b6 00 00 00 22");
+            Tab(0, w.button8, w.button7);
+            w.rdbyz6.Checked = true;
+            w.txtyz12.Text = "5";
+            Issue("922");
+            Tab(1, w.button36, w.button10);
+            w.rdbyz17.Checked = true;
+            w.button10.PerformClick();
+            Assert.True(Ui.Pump(() => w.richTextBox3.Text.StartsWith("本卡为业主卡！")), w.richTextBox3.Text);
+            // Each change clears the owner's name, room and doorplate, so they are entered again.
+            void Change()
+            {
+                w.txtyz26.Text = "张三";
+                w.txtyz25.Text = "0803";
+                w.txtyz24.Text = "8-3";
+                Assert.Empty(Ui.Run(() => w.button9.PerformClick()));
+                Assert.True(Ui.Pump(() => w.richTextBox3.Text == "数据更改成功！"), w.richTextBox3.Text);
+            }
+
+            // A ride-count card with the amount field left empty: changed and its top-up logged.
+            Assert.True(w.txtyz22.Enabled);
+            w.txtyz22.Text = "";
+            Change();
+            Assert.Equal(1, DBHelper.GetDataSet("select 充值金额 from 收费记录数据表 where 业主卡号 = 922").Rows.Count);
+
+            // No first elevator: written with elevator 00.
+            Ui.Run(() => w.button16.PerformClick(), dialog => dialog.Close());
+            Assert.Equal("", w.txtyz19.Text);
+            Change();
+            Assert.Equal("0", OnCard()[13]);
+
+            // A through-door first elevator with no B-door floor set: its seven floor bytes are
+            // written, so the ride count stays in bytes 21-23.
+            w.txtyz19.Text = "测试贯通梯";
+            UserHelper.dianti1Amen8 = "11000000";
+            UserHelper.dianti1Amen16 = "00";
+            UserHelper.dianti1Bmen8 = "";
+            UserHelper.dianti1Bmen16 = "";
+            Change();
+            string[] card = OnCard();
+            Assert.Equal("5c 0 0 0 0 0 0 5 0 0 5", string.Join(" ", card, 13, 11));
+        }
+
+        [Fact]
         public void Topping_up_raises_the_balance_and_records_the_charge()
         {
             Card("b6 00 00 00 05");
@@ -284,6 +350,22 @@ namespace 电梯管理系统.Tests
         }
 
         [Fact]
+        public void The_card_layout_keeps_the_floor_bytes_of_a_through_door_elevator_without_B_door_floors()
+        {
+            Card("b6 00 00 00 0e");
+            Issue("901", through: true);
+            Card("b6 00 00 00 0f");
+            w.txtyz4.Text = "902";
+            UserHelper.dianti2Bmen8 = "";
+            UserHelper.dianti2Bmen16 = "";
+            w.richTextBox1.Text = "";
+            Assert.Empty(Ui.Run(() => w.button7.PerformClick()));
+            Assert.True(Ui.Pump(() => w.richTextBox1.Text.Contains("=====数据写入成功=====")), w.richTextBox1.Text);
+            // Elevator 92, then A1 B1 A2 B2 = 1 0 1 0 from bit 0 in the last of its seven bytes.
+            Assert.Equal("5c 0 0 0 0 0 0 5", string.Join(" ", OnCard(), 37, 8));
+        }
+
+        [Fact]
         public void The_reader_states_and_a_card_of_another_site_are_told_apart()
         {
             Tab(0, w.button8, w.button7);
@@ -335,6 +417,26 @@ namespace 电梯管理系统.Tests
             Assert.True(Ui.Pump(() => w.richTextBox1.Text == "此卡不是新卡！"), w.richTextBox1.Text);
             Assert.Null(YezhukaManager.GetYezhukaByKahao("902"));
             Assert.Equal(0, DBHelper.GetDataSet("select 充值金额 from 收费记录数据表 where 业主卡号 = 902").Rows.Count);
+        }
+
+        [Fact]
+        public void Issuing_refuses_a_card_number_amount_or_ride_count_that_is_no_whole_number()
+        {
+            Card("b6 00 00 00 0c");
+            Issue("901");
+            Card("b6 00 00 00 0d");
+            w.txtyz4.Text = "12345678901";
+            Assert.Equal(new[] { "请输入正确卡号！" }, Ui.Run(() => w.button7.PerformClick()));
+            w.txtyz4.Text = "902";
+            foreach (string jine in new[] { "", "100.5" })
+            {
+                w.txtyz11.Text = jine;
+                Assert.Equal(new[] { "请输入正确储值金额！" }, Ui.Run(() => w.button7.PerformClick()));
+            }
+            w.rdbyz6.Checked = true;
+            w.txtyz12.Text = "";
+            Assert.Equal(new[] { "请输入正确乘坐次数！" }, Ui.Run(() => w.button7.PerformClick()));
+            Assert.Null(YezhukaManager.GetYezhukaByKahao("902"));
         }
 
         [Fact]
