@@ -160,8 +160,10 @@ namespace 电梯管理系统
                     // B-door masks. Only the first 4 characters of each 32 group are used.
                     string dd1 = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + d11;
                     string dd2 = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + d22;
-                    // If the two strings differ in length, a8 stays empty and this elevator sends
-                    // no floor bytes. The payload is then shorter than expected.
+                    // A door whose masks are shorter or unset is padded with closed floors to the
+                    // other's length, so this elevator always sends its floor bytes.
+                    dd1 = dd1.PadRight(dd2.Length, '0');
+                    dd2 = dd2.PadRight(dd1.Length, '0');
                     if (dd1.Length == dd2.Length)
                     {
                         if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
@@ -197,12 +199,11 @@ namespace 电梯管理系统
                         {
                             danciShF = Convert.ToDouble(sf.DanciShoufei);
 
-                            // Convert.ToInt32 rounds to the nearest integer, with halves going to
-                            // the even number. For example, 50 / 3 = 16.67 gives 17, and 2.5 gives
-                            // 2. A fee standard of zero gives an infinite count, which throws
-                            // OverflowException.
+                            // Math.Floor rounds down to the rides paid for. For example, 50 / 3 =
+                            // 16.67 gives 16, and 2.5 gives 2. A fee standard of zero gives an
+                            // infinite count, which throws OverflowException.
                             double cishu = shoufei / danciShF;
-                            a9 = Convert.ToString(Convert.ToInt32(cishu), 16).PadLeft(6, '0');
+                            a9 = Convert.ToString(Convert.ToInt32(Math.Floor(cishu)), 16).PadLeft(6, '0');
                             a9 = a9.Substring(0, 2) + " " + a9.Substring(2, 2) + " " + a9.Substring(4, 2) + " ";
                         }
                         else
@@ -404,6 +405,8 @@ namespace 电梯管理系统
                         if (UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4) { d22 = UserHelper.dianti2Bmen32.Substring(0, 4); }
                         string dd1 = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + d11;
                         string dd2 = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + d22;
+                        dd1 = dd1.PadRight(dd2.Length, '0');
+                        dd2 = dd2.PadRight(dd1.Length, '0');
                         if (dd1.Length == dd2.Length)
                         {
                             if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
@@ -447,6 +450,8 @@ namespace 电梯管理系统
                             if (UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4) { d22 = UserHelper.dianti3Bmen32.Substring(0, 4); }
                             string dd1 = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + d11;
                             string dd2 = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + d22;
+                            dd1 = dd1.PadRight(dd2.Length, '0');
+                            dd2 = dd2.PadRight(dd1.Length, '0');
                             if (dd1.Length == dd2.Length)
                             {
                                 if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }

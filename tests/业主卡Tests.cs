@@ -349,7 +349,7 @@ namespace 电梯管理系统.Tests
         public void Reissuing_a_lost_card_writes_a_new_card_and_counts_the_reissue()
         {
             Card("b6 00 00 00 07");
-            Issue("907");
+            Issue("907", through: true);
             Tab(3, w.button38, w.button18);
             Ui.Run(() => w.button18.PerformClick(), dialog =>
             {
@@ -360,6 +360,9 @@ namespace 电梯管理系统.Tests
             Assert.Equal("907", w.txtyz49.Text);
             Assert.Equal("张三", w.txtyz52.Text);
             Assert.True(w.button17.Enabled);
+            // The through-door elevator's B-door floors unset: its seven floor bytes are still written.
+            UserHelper.dianti2Bmen8 = "";
+            UserHelper.dianti2Bmen16 = "";
 
             Card("b6 00 00 00 17");
             Assert.Empty(Ui.Run(() => w.button17.PerformClick()));
@@ -371,6 +374,7 @@ namespace 电梯管理系统.Tests
             string[] card = OnCard();
             Assert.Equal("3 8b", card[9] + " " + card[10]);
             Assert.Equal("1", card[35]);
+            Assert.Equal("5c 0 0 0 0 0 0 5", string.Join(" ", card, 37, 8));
         }
 
         [Fact]
