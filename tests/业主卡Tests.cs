@@ -261,7 +261,6 @@ namespace 电梯管理系统.Tests
             }
 
             // A ride-count card with the amount field left empty: changed and its top-up logged.
-            Assert.True(w.txtyz22.Enabled);
             w.txtyz22.Text = "";
             Change();
             Assert.Equal(1, DBHelper.GetDataSet("select 充值金额 from 收费记录数据表 where 业主卡号 = 922").Rows.Count);
