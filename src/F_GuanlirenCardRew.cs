@@ -142,7 +142,13 @@ namespace 电梯管理系统
             if (this.radioButton20.Checked)
             {
                 guanliyuanka.Xiandingcishu = true;
-                guanliyuanka.Shengyucishu = Convert.ToInt32(this.textBox18.Text);
+                if (!int.TryParse(this.textBox18.Text, out int shengyucishu))
+                {
+                    MessageBox.Show("请输入正确剩余次数！");
+                    this.textBox18.Focus();
+                    return;
+                }
+                guanliyuanka.Shengyucishu = shengyucishu;
             }
             else
             {

@@ -55,9 +55,15 @@ namespace 电梯管理系统
 				return;
 			}
 			global::电梯管理系统.Model.Guanliyuanka card = new global::电梯管理系统.Model.Guanliyuanka();
-			// textBox4 must hold a decimal integer. This conversion runs outside the try block, so
-			// a bad value is not caught by the handler below.
-			card.Kahao = global::System.Convert.ToInt32(this.textBox4.Text);
+			// textBox4 must hold a decimal integer that fits the card's number field, at most
+			// 1048575 (five hex digits behind the leading "2" below).
+			if (!int.TryParse(this.textBox4.Text, out int kahao) || kahao > 1048575)
+			{
+				global::System.Windows.Forms.MessageBox.Show("请输入正确卡号！");
+				this.textBox4.Focus();
+				return;
+			}
+			card.Kahao = kahao;
 			card.Xuliehao = this._CurrentCardID;
 			card.SoftDogNo = UserHelper.xuliehao;
 			card.Chikaren = this.textBox1.Text;
@@ -158,7 +164,13 @@ namespace 电梯管理系统
 			{
 				card.Xiandingcishu = true;
 				// textBox12 must parse as an integer whenever the count limit is on.
-				card.Shengyucishu = global::System.Convert.ToInt32(this.textBox12.Text);
+				if (!int.TryParse(this.textBox12.Text, out int shengyucishu))
+				{
+					global::System.Windows.Forms.MessageBox.Show("请输入正确乘坐次数！");
+					this.textBox12.Focus();
+					return;
+				}
+				card.Shengyucishu = shengyucishu;
 			}
 			else
 			{

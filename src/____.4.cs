@@ -206,12 +206,17 @@ namespace 电梯管理系统
                     }
                 }
             }
-            // When the use count is not limited, neither radioButton20 nor textBox18 is changed
-            // here.
+            // A card without a count limit selects radioButton21 and resets textBox18, so nothing
+            // of the previous card stays.
             if (gu.Xiandingcishu)
             {
                 this.radioButton20.Checked = true;
                 this.textBox18.Text = gu.Shengyucishu.ToString();
+            }
+            else
+            {
+                this.radioButton21.Checked = true;
+                this.textBox18.Text = "0";
             }
             if (gu.Xiandingqixian)
             {
@@ -219,6 +224,12 @@ namespace 电梯管理系统
                 // DateTimePicker throws if a stored date falls outside its MinDate/MaxDate range.
                 this.dateTimePicker4.Value = gu.Youxiaoqiqishishijian;
                 this.dateTimePicker3.Value = gu.Youxiaoqijieshushijian;
+            }
+            else
+            {
+                this.radioButton12.Checked = true;
+                this.dateTimePicker4.Value = DateTime.Now;
+                this.dateTimePicker3.Value = DateTime.Now;
             }
             if (gu.Xiandingriqi)
             {
@@ -330,8 +341,9 @@ namespace 电梯管理系统
             }
             else
             {
-                // Cancelling clears the elevator name but leaves the floor text as it was.
+                // Cancelling clears the elevator name and with it the floors chosen for it.
                 this.textBox16.Text = "";
+                this.textBox15.Text = "";
             }
 
         }
@@ -361,15 +373,15 @@ namespace 电梯管理系统
             {
                 lou.FloorSelectAuto = true;
             }
-            // The result is read from the static UserHelper.louceng, and cancelling clears the
-            // floor text.
+            // The result is read from the static UserHelper.louceng, and cancelling keeps the
+            // floors chosen before, as the dialog keeps their masks.
             if (lou.ShowDialog() == DialogResult.OK)
             {
                 this.textBox15.Text = UserHelper.louceng;
             }
             else
             {
-                this.textBox15.Text = "";
+                this.textBox15.Text = lou.yixuanlouceng;
             }
 
         }
@@ -388,6 +400,7 @@ namespace 电梯管理系统
             else
             {
                 this.textBox14.Text = "";
+                this.textBox11.Text = "";
             }
         }
 
@@ -419,7 +432,7 @@ namespace 电梯管理系统
             }
             else
             {
-                this.textBox11.Text = "";
+                this.textBox11.Text = lou.yixuanlouceng;
             }
         }
 
@@ -437,6 +450,7 @@ namespace 电梯管理系统
             else
             {
                 this.textBox3.Text = "";
+                this.textBox2.Text = "";
             }
         }
 
@@ -469,7 +483,7 @@ namespace 电梯管理系统
             }
             else
             {
-                this.textBox2.Text = "";
+                this.textBox2.Text = lou.yixuanlouceng;
             }
         }
 
@@ -653,6 +667,7 @@ namespace 电梯管理系统
             else
             {
                 dianti.Text = "";
+                louceng.Text = "";
             }
         }
 
@@ -674,7 +689,7 @@ namespace 电梯管理系统
             }
             else
             {
-                louceng.Text = "";
+                louceng.Text = lou.yixuanlouceng;
             }
         }
 

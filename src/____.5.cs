@@ -225,11 +225,17 @@ namespace 电梯管理系统
                     }
                 }
             }
-            // The remaining count is shown only when uses are limited.
+            // The remaining count is shown only when uses are limited; otherwise radioButton34 and
+            // a reset count replace the previous card's.
             if (管理人卡.Xiandingcishu)
             {
                 radioButton33.Checked = true;
                 textBox28.Text = 管理人卡.Shengyucishu.ToString();
+            }
+            else
+            {
+                radioButton34.Checked = true;
+                textBox28.Text = "0";
             }
             
             // Assigning a date outside a picker's MinDate to MaxDate range throws
@@ -239,6 +245,12 @@ namespace 电梯管理系统
                 radioButton26.Checked = true;
                 dateTimePicker6.Value = 管理人卡.Youxiaoqiqishishijian;
                 dateTimePicker5.Value = 管理人卡.Youxiaoqijieshushijian;
+            }
+            else
+            {
+                radioButton25.Checked = true;
+                dateTimePicker6.Value = DateTime.Now;
+                dateTimePicker5.Value = DateTime.Now;
             }
             // Keshiyongriqi holds one '1' or other character per day. It must be at least 7
             // characters long, or Substring throws. Position 0 drives checkBox21 and position 6

@@ -504,9 +504,10 @@ namespace 电梯管理系统
             {
                 MessageBox.Show(ee.Message);
             }
-            // This runs after success, failure or an exception alike and replaces whatever
-            // richTextBox2 showed. Dijicibuban is only set if the save step was reached.
-            richTextBox2.Text = GetInfomation("补办", guanliyuanka.Dijicibuban.ToString(), textBox30, textBox29, radioButton36, radioButton33, textBox28, radioButton26, radioButton29, checkBox21, checkBox20, checkBox19, checkBox18, checkBox17, checkBox16, checkBox15, radioButton28, radioButton31, textBox26, textBox25, textBox24, textBox23, textBox22, textBox21, dateTimePicker6, dateTimePicker5, domainUpDown6, domainUpDown5);
+            // The reissue summary replaces the success text only; a failed write or save, or an
+            // exception, leaves no summary of a reissue that did not happen.
+            if (richTextBox2.Text == "补办成功！")
+                richTextBox2.Text = GetInfomation("补办", guanliyuanka.Dijicibuban.ToString(), textBox30, textBox29, radioButton36, radioButton33, textBox28, radioButton26, radioButton29, checkBox21, checkBox20, checkBox19, checkBox18, checkBox17, checkBox16, checkBox15, radioButton28, radioButton31, textBox26, textBox25, textBox24, textBox23, textBox22, textBox21, dateTimePicker6, dateTimePicker5, domainUpDown6, domainUpDown5);
         }
         /// <summary>
         /// The send and arrival handlers only set fields and touch no control, so they run on

@@ -42,8 +42,8 @@ namespace 电梯管理系统
                 }
                 // The floor masks are copied from the shared UserHelper fields, and this text box
                 // only decides whether they are copied at all. Those fields must hold this
-                // elevator's masks at save time. GetKXX overwrites the same fields, so showing a
-                // card's details between choosing floors and saving changes what gets stored.
+                // elevator's masks at save time; showing a card's details with GetKXX leaves them
+                // as the floor dialog set them.
                 if (this.textBox6.Text.Trim().Length > 0)
                 {
                     glrk.Dianti1Amen8 = UserHelper.dianti1Amen8;
@@ -421,15 +421,14 @@ namespace 电梯管理系统
 
         /// <summary>
         /// Static, so it reads only its arguments and shared state. It rewrites rtb1 from scratch
-        /// and, as a side effect, replaces every UserHelper floor mask for elevators 1 to 3 with
-        /// this card's masks.
+        /// and decodes this card's floor masks into locals, leaving the UserHelper floor masks
+        /// that a window is filling for a new card as they were.
         /// </summary>
         static public void GetKXX(string kahao, RichTextBox rtb1, string[] kaxx)
         {
             rtb1.Text = "本卡为管理人卡\n";
             电梯管理系统.Model.Guanliyuanka glrk = GuanlirenkaManager.GetGuanlirenkaByKahao(kahao);
-            // An unknown card number replaces the text entirely and stops here, leaving the
-            // UserHelper masks untouched.
+            // An unknown card number replaces the text entirely and stops here.
             if (glrk == null)
             {
                 rtb1.Text = "不存在此卡号信息！";
@@ -451,23 +450,23 @@ namespace 电梯管理系统
                 rtb1.Text = rtb1.Text + "用梯权限：指定电梯及楼层\n";
                 rtb1.Text = rtb1.Text + "可用电梯1：" + glrk.Dianti1 + "\n";
                 dengjilou = "";
-                // Only elevator 1's mask parts are right-padded to eight characters with '0'. For
+                // Each elevator's mask parts are right-padded to eight characters with '0'. For
                 // example "101" becomes "10100000", so seven parts join into 56 characters before
                 // GetUsedFloors reads them.
-                UserHelper.dianti1Amen8 = glrk.Dianti1Amen8.PadRight(8, '0');
-                UserHelper.dianti1Amen16 = glrk.Dianti1Amen16.PadRight(8, '0');
-                UserHelper.dianti1Amen24 = glrk.Dianti1Amen24.PadRight(8, '0');
-                UserHelper.dianti1Amen32 = glrk.Dianti1Amen32.PadRight(8, '0');
-                UserHelper.dianti1Amen40 = glrk.Dianti1Amen40.PadRight(8, '0');
-                UserHelper.dianti1Amen48 = glrk.Dianti1Amen48.PadRight(8, '0');
-                UserHelper.dianti1Amen56 = glrk.Dianti1Amen56.PadRight(8, '0');
-                UserHelper.dianti1Bmen8 = glrk.Dianti1Bmen8.PadRight(8, '0');
-                UserHelper.dianti1Bmen16 = glrk.Dianti1Bmen16.PadRight(8, '0');
-                UserHelper.dianti1Bmen24 = glrk.Dianti1Bmen24.PadRight(8, '0');
-                UserHelper.dianti1Bmen32 = glrk.Dianti1Bmen32.PadRight(8, '0');
-                UserHelper.dianti1Bmen40 = glrk.Dianti1Bmen40.PadRight(8, '0');
-                UserHelper.dianti1Bmen48 = glrk.Dianti1Bmen48.PadRight(8, '0');
-                UserHelper.dianti1Bmen56 = glrk.Dianti1Bmen56.PadRight(8, '0');
+                string a8 = glrk.Dianti1Amen8.PadRight(8, '0');
+                string a16 = glrk.Dianti1Amen16.PadRight(8, '0');
+                string a24 = glrk.Dianti1Amen24.PadRight(8, '0');
+                string a32 = glrk.Dianti1Amen32.PadRight(8, '0');
+                string a40 = glrk.Dianti1Amen40.PadRight(8, '0');
+                string a48 = glrk.Dianti1Amen48.PadRight(8, '0');
+                string a56 = glrk.Dianti1Amen56.PadRight(8, '0');
+                string b8 = glrk.Dianti1Bmen8.PadRight(8, '0');
+                string b16 = glrk.Dianti1Bmen16.PadRight(8, '0');
+                string b24 = glrk.Dianti1Bmen24.PadRight(8, '0');
+                string b32 = glrk.Dianti1Bmen32.PadRight(8, '0');
+                string b40 = glrk.Dianti1Bmen40.PadRight(8, '0');
+                string b48 = glrk.Dianti1Bmen48.PadRight(8, '0');
+                string b56 = glrk.Dianti1Bmen56.PadRight(8, '0');
                 int dianti1id = glrk.Dianti1id;
                 电梯管理系统.Model.Dianti dianti = DiantiManager.GetDiantiByID(dianti1id.ToString());
                 // When no elevator matches the stored ID, the floor line is printed empty.
@@ -483,36 +482,36 @@ namespace 电梯管理系统
                     if (dtlb == "普通电梯")
                     {
                         int qishiceng = dianti.Qishiceng;
-                        string s = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
+                        string s = a8 + a16 + a24 + a32 + a40 + a48 + a56;
                         dengjilou = ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                     }
                     else
                     {
                         int qishiceng = dianti.Qishiceng;
-                        string s = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
+                        string s = a8 + a16 + a24 + a32 + a40 + a48 + a56;
                         dengjilou = "A门: " + ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                         qishiceng= dianti.Qishiceng;
-                         s = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + UserHelper.dianti1Bmen32 + UserHelper.dianti1Bmen40 + UserHelper.dianti1Bmen48 + UserHelper.dianti1Bmen56;
+                         s = b8 + b16 + b24 + b32 + b40 + b48 + b56;
                         dengjilou = dengjilou + "B门: " + ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                     }
                 }
                 rtb1.Text = rtb1.Text + "使用楼层1：" + dengjilou + "\n";
                 rtb1.Text = rtb1.Text + "可用电梯2：" + glrk.Dianti2 + "\n";
                 dengjilou = "";
-                UserHelper.dianti2Amen8 = glrk.Dianti2Amen8;
-                UserHelper.dianti2Amen16 = glrk.Dianti2Amen16;
-                UserHelper.dianti2Amen24 = glrk.Dianti2Amen24;
-                UserHelper.dianti2Amen32 = glrk.Dianti2Amen32;
-                UserHelper.dianti2Amen40 = glrk.Dianti2Amen40;
-                UserHelper.dianti2Amen48 = glrk.Dianti2Amen48;
-                UserHelper.dianti2Amen56 = glrk.Dianti2Amen56;
-                UserHelper.dianti2Bmen8 = glrk.Dianti2Bmen8;
-                UserHelper.dianti2Bmen16 = glrk.Dianti2Bmen16;
-                UserHelper.dianti2Bmen24 = glrk.Dianti2Bmen24;
-                UserHelper.dianti2Bmen32 = glrk.Dianti2Bmen32;
-                UserHelper.dianti2Bmen40 = glrk.Dianti2Bmen40;
-                UserHelper.dianti2Bmen48 = glrk.Dianti2Bmen48;
-                UserHelper.dianti2Bmen56 = glrk.Dianti2Bmen56;
+                a8 = glrk.Dianti2Amen8.PadRight(8, '0');
+                a16 = glrk.Dianti2Amen16.PadRight(8, '0');
+                a24 = glrk.Dianti2Amen24.PadRight(8, '0');
+                a32 = glrk.Dianti2Amen32.PadRight(8, '0');
+                a40 = glrk.Dianti2Amen40.PadRight(8, '0');
+                a48 = glrk.Dianti2Amen48.PadRight(8, '0');
+                a56 = glrk.Dianti2Amen56.PadRight(8, '0');
+                b8 = glrk.Dianti2Bmen8.PadRight(8, '0');
+                b16 = glrk.Dianti2Bmen16.PadRight(8, '0');
+                b24 = glrk.Dianti2Bmen24.PadRight(8, '0');
+                b32 = glrk.Dianti2Bmen32.PadRight(8, '0');
+                b40 = glrk.Dianti2Bmen40.PadRight(8, '0');
+                b48 = glrk.Dianti2Bmen48.PadRight(8, '0');
+                b56 = glrk.Dianti2Bmen56.PadRight(8, '0');
                 int dianti2id = glrk.Dianti2id;
                 dianti = DiantiManager.GetDiantiByID(dianti2id.ToString());
                 if (dianti != null)
@@ -524,36 +523,36 @@ namespace 电梯管理系统
                     if (dtlb == "普通电梯")
                     {
                         int qishiceng = dianti.Qishiceng;
-                        string s = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
+                        string s = a8 + a16 + a24 + a32 + a40 + a48 + a56;
                         dengjilou = ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                     }
                     else
                     {
                         int qishiceng = dianti.Qishiceng;
-                        string s = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
+                        string s = a8 + a16 + a24 + a32 + a40 + a48 + a56;
                         dengjilou = "A门: " + ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                         qishiceng = dianti.Qishiceng;
-                        s = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
+                        s = b8 + b16 + b24 + b32 + b40 + b48 + b56;
                         dengjilou = dengjilou + "B门: " + ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                     }
                 }
                 rtb1.Text = rtb1.Text + "使用楼层2：" + dengjilou + "\n";
                 rtb1.Text = rtb1.Text + "可用电梯3：" + glrk.Dianti3 + "\n";
                 dengjilou = "";
-                UserHelper.dianti3Amen8 = glrk.Dianti3Amen8;
-                UserHelper.dianti3Amen16 = glrk.Dianti3Amen16;
-                UserHelper.dianti3Amen24 = glrk.Dianti3Amen24;
-                UserHelper.dianti3Amen32 = glrk.Dianti3Amen32;
-                UserHelper.dianti3Amen40 = glrk.Dianti3Amen40;
-                UserHelper.dianti3Amen48 = glrk.Dianti3Amen48;
-                UserHelper.dianti3Amen56 = glrk.Dianti3Amen56;
-                UserHelper.dianti3Bmen8 = glrk.Dianti3Bmen8;
-                UserHelper.dianti3Bmen16 = glrk.Dianti3Bmen16;
-                UserHelper.dianti3Bmen24 = glrk.Dianti3Bmen24;
-                UserHelper.dianti3Bmen32 = glrk.Dianti3Bmen32;
-                UserHelper.dianti3Bmen40 = glrk.Dianti3Bmen40;
-                UserHelper.dianti3Bmen48 = glrk.Dianti3Bmen48;
-                UserHelper.dianti3Bmen56 = glrk.Dianti3Bmen56;
+                a8 = glrk.Dianti3Amen8.PadRight(8, '0');
+                a16 = glrk.Dianti3Amen16.PadRight(8, '0');
+                a24 = glrk.Dianti3Amen24.PadRight(8, '0');
+                a32 = glrk.Dianti3Amen32.PadRight(8, '0');
+                a40 = glrk.Dianti3Amen40.PadRight(8, '0');
+                a48 = glrk.Dianti3Amen48.PadRight(8, '0');
+                a56 = glrk.Dianti3Amen56.PadRight(8, '0');
+                b8 = glrk.Dianti3Bmen8.PadRight(8, '0');
+                b16 = glrk.Dianti3Bmen16.PadRight(8, '0');
+                b24 = glrk.Dianti3Bmen24.PadRight(8, '0');
+                b32 = glrk.Dianti3Bmen32.PadRight(8, '0');
+                b40 = glrk.Dianti3Bmen40.PadRight(8, '0');
+                b48 = glrk.Dianti3Bmen48.PadRight(8, '0');
+                b56 = glrk.Dianti3Bmen56.PadRight(8, '0');
                 int dianti3id = glrk.Dianti3id;
                 dianti = DiantiManager.GetDiantiByID(dianti3id.ToString());
                 if (dianti != null)
@@ -565,16 +564,16 @@ namespace 电梯管理系统
                     if (dtlb == "普通电梯")
                     {
                         int qishiceng = dianti.Qishiceng;
-                        string s = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
+                        string s = a8 + a16 + a24 + a32 + a40 + a48 + a56;
                         dengjilou = ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                     }
                     else
                     {
                         int qishiceng = dianti.Qishiceng;
-                        string s = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
+                        string s = a8 + a16 + a24 + a32 + a40 + a48 + a56;
                         dengjilou = "A门: " + ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                         qishiceng = dianti.Qishiceng;
-                        s = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
+                        s = b8 + b16 + b24 + b32 + b40 + b48 + b56;
                         dengjilou = dengjilou + "B门: " + ICCard.GetUsedFloors(qishiceng, zongceng, s, dianti.Memo);
                     }
                 }

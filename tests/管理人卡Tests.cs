@@ -243,6 +243,38 @@ namespace 电梯管理系统.Tests
         }
 
         [Fact]
+        public void A_card_without_limits_shown_after_one_with_limits_shows_none()
+        {
+            Delete(61015);
+            Delete(61016);
+            GuanlirenkaManager.AddGuanlirenka(new Model.Guanliyuanka { Kahao = 61015, Chikaren = "甲管理", Shiyongsuoyoudiantijilouceng = true, Xiandingcishu = true, Shengyucishu = 30, Xiandingqixian = true, Youxiaoqiqishishijian = new DateTime(2026, 1, 1), Youxiaoqijieshushijian = new DateTime(2027, 1, 31) });
+            GuanlirenkaManager.AddGuanlirenka(new Model.Guanliyuanka { Kahao = 61016, Chikaren = "乙管理", Shiyongsuoyoudiantijilouceng = true });
+            try
+            {
+                C<TabControl>("tabControl1").SelectedIndex = 1;
+                C<TextBox>("textBox19").Text = "61015";
+                Assert.True(C<RadioButton>("radioButton20").Checked && C<RadioButton>("radioButton13").Checked);
+                C<TextBox>("textBox19").Text = "61016";
+                Assert.True(C<RadioButton>("radioButton21").Checked);
+                Assert.Equal("0", Text("textBox18"));
+                Assert.True(C<RadioButton>("radioButton12").Checked);
+
+                C<TabControl>("tabControl1").SelectedIndex = 2;
+                C<TextBox>("textBox29").Text = "61015";
+                Assert.True(C<RadioButton>("radioButton33").Checked && C<RadioButton>("radioButton26").Checked);
+                C<TextBox>("textBox29").Text = "61016";
+                Assert.True(C<RadioButton>("radioButton34").Checked);
+                Assert.Equal("0", Text("textBox28"));
+                Assert.True(C<RadioButton>("radioButton25").Checked);
+            }
+            finally
+            {
+                Delete(61015);
+                Delete(61016);
+            }
+        }
+
+        [Fact]
         public void Tab2_finds_the_lost_card_and_reissues_it_on_a_new_blank_card()
         {
             NewCard();
@@ -335,6 +367,7 @@ namespace 电梯管理系统.Tests
             try
             {
                 NewCard();
+                string first = File.ReadAllText(cardFile);
                 Issue(61007, "郑管理", () =>
                 {
                     C<RadioButton>("radioButton3").Checked = true;
@@ -358,10 +391,25 @@ namespace 电梯管理系统.Tests
                 bool auto = false;
                 Ui.Run(() => Click("button15"), f => { auto = ((楼层选择)f).FloorSelectAuto; f.Close(); });
                 Assert.True(auto);
+                // Cancelling the floor picker keeps the floors chosen before.
+                Assert.Equal("1 3 ", Text("textBox15"));
+
+                // Showing the first card between choosing floor 2 and issuing keeps floor 2.
+                Issue(61014, "郑管理", () =>
+                {
+                    C<RadioButton>("radioButton3").Checked = true;
+                    Ui.Run(() => Click("button1"), ChooseElevator);
+                    Ui.Run(() => Click("button2"), f => { Ui.Get<Button>(f, "btna2").PerformClick(); Ui.Get<Button>(f, "button129").PerformClick(); });
+                    File.WriteAllText(cardFile, first);
+                    Read();
+                    NewCard();
+                });
+                Assert.Equal("2", Read()[20]);
             }
             finally
             {
                 Delete(61007);
+                Delete(61014);
                 DiantiManager.DeleteDiantiById(id);
             }
         }
@@ -400,6 +448,34 @@ namespace 电梯管理系统.Tests
             Read();
             Assert.Equal("本卡片为新卡！", Text("richTextBox1"));
             Delete(61008);
+        }
+
+        [Fact]
+        public void A_number_or_count_that_is_no_number_is_refused_with_a_message()
+        {
+            NewCard();
+            Tab(0, "button8");
+            C<TextBox>("textBox1").Text = "何管理";
+            C<RadioButton>("radioButton4").Checked = true;
+            C<TextBox>("textBox4").Text = "61a";
+            Assert.Contains("请输入正确卡号！", Ui.Run(() => Click("button7")));
+            Delete(61017);
+            C<TextBox>("textBox4").Text = "61017";
+            C<RadioButton>("radioButton6").Checked = true;
+            C<TextBox>("textBox12").Text = "";
+            Assert.Contains("请输入正确乘坐次数！", Ui.Run(() => Click("button7")));
+            Assert.Null(GuanlirenkaManager.GetGuanlirenkaByKahao("61017"));
+
+            C<RadioButton>("radioButton5").Checked = true;
+            Issue(61017, "何管理");
+            Tab(1, "button38");
+            Click("button10");
+            Wait(() => Text("textBox19") == "61017");
+            C<RadioButton>("radioButton20").Checked = true;
+            C<TextBox>("textBox18").Text = "";
+            Assert.Contains("请输入正确剩余次数！", Ui.Run(() => Click("button9")));
+            Assert.False(GuanlirenkaManager.GetGuanlirenkaByKahao("61017").Xiandingcishu);
+            Delete(61017);
         }
 
         [Fact]
