@@ -332,9 +332,11 @@ namespace 电梯管理系统
                         + tempA32;
                         string yb = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24
                         + tempB32;
-                        // When the A and B strings differ in length, _kexuanlouceng keeps the
-                        // seven zero bytes set above. Shorter equal strings are right-padded with
-                        // '0' to 28 characters, and longer ones contribute only their first 28.
+                        // A shorter or unset side is first padded with '0' to the other's length.
+                        // Shorter strings are right-padded with '0' to 28 characters, and longer
+                        // ones contribute only their first 28.
+                        ya = ya.PadRight(yb.Length, '0');
+                        yb = yb.PadRight(ya.Length, '0');
                         if (ya.Length == yb.Length)
                         {
                             if (ya.Length < 28)
@@ -545,6 +547,8 @@ namespace 电梯管理系统
                         + tempA32;
                         string yb = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24
                         + tempB32;
+                        ya = ya.PadRight(yb.Length, '0');
+                        yb = yb.PadRight(ya.Length, '0');
                         if (ya.Length == yb.Length)
                         {
                             if (ya.Length < 28)
@@ -606,6 +610,8 @@ namespace 电梯管理系统
                             + tempA32;
                             string yb = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24
                             + tempB32;
+                            ya = ya.PadRight(yb.Length, '0');
+                            yb = yb.PadRight(ya.Length, '0');
                             if (ya.Length == yb.Length)
                             {
                                 if (ya.Length < 28)

@@ -382,10 +382,11 @@ namespace 电梯管理系统
 							UserHelper.dianti1Bmen24,
 							e1BDoor32
 						});
+						e1ADoors = e1ADoors.PadRight(e1BDoors.Length, '0');
+						e1BDoors = e1BDoors.PadRight(e1ADoors.Length, '0');
 						bool e1SameLength = e1ADoors.Length == e1BDoors.Length;
-						// When the A and B strings differ in length, nothing is interleaved.
-						// Elevator 1 then keeps its all-zero floor bytes, while elevators 2 and 3
-						// append only their id byte.
+						// A shorter or unset side was padded with '0' to the other's length above,
+						// so the floors are always interleaved.
 						if (e1SameLength)
 						{
 							bool e1TooShort = e1ADoors.Length < 28;
@@ -665,6 +666,8 @@ namespace 电梯管理系统
 							UserHelper.dianti2Bmen24,
 							e2BDoor32
 						});
+						e2ADoors = e2ADoors.PadRight(e2BDoors.Length, '0');
+						e2BDoors = e2BDoors.PadRight(e2ADoors.Length, '0');
 						bool e2SameLength = e2ADoors.Length == e2BDoors.Length;
 						if (e2SameLength)
 						{
@@ -752,6 +755,8 @@ namespace 电梯管理系统
 								UserHelper.dianti3Bmen24,
 								e3BDoor32
 							});
+							e3ADoors = e3ADoors.PadRight(e3BDoors.Length, '0');
+							e3BDoors = e3BDoors.PadRight(e3ADoors.Length, '0');
 							bool e3SameLength = e3ADoors.Length == e3BDoors.Length;
 							if (e3SameLength)
 							{

@@ -168,6 +168,8 @@ namespace 电梯管理系统
                         }
                         string tempz = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + keakeng;
                         string tempf = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + keakengb;
+                        tempz = tempz.PadRight(tempf.Length, '0');
+                        tempf = tempf.PadRight(tempz.Length, '0');
                         if (tempz.Length == tempf.Length)
                         {
                             // A shorter side is padded with '0' to 28. A longer side is cut,
@@ -393,6 +395,8 @@ namespace 电梯管理系统
                         }
                         string tempz = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + keakeng;
                         string tempf = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + keakengb;
+                        tempz = tempz.PadRight(tempf.Length, '0');
+                        tempf = tempf.PadRight(tempz.Length, '0');
                         if (tempz.Length == tempf.Length)
                         {
                             if (tempz.Length < 28)
@@ -451,6 +455,8 @@ namespace 电梯管理系统
                             }
                             string tempz = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + keakeng;
                             string tempf = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + keakengb;
+                            tempz = tempz.PadRight(tempf.Length, '0');
+                            tempf = tempf.PadRight(tempz.Length, '0');
                             if (tempz.Length == tempf.Length)
                             {
                                 if (tempz.Length < 28)
