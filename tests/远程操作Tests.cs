@@ -201,8 +201,8 @@ namespace 电梯管理系统.Tests
             Get<TextBox>("textBox7").Text = dianti.Name;
             Get<TextBox>("textBox10").Text = "12345";
             Check("checkBoxsk10");
-            // The frames go out as bytes: the stand-in answers a byte frame with bytes (a text one
-            // with text), shown as byteToHexStr's text.
+            // The frames go out as bytes, as the controllers (and the stand-in) read them; the
+            // replies are shown as byteToHexStr's text.
             Assert.Equal(new[] { "电梯10读取成功！" }, Click("button6"));
             Assert.Equal("EB90EB901A0A0C860030392405010830000063", Get<RichTextBox>("richTextBox4").Text);
             Get<RadioButton>("radioButton24").Checked = true;
