@@ -38,7 +38,7 @@ namespace 电梯管理系统
                     }
                     catch (OleDbException ex)
                     {
-                        System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                         System.Windows.Forms.Application.Exit();
                         throw;
                     }

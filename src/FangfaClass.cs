@@ -11,13 +11,12 @@ namespace 电梯管理系统
         public string[] ziJieChange(string str)  //16进制转10进制
         {
             string[] arrByte = str.Split(' ');
-            int aa = arrByte.Length;
-            string[] dd = new String[aa];//定义一组数组字符串用来存放对应数据。
+            string[] dd = new String[arrByte.Length];//定义一组数组字符串用来存放对应数据。
 
             for (int j = 0; j < arrByte.Length; j++)
             {
-                string ss = arrByte[j].ToString();
-                if (ss.ToString().Trim() == "")
+                string ss = arrByte[j];
+                if (ss.Trim() == "")
                 {
                     dd[j] = "";
                 }
@@ -292,13 +291,13 @@ namespace 电梯管理系统
             string[] arrByte = new string[newStr.Length]; //定义一组字符串数组
             for (int i = 1; i < newStr.Length; i++)        //从1开始是因为去掉头，头没办法进行10进制变16进制，还有长度格式有四位
             {
-                if (newStr[i].ToString().Trim() == "")
+                if (newStr[i].Trim() == "")
                 {
                     arrByte[i] = Convert.ToString(0, 16);
                 }
                 else
                 {
-                    arrByte[i] = Convert.ToString(Convert.ToInt32(newStr[i]), 16); ;
+                    arrByte[i] = Convert.ToString(Convert.ToInt32(newStr[i]), 16);
                 }
                 fanhui = fanhui + arrByte[i] + " ";
             }
@@ -343,13 +342,13 @@ namespace 电梯管理系统
             string[] arrByte = new string[newStr.Length]; //定义一组字符串数组
             for (int i = 1; i < newStr.Length; i++)        //从1开始是因为去掉头，头没办法进行10进制变16进制，还有长度格式有四位
             {
-                if (newStr[i].ToString().Trim() == "")
+                if (newStr[i].Trim() == "")
                 {
                     arrByte[i] = Convert.ToString(0, 16);
                 }
                 else
                 {
-                    arrByte[i] = Convert.ToString(Convert.ToInt32(newStr[i]), 16); ;
+                    arrByte[i] = Convert.ToString(Convert.ToInt32(newStr[i]), 16);
                 }
                 result = result + arrByte[i] + " ";
                 if (i % 10 == 0)

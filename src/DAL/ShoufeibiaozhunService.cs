@@ -33,7 +33,7 @@ namespace 电梯管理系统.DAL
             // OleDb binds by position.
             OleDbParameter[] op ={ new OleDbParameter("@xia",shoufei.LoucengXiaxian),
                                    new OleDbParameter("@shang",shoufei.LoucengShangxian),
-                                   new OleDbParameter("@shou",(object)shoufei.DanciShoufei ?? ""),
+                                   new OleDbParameter("@shou",shoufei.DanciShoufei ?? ""),
                                    new OleDbParameter("@xuhao",shoufei.Xuhao)};
             int result = DBHelper.ExecuteCommand(commandText, op);
 
