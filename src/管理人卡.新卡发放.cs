@@ -3,25 +3,25 @@ using System.Windows.Forms;
 
 namespace 电梯管理系统
 {
-	public partial class 管理人卡 : global::System.Windows.Forms.Form
+	public partial class 管理人卡 : Form
 	{
 		/// <summary>
 		/// Validates the form, builds a Guanliyuanka from the inputs and a hex block from the same
 		/// inputs, then writes the block to the card. Any exception thrown inside the try is shown
 		/// as a message and nothing is written.
 		/// </summary>
-		private void button7_Click(object sender, global::System.EventArgs e)
+		private void button7_Click(object sender, EventArgs e)
 		{
 			this.GetCardIdToMemery();
 			if (this.textBox1.Text.Trim().Length == 0)
 			{
-				global::System.Windows.Forms.MessageBox.Show("请输入持卡人姓名！");
+				MessageBox.Show("请输入持卡人姓名！");
 				this.textBox1.Focus();
 				return;
 			}
 			if (this.textBox4.Text.Trim().Length == 0)
 			{
-				global::System.Windows.Forms.MessageBox.Show("请输入卡号！");
+				MessageBox.Show("请输入卡号！");
 				this.textBox4.Focus();
 				return;
 			}
@@ -30,36 +30,36 @@ namespace 电梯管理系统
 			{
 				if (this.textBox5.Text.Trim().Length == 0)
 				{
-					global::System.Windows.Forms.MessageBox.Show("请选择可使用的电梯！", "提示信息", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+					MessageBox.Show("请选择可使用的电梯！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				if (this.textBox6.Text.Trim().Length == 0)
 				{
-					global::System.Windows.Forms.MessageBox.Show("请选择可使用的楼层！", "提示信息", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+					MessageBox.Show("请选择可使用的楼层！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 			}
 			// A card number that already exists stops here, before any card data is built.
-			global::电梯管理系统.Model.Guanliyuanka existing = global::电梯管理系统.BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text);
+			Model.Guanliyuanka existing = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text);
 			bool cardExists = existing != null;
 			if (cardExists)
 			{
-				global::System.Windows.Forms.MessageBox.Show("已存在此卡号！");
+				MessageBox.Show("已存在此卡号！");
 				this.textBox4.Focus();
 				return;
 			}
-			bool duplicate = global::电梯管理系统.BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null;
+			bool duplicate = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null;
 			if (duplicate)
 			{
 				this.richTextBox1.Text = "已经存在此卡片，不能重复！";
 				return;
 			}
-			global::电梯管理系统.Model.Guanliyuanka card = new global::电梯管理系统.Model.Guanliyuanka();
+			Model.Guanliyuanka card = new Model.Guanliyuanka();
 			// textBox4 must hold a decimal integer that fits the card's number field, at most
 			// 1048575 (five hex digits behind the leading "2" below).
 			if (!int.TryParse(this.textBox4.Text, out int kahao) || kahao > 1048575)
 			{
-				global::System.Windows.Forms.MessageBox.Show("请输入正确卡号！");
+				MessageBox.Show("请输入正确卡号！");
 				this.textBox4.Focus();
 				return;
 			}
@@ -88,7 +88,7 @@ namespace 电梯管理系统
 				if (hasElevator1)
 				{
 					card.Dianti1 = this.textBox5.Text;
-					card.Dianti1id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
+					card.Dianti1id = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
 				}
 				bool hasFloors1 = this.textBox6.Text.Trim().Length > 0;
 				if (hasFloors1)
@@ -112,7 +112,7 @@ namespace 电梯管理系统
 				if (hasElevator2)
 				{
 					card.Dianti2 = this.textBox7.Text;
-					card.Dianti2id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
+					card.Dianti2id = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
 				}
 				bool hasFloors2 = this.textBox8.Text.Trim().Length > 0;
 				if (hasFloors2)
@@ -136,7 +136,7 @@ namespace 电梯管理系统
 				if (hasElevator3)
 				{
 					card.Dianti3 = this.textBox9.Text;
-					card.Dianti3id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
+					card.Dianti3id = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
 				}
 				bool hasFloors3 = this.textBox10.Text.Trim().Length > 0;
 				if (hasFloors3)
@@ -158,7 +158,7 @@ namespace 电梯管理系统
 				}
 			}
 			// Formatting to a date string and parsing it back drops the time of day.
-			card.Chaxunriqi = global::System.Convert.ToDateTime(global::System.DateTime.Now.ToString("yyyy-MM-dd"));
+			card.Chaxunriqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
 			bool limitCount = this.radioButton6.Checked;
 			if (limitCount)
 			{
@@ -166,7 +166,7 @@ namespace 电梯管理系统
 				// textBox12 must parse as an integer whenever the count limit is on.
 				if (!int.TryParse(this.textBox12.Text, out int shengyucishu))
 				{
-					global::System.Windows.Forms.MessageBox.Show("请输入正确乘坐次数！");
+					MessageBox.Show("请输入正确乘坐次数！");
 					this.textBox12.Focus();
 					return;
 				}
@@ -181,8 +181,8 @@ namespace 电梯管理系统
 			if (limitPeriod)
 			{
 				card.Xiandingqixian = true;
-				card.Youxiaoqiqishishijian = global::System.Convert.ToDateTime(this.dateTimePicker1.Text);
-				card.Youxiaoqijieshushijian = global::System.Convert.ToDateTime(this.dateTimePicker2.Text);
+				card.Youxiaoqiqishishijian = Convert.ToDateTime(this.dateTimePicker1.Text);
+				card.Youxiaoqijieshushijian = Convert.ToDateTime(this.dateTimePicker2.Text);
 			}
 			else
 			{
@@ -194,7 +194,7 @@ namespace 电梯管理系统
 				card.Xiandingriqi = true;
 				// The string has seven characters, one per checkbox, with checkBox1 first. Each is
 				// "1" when that day is allowed.
-				global::System.String weekdays = "";
+				string weekdays = "";
 				bool day1 = this.checkBox1.Checked;
 				if (day1)
 				{
@@ -271,30 +271,30 @@ namespace 电梯管理系统
 				card.Xiandingshiduan = true;
 				// The domainUpDown text must read as a time in "H:mm" form. The same text is split
 				// on ':' when the card block is built.
-				card.Shiduanqishishike = global::System.Convert.ToDateTime(this.domainUpDown1.Text);
-				card.Shiduanjieshushike = global::System.Convert.ToDateTime(this.domainUpDown2.Text);
+				card.Shiduanqishishike = Convert.ToDateTime(this.domainUpDown1.Text);
+				card.Shiduanjieshushike = Convert.ToDateTime(this.domainUpDown2.Text);
 			}
 			else
 			{
 				card.Xiandingshiduan = false;
 			}
 			// Only the date is stored, as with the query date.
-			card.Zhikariqi = global::System.Convert.ToDateTime(global::System.DateTime.Now.ToString("yyyy-MM-dd"));
+			card.Zhikariqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
 			card.Zhikaren = UserHelper.username;
 			try
 			{
 				this.caozuo = "WriteCard";
-				global::System.String prefix = "20 ";
-				global::System.String cardNumber = this.textBox4.Text;
-				global::System.String cardField = "";
+				string prefix = "20 ";
+				string cardNumber = this.textBox4.Text;
+				string cardField = "";
 				// The 65535 boundary decides which of the two card-number layouts below is used.
-				bool isLarge = global::System.Convert.ToInt32(cardNumber.Trim()) > 65535;
+				bool isLarge = Convert.ToInt32(cardNumber.Trim()) > 65535;
 				// Numbers above 65535 take five hex digits behind a leading "2" instead of the "20
 				// " prefix, so both forms give three bytes. 100000 is 186a0, which gives "21 86 a0
 				// ". Five hex digits reach at most 1048575.
 				if (isLarge)
 				{
-					cardField = global::System.Convert.ToString(global::System.Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
+					cardField = Convert.ToString(Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
 					cardField = "2" + cardField;
 					cardField = string.Concat(new string[]
 					{
@@ -310,17 +310,17 @@ namespace 电梯管理系统
 				{
 					// Numbers up to 65535 take two bytes after the "20 " prefix. 1234 becomes
 					// "04d2", which gives "20 04 d2 ".
-					cardField = global::System.Convert.ToString(global::System.Convert.ToInt32(cardNumber), 16).PadLeft(4, '0');
+					cardField = Convert.ToString(Convert.ToInt32(cardNumber), 16).PadLeft(4, '0');
 					cardField = cardField.Substring(0, 2) + " " + cardField.Substring(2, 2) + " ";
 					cardField = prefix + cardField;
 				}
 				// This always yields "00 00 ", two zero bytes kept in the layout.
-				global::System.String reservedField = global::System.Convert.ToString(global::System.Convert.ToInt32("0000"), 16).PadLeft(4, '0');
+				string reservedField = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
 				reservedField = reservedField.Substring(0, 2) + " " + reservedField.Substring(2) + " ";
 				// All seven floor bytes default to zero and are kept when no first elevator is
 				// chosen.
-				global::System.String floors1 = "00 00 00 00 00 00 00 ";
-				global::System.String elevator1Field = "";
+				string floors1 = "00 00 00 00 00 00 00 ";
+				string elevator1Field = "";
 				bool noElevator1 = this.textBox5.Text == "";
 				if (noElevator1)
 				{
@@ -328,12 +328,12 @@ namespace 电梯管理系统
 				}
 				else
 				{
-					global::System.Int32 elevator1Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
+					int elevator1Id = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
 					// The elevator id fills one byte written as two hex digits. Ids above 255
 					// would widen the field.
-					elevator1Field = global::System.Convert.ToString(elevator1Id, 16).PadLeft(2, '0') + " ";
-					global::System.String elevator1Type = "普通电梯";
-					bool throughDoor1 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type;
+					elevator1Field = Convert.ToString(elevator1Id, 16).PadLeft(2, '0') + " ";
+					string elevator1Type = "普通电梯";
+					bool throughDoor1 = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type;
 					if (throughDoor1)
 					{
 						elevator1Type = "贯通门电梯";
@@ -341,20 +341,20 @@ namespace 电梯管理系统
 					bool isNormal1 = elevator1Type == "普通电梯";
 					if (isNormal1)
 					{
-						global::System.String e1Mask56 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
-						global::System.String e1Mask48 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
-						global::System.String e1Mask40 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
-						global::System.String e1Mask32 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
-						global::System.String e1Mask24 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
-						global::System.String e1Mask16 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
-						global::System.String e1Mask8 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
+						string e1Mask56 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
+						string e1Mask48 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
+						string e1Mask40 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
+						string e1Mask32 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
+						string e1Mask24 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
+						string e1Mask16 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
+						string e1Mask8 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
 						// A normal elevator concatenates the floor groups from the 56 group down
 						// to the 8 group, so the highest floors come first on the card.
 						floors1 = e1Mask56 + e1Mask48 + e1Mask40 + e1Mask32 + e1Mask24 + e1Mask16 + e1Mask8;
 					}
 					else
 					{
-						global::System.String e1ADoor32 = "";
+						string e1ADoor32 = "";
 						// Only the first four characters of the 32 group are taken, and only when
 						// at least four are present.
 						bool hasE1A32 = UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4;
@@ -362,20 +362,20 @@ namespace 电梯管理系统
 						{
 							e1ADoor32 = UserHelper.dianti1Amen32.Substring(0, 4);
 						}
-						global::System.String e1BDoor32 = "";
+						string e1BDoor32 = "";
 						bool hasE1B32 = UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4;
 						if (hasE1B32)
 						{
 							e1BDoor32 = UserHelper.dianti1Bmen32.Substring(0, 4);
 						}
-						global::System.String e1ADoors = string.Concat(new string[]
+						string e1ADoors = string.Concat(new string[]
 						{
 							UserHelper.dianti1Amen8,
 							UserHelper.dianti1Amen16,
 							UserHelper.dianti1Amen24,
 							e1ADoor32
 						});
-						global::System.String e1BDoors = string.Concat(new string[]
+						string e1BDoors = string.Concat(new string[]
 						{
 							UserHelper.dianti1Bmen8,
 							UserHelper.dianti1Bmen16,
@@ -395,12 +395,12 @@ namespace 电梯管理系统
 								e1ADoors = e1ADoors.PadRight(28, '0');
 								e1BDoors = e1BDoors.PadRight(28, '0');
 							}
-							global::System.String e1Interleaved = "";
+							string e1Interleaved = "";
 							// A through-door elevator interleaves one A-door character with one
 							// B-door character, so 28 per side give 56 characters. Only the first
 							// 28 of each side are read, and the result is cut to 14 characters,
 							// seven bytes.
-							for (global::System.Int32 i = 0; i < 28; i++)
+							for (int i = 0; i < 28; i++)
 							{
 								e1Interleaved = e1Interleaved + e1ADoors.Substring(i, 1) + e1BDoors.Substring(i, 1);
 							}
@@ -427,13 +427,13 @@ namespace 电梯管理系统
 						}
 					}
 				}
-				global::System.String countField = "";
+				string countField = "";
 				bool useCount = this.radioButton6.Checked;
 				if (useCount)
 				{
 					// The use count takes six hex digits, three bytes, up to 16777215. 500 becomes
 					// "0001f4", which gives "00 01 f4 ".
-					global::System.String countHex = global::System.Convert.ToString(global::System.Convert.ToInt32(this.textBox12.Text), 16).PadLeft(6, '0');
+					string countHex = Convert.ToString(Convert.ToInt32(this.textBox12.Text), 16).PadLeft(6, '0');
 					countField = string.Concat(new string[]
 					{
 						countHex.Substring(0, 2),
@@ -449,32 +449,32 @@ namespace 电梯管理系统
 					// With no count limit, the three count bytes are zero.
 					countField = "00 00 00 ";
 				}
-				global::System.String periodField = "";
+				string periodField = "";
 				bool usePeriod = this.radioButton7.Checked;
 				if (usePeriod)
 				{
-					global::System.String[] startParts = this.dateTimePicker1.Text.Split(new global::System.Char[]
+					string[] startParts = this.dateTimePicker1.Text.Split(new char[]
 					{
 						'-'
 					});
-					global::System.String startYear = startParts[0].Substring(2);
-					global::System.String startMonth = startParts[1];
-					global::System.String startDay = startParts[2];
-					startYear = global::System.Convert.ToString(global::System.Convert.ToInt32(startYear), 2).PadLeft(7, '0');
-					startMonth = global::System.Convert.ToString(global::System.Convert.ToInt32(startMonth), 2).PadLeft(4, '0');
-					startDay = global::System.Convert.ToString(global::System.Convert.ToInt32(startDay), 2).PadLeft(5, '0');
-					global::System.String startBits = startYear + startMonth + startDay;
-					global::System.String[] endParts = this.dateTimePicker2.Text.Split(new global::System.Char[]
+					string startYear = startParts[0].Substring(2);
+					string startMonth = startParts[1];
+					string startDay = startParts[2];
+					startYear = Convert.ToString(Convert.ToInt32(startYear), 2).PadLeft(7, '0');
+					startMonth = Convert.ToString(Convert.ToInt32(startMonth), 2).PadLeft(4, '0');
+					startDay = Convert.ToString(Convert.ToInt32(startDay), 2).PadLeft(5, '0');
+					string startBits = startYear + startMonth + startDay;
+					string[] endParts = this.dateTimePicker2.Text.Split(new char[]
 					{
 						'-'
 					});
-					global::System.String endYear = endParts[0].Substring(2);
-					global::System.String endMonth = endParts[1];
-					global::System.String endDay = endParts[2];
-					endYear = global::System.Convert.ToString(global::System.Convert.ToInt32(endYear), 2).PadLeft(7, '0');
-					endMonth = global::System.Convert.ToString(global::System.Convert.ToInt32(endMonth), 2).PadLeft(4, '0');
-					endDay = global::System.Convert.ToString(global::System.Convert.ToInt32(endDay), 2).PadLeft(5, '0');
-					global::System.String endBits = endYear + endMonth + endDay;
+					string endYear = endParts[0].Substring(2);
+					string endMonth = endParts[1];
+					string endDay = endParts[2];
+					endYear = Convert.ToString(Convert.ToInt32(endYear), 2).PadLeft(7, '0');
+					endMonth = Convert.ToString(Convert.ToInt32(endMonth), 2).PadLeft(4, '0');
+					endDay = Convert.ToString(Convert.ToInt32(endDay), 2).PadLeft(5, '0');
+					string endBits = endYear + endMonth + endDay;
 					startBits = 业主卡.Getkxlc(startBits).PadLeft(4, '0');
 					endBits = 业主卡.Getkxlc(endBits).PadLeft(4, '0');
 					periodField = startBits.Trim() + endBits.Trim();
@@ -499,32 +499,32 @@ namespace 电梯管理系统
 					// With no period limit, the four period bytes are zero.
 					periodField = "00 00 00 00 ";
 				}
-				global::System.String timeField = "";
+				string timeField = "";
 				bool useTime = this.radioButton11.Checked;
 				if (useTime)
 				{
-					global::System.String startHour = this.domainUpDown1.Text.Split(new global::System.Char[]
+					string startHour = this.domainUpDown1.Text.Split(new char[]
 					{
 						':'
 					})[0];
-					global::System.String startMinute = this.domainUpDown1.Text.Split(new global::System.Char[]
+					string startMinute = this.domainUpDown1.Text.Split(new char[]
 					{
 						':'
 					})[1];
-					startHour = global::System.Convert.ToString(global::System.Convert.ToInt32(startHour), 2).PadLeft(5, '0');
-					startMinute = global::System.Convert.ToString(global::System.Convert.ToInt32(startMinute), 2).PadLeft(6, '0');
-					global::System.String startTime = startHour + startMinute;
-					global::System.String endHour = this.domainUpDown2.Text.Split(new global::System.Char[]
+					startHour = Convert.ToString(Convert.ToInt32(startHour), 2).PadLeft(5, '0');
+					startMinute = Convert.ToString(Convert.ToInt32(startMinute), 2).PadLeft(6, '0');
+					string startTime = startHour + startMinute;
+					string endHour = this.domainUpDown2.Text.Split(new char[]
 					{
 						':'
 					})[0];
-					global::System.String endMinute = this.domainUpDown2.Text.Split(new global::System.Char[]
+					string endMinute = this.domainUpDown2.Text.Split(new char[]
 					{
 						':'
 					})[1];
-					endHour = global::System.Convert.ToString(global::System.Convert.ToInt32(endHour), 2).PadLeft(5, '0');
-					endMinute = global::System.Convert.ToString(global::System.Convert.ToInt32(endMinute), 2).PadLeft(6, '0');
-					global::System.String endTime = endHour + endMinute;
+					endHour = Convert.ToString(Convert.ToInt32(endHour), 2).PadLeft(5, '0');
+					endMinute = Convert.ToString(Convert.ToInt32(endMinute), 2).PadLeft(6, '0');
+					string endTime = endHour + endMinute;
 					// Each time is 5 bits of hour and 6 bits of minute, so the pair is 22 bits and
 					// fits the three bytes kept here. For 08:30 to 17:45 the bits are 01000 011110
 					// 10001 101101.
@@ -546,8 +546,8 @@ namespace 电梯管理系统
 					timeField = "00 00 00 ";
 				}
 				// Three zero bytes stay in the layout between the time and weekday fields.
-				global::System.String spareField = "00 00 00 ";
-				global::System.String weekdayField = "";
+				string spareField = "00 00 00 ";
+				string weekdayField = "";
 				bool useWeekdays = this.radioButton8.Checked;
 				if (useWeekdays)
 				{
@@ -561,8 +561,8 @@ namespace 电梯管理系统
 					weekdayField = "00 ";
 				}
 				// Dijicibuban becomes a single byte of two hex digits.
-				global::System.String shiftField = global::System.Convert.ToString(card.Dijicibuban, 16).PadLeft(2, '0') + " ";
-				global::System.String flags = "";
+				string shiftField = Convert.ToString(card.Dijicibuban, 16).PadLeft(2, '0') + " ";
+				string flags = "";
 				bool flagPeriod = this.radioButton7.Checked;
 				if (flagPeriod)
 				{
@@ -604,24 +604,24 @@ namespace 电梯管理系统
 				// radioButton1 checked give "00001000".
 				flags = flags.PadLeft(8, '0');
 				flags = 业主卡.Getkxlc(flags);
-				global::System.String dogField = UserHelper.xuliehao;
+				string dogField = UserHelper.xuliehao;
 				// xuliehao must parse as a decimal integer. It becomes four hex digits in two
 				// bytes, so 4660 gives "12 34 ".
-				dogField = global::System.Convert.ToString(global::System.Convert.ToInt32(dogField), 16).PadLeft(4, '0');
+				dogField = Convert.ToString(Convert.ToInt32(dogField), 16).PadLeft(4, '0');
 				dogField = dogField.Substring(0, 2) + " " + dogField.Substring(2, 2) + " ";
 				// The field order here is the card layout, with every field ending in a space.
 				// Reordering or resizing any field shifts everything after it.
-				global::System.String data = ICCard.ICWriteDataHead + dogField + cardField + reservedField + elevator1Field + floors1 + countField + periodField + timeField + spareField + weekdayField + shiftField + flags;
+				string data = ICCard.ICWriteDataHead + dogField + cardField + reservedField + elevator1Field + floors1 + countField + periodField + timeField + spareField + weekdayField + shiftField + flags;
 				// Elevator 2 is appended only after the base block, and elevator 3 only inside
 				// this branch. A third elevator is never written unless a second one is present.
 				bool hasSecond = this.textBox7.Text.Length > 0;
 				if (hasSecond)
 				{
-					global::System.Int32 elevator2Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
-					global::System.String elevator2Field = global::System.Convert.ToString(elevator2Id, 16).PadLeft(2, '0') + " ";
-					global::System.String floors2 = "";
-					global::System.String elevator2Type = "普通电梯";
-					bool throughDoor2 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type;
+					int elevator2Id = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
+					string elevator2Field = Convert.ToString(elevator2Id, 16).PadLeft(2, '0') + " ";
+					string floors2 = "";
+					string elevator2Type = "普通电梯";
+					bool throughDoor2 = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type;
 					if (throughDoor2)
 					{
 						elevator2Type = "贯通门电梯";
@@ -629,37 +629,37 @@ namespace 电梯管理系统
 					bool isNormal2 = elevator2Type == "普通电梯";
 					if (isNormal2)
 					{
-						global::System.String e2Mask56 = 业主卡.GetDkxlc(UserHelper.dianti2Amen56);
-						global::System.String e2Mask48 = 业主卡.GetDkxlc(UserHelper.dianti2Amen48);
-						global::System.String e2Mask40 = 业主卡.GetDkxlc(UserHelper.dianti2Amen40);
-						global::System.String e2Mask32 = 业主卡.GetDkxlc(UserHelper.dianti2Amen32);
-						global::System.String e2Mask24 = 业主卡.GetDkxlc(UserHelper.dianti2Amen24);
-						global::System.String e2Mask16 = 业主卡.GetDkxlc(UserHelper.dianti2Amen16);
-						global::System.String e2Mask8 = 业主卡.GetDkxlc(UserHelper.dianti2Amen8);
+						string e2Mask56 = 业主卡.GetDkxlc(UserHelper.dianti2Amen56);
+						string e2Mask48 = 业主卡.GetDkxlc(UserHelper.dianti2Amen48);
+						string e2Mask40 = 业主卡.GetDkxlc(UserHelper.dianti2Amen40);
+						string e2Mask32 = 业主卡.GetDkxlc(UserHelper.dianti2Amen32);
+						string e2Mask24 = 业主卡.GetDkxlc(UserHelper.dianti2Amen24);
+						string e2Mask16 = 业主卡.GetDkxlc(UserHelper.dianti2Amen16);
+						string e2Mask8 = 业主卡.GetDkxlc(UserHelper.dianti2Amen8);
 						floors2 = e2Mask56 + e2Mask48 + e2Mask40 + e2Mask32 + e2Mask24 + e2Mask16 + e2Mask8;
 					}
 					else
 					{
-						global::System.String e2ADoor32 = "";
+						string e2ADoor32 = "";
 						bool hasE2A32 = UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4;
 						if (hasE2A32)
 						{
 							e2ADoor32 = UserHelper.dianti2Amen32.Substring(0, 4);
 						}
-						global::System.String e2BDoor32 = "";
+						string e2BDoor32 = "";
 						bool hasE2B32 = UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4;
 						if (hasE2B32)
 						{
 							e2BDoor32 = UserHelper.dianti2Bmen32.Substring(0, 4);
 						}
-						global::System.String e2ADoors = string.Concat(new string[]
+						string e2ADoors = string.Concat(new string[]
 						{
 							UserHelper.dianti2Amen8,
 							UserHelper.dianti2Amen16,
 							UserHelper.dianti2Amen24,
 							e2ADoor32
 						});
-						global::System.String e2BDoors = string.Concat(new string[]
+						string e2BDoors = string.Concat(new string[]
 						{
 							UserHelper.dianti2Bmen8,
 							UserHelper.dianti2Bmen16,
@@ -677,8 +677,8 @@ namespace 电梯管理系统
 								e2ADoors = e2ADoors.PadRight(28, '0');
 								e2BDoors = e2BDoors.PadRight(28, '0');
 							}
-							global::System.String e2Interleaved = "";
-							for (global::System.Int32 j = 0; j < 28; j++)
+							string e2Interleaved = "";
+							for (int j = 0; j < 28; j++)
 							{
 								e2Interleaved = e2Interleaved + e2ADoors.Substring(j, 1) + e2BDoors.Substring(j, 1);
 							}
@@ -706,11 +706,11 @@ namespace 电梯管理系统
 					bool hasThird = this.textBox9.Text.Length > 0;
 					if (hasThird)
 					{
-						global::System.Int32 elevator3Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
-						global::System.String elevator3Field = global::System.Convert.ToString(elevator3Id, 16).PadLeft(2, '0') + " ";
-						global::System.String floors3 = "";
-						global::System.String elevator3Type = "普通电梯";
-						bool throughDoor3 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type;
+						int elevator3Id = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
+						string elevator3Field = Convert.ToString(elevator3Id, 16).PadLeft(2, '0') + " ";
+						string floors3 = "";
+						string elevator3Type = "普通电梯";
+						bool throughDoor3 = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type;
 						if (throughDoor3)
 						{
 							elevator3Type = "贯通门电梯";
@@ -718,37 +718,37 @@ namespace 电梯管理系统
 						bool isNormal3 = elevator3Type == "普通电梯";
 						if (isNormal3)
 						{
-							global::System.String e3Mask56 = 业主卡.GetDkxlc(UserHelper.dianti3Amen56);
-							global::System.String e3Mask48 = 业主卡.GetDkxlc(UserHelper.dianti3Amen48);
-							global::System.String e3Mask40 = 业主卡.GetDkxlc(UserHelper.dianti3Amen40);
-							global::System.String e3Mask32 = 业主卡.GetDkxlc(UserHelper.dianti3Amen32);
-							global::System.String e3Mask24 = 业主卡.GetDkxlc(UserHelper.dianti3Amen24);
-							global::System.String e3Mask16 = 业主卡.GetDkxlc(UserHelper.dianti3Amen16);
-							global::System.String e3Mask8 = 业主卡.GetDkxlc(UserHelper.dianti3Amen8);
+							string e3Mask56 = 业主卡.GetDkxlc(UserHelper.dianti3Amen56);
+							string e3Mask48 = 业主卡.GetDkxlc(UserHelper.dianti3Amen48);
+							string e3Mask40 = 业主卡.GetDkxlc(UserHelper.dianti3Amen40);
+							string e3Mask32 = 业主卡.GetDkxlc(UserHelper.dianti3Amen32);
+							string e3Mask24 = 业主卡.GetDkxlc(UserHelper.dianti3Amen24);
+							string e3Mask16 = 业主卡.GetDkxlc(UserHelper.dianti3Amen16);
+							string e3Mask8 = 业主卡.GetDkxlc(UserHelper.dianti3Amen8);
 							floors3 = e3Mask56 + e3Mask48 + e3Mask40 + e3Mask32 + e3Mask24 + e3Mask16 + e3Mask8;
 						}
 						else
 						{
-							global::System.String e3ADoor32 = "";
+							string e3ADoor32 = "";
 							bool hasE3A32 = UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4;
 							if (hasE3A32)
 							{
 								e3ADoor32 = UserHelper.dianti3Amen32.Substring(0, 4);
 							}
-							global::System.String e3BDoor32 = "";
+							string e3BDoor32 = "";
 							bool hasE3B32 = UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4;
 							if (hasE3B32)
 							{
 								e3BDoor32 = UserHelper.dianti3Bmen32.Substring(0, 4);
 							}
-							global::System.String e3ADoors = string.Concat(new string[]
+							string e3ADoors = string.Concat(new string[]
 							{
 								UserHelper.dianti3Amen8,
 								UserHelper.dianti3Amen16,
 								UserHelper.dianti3Amen24,
 								e3ADoor32
 							});
-							global::System.String e3BDoors = string.Concat(new string[]
+							string e3BDoors = string.Concat(new string[]
 							{
 								UserHelper.dianti3Bmen8,
 								UserHelper.dianti3Bmen16,
@@ -766,8 +766,8 @@ namespace 电梯管理系统
 									e3ADoors = e3ADoors.PadRight(28, '0');
 									e3BDoors = e3BDoors.PadRight(28, '0');
 								}
-								global::System.String e3Interleaved = "";
-								for (global::System.Int32 k = 0; k < 28; k++)
+								string e3Interleaved = "";
+								for (int k = 0; k < 28; k++)
 								{
 									e3Interleaved = e3Interleaved + e3ADoors.Substring(k, 1) + e3BDoors.Substring(k, 1);
 								}
@@ -798,9 +798,9 @@ namespace 电梯管理系统
 				// MainFrm.usb.
 				this.f.WriteCard(MainFrm.usb, UserHelper.shanqu2, data);
 			}
-			catch (global::System.Exception ex)
+			catch (Exception ex)
 			{
-				global::System.Windows.Forms.MessageBox.Show(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 		}
 	}
