@@ -296,15 +296,7 @@ namespace 电梯管理系统
 				{
 					cardField = Convert.ToString(Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
 					cardField = "2" + cardField;
-					cardField = string.Concat(new string[]
-					{
-						cardField.Substring(0, 2),
-						" ",
-						cardField.Substring(2, 2),
-						" ",
-						cardField.Substring(4, 2),
-						" "
-					});
+					cardField = cardField.Substring(0, 2) + " " + cardField.Substring(2, 2) + " " + cardField.Substring(4, 2) + " ";
 				}
 				else
 				{
@@ -368,20 +360,8 @@ namespace 电梯管理系统
 						{
 							e1BDoor32 = UserHelper.dianti1Bmen32.Substring(0, 4);
 						}
-						string e1ADoors = string.Concat(new string[]
-						{
-							UserHelper.dianti1Amen8,
-							UserHelper.dianti1Amen16,
-							UserHelper.dianti1Amen24,
-							e1ADoor32
-						});
-						string e1BDoors = string.Concat(new string[]
-						{
-							UserHelper.dianti1Bmen8,
-							UserHelper.dianti1Bmen16,
-							UserHelper.dianti1Bmen24,
-							e1BDoor32
-						});
+						string e1ADoors = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + e1ADoor32;
+						string e1BDoors = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + e1BDoor32;
 						e1ADoors = e1ADoors.PadRight(e1BDoors.Length, '0');
 						e1BDoors = e1BDoors.PadRight(e1ADoors.Length, '0');
 						bool e1SameLength = e1ADoors.Length == e1BDoors.Length;
@@ -407,23 +387,7 @@ namespace 电梯管理系统
 							// The result is left-padded to 14 characters and split into seven
 							// space-separated bytes.
 							floors1 = 业主卡.GetDkxlc(e1Interleaved).Trim().PadLeft(14, '0');
-							floors1 = string.Concat(new string[]
-							{
-								floors1.Substring(0, 2),
-								" ",
-								floors1.Substring(2, 2),
-								" ",
-								floors1.Substring(4, 2),
-								" ",
-								floors1.Substring(6, 2),
-								" ",
-								floors1.Substring(8, 2),
-								" ",
-								floors1.Substring(10, 2),
-								" ",
-								floors1.Substring(12, 2),
-								" "
-							});
+							floors1 = floors1.Substring(0, 2) + " " + floors1.Substring(2, 2) + " " + floors1.Substring(4, 2) + " " + floors1.Substring(6, 2) + " " + floors1.Substring(8, 2) + " " + floors1.Substring(10, 2) + " " + floors1.Substring(12, 2) + " ";
 						}
 					}
 				}
@@ -434,15 +398,7 @@ namespace 电梯管理系统
 					// The use count takes six hex digits, three bytes, up to 16777215. 500 becomes
 					// "0001f4", which gives "00 01 f4 ".
 					string countHex = Convert.ToString(Convert.ToInt32(this.textBox12.Text), 16).PadLeft(6, '0');
-					countField = string.Concat(new string[]
-					{
-						countHex.Substring(0, 2),
-						" ",
-						countHex.Substring(2, 2),
-						" ",
-						countHex.Substring(4, 2),
-						" "
-					});
+					countField = countHex.Substring(0, 2) + " " + countHex.Substring(2, 2) + " " + countHex.Substring(4, 2) + " ";
 				}
 				else
 				{
@@ -482,17 +438,7 @@ namespace 电梯管理系统
 					// bits of day, 16 bits in all. For 2024-03-15 the bits are 0011000 0011 01111.
 					// The picker text must split on '-' into year, month and day, or the indexing
 					// throws.
-					periodField = string.Concat(new string[]
-					{
-						periodField.Substring(0, 2),
-						" ",
-						periodField.Substring(2, 2),
-						" ",
-						periodField.Substring(4, 2),
-						" ",
-						periodField.Substring(6, 2),
-						" "
-					});
+					periodField = periodField.Substring(0, 2) + " " + periodField.Substring(2, 2) + " " + periodField.Substring(4, 2) + " " + periodField.Substring(6, 2) + " ";
 				}
 				else
 				{
@@ -530,15 +476,7 @@ namespace 电梯管理系统
 					// 10001 101101.
 					timeField = startTime + endTime;
 					timeField = 业主卡.Getkxlc(timeField).Trim().PadLeft(6, '0');
-					timeField = string.Concat(new string[]
-					{
-						timeField.Substring(0, 2),
-						" ",
-						timeField.Substring(2, 2),
-						" ",
-						timeField.Substring(4, 2),
-						" "
-					});
+					timeField = timeField.Substring(0, 2) + " " + timeField.Substring(2, 2) + " " + timeField.Substring(4, 2) + " ";
 				}
 				else
 				{
@@ -652,20 +590,8 @@ namespace 电梯管理系统
 						{
 							e2BDoor32 = UserHelper.dianti2Bmen32.Substring(0, 4);
 						}
-						string e2ADoors = string.Concat(new string[]
-						{
-							UserHelper.dianti2Amen8,
-							UserHelper.dianti2Amen16,
-							UserHelper.dianti2Amen24,
-							e2ADoor32
-						});
-						string e2BDoors = string.Concat(new string[]
-						{
-							UserHelper.dianti2Bmen8,
-							UserHelper.dianti2Bmen16,
-							UserHelper.dianti2Bmen24,
-							e2BDoor32
-						});
+						string e2ADoors = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + e2ADoor32;
+						string e2BDoors = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + e2BDoor32;
 						e2ADoors = e2ADoors.PadRight(e2BDoors.Length, '0');
 						e2BDoors = e2BDoors.PadRight(e2ADoors.Length, '0');
 						bool e2SameLength = e2ADoors.Length == e2BDoors.Length;
@@ -683,23 +609,7 @@ namespace 电梯管理系统
 								e2Interleaved = e2Interleaved + e2ADoors.Substring(j, 1) + e2BDoors.Substring(j, 1);
 							}
 							floors2 = 业主卡.GetDkxlc(e2Interleaved).Trim().PadLeft(14, '0');
-							floors2 = string.Concat(new string[]
-							{
-								floors2.Substring(0, 2),
-								" ",
-								floors2.Substring(2, 2),
-								" ",
-								floors2.Substring(4, 2),
-								" ",
-								floors2.Substring(6, 2),
-								" ",
-								floors2.Substring(8, 2),
-								" ",
-								floors2.Substring(10, 2),
-								" ",
-								floors2.Substring(12, 2),
-								" "
-							});
+							floors2 = floors2.Substring(0, 2) + " " + floors2.Substring(2, 2) + " " + floors2.Substring(4, 2) + " " + floors2.Substring(6, 2) + " " + floors2.Substring(8, 2) + " " + floors2.Substring(10, 2) + " " + floors2.Substring(12, 2) + " ";
 						}
 					}
 					data = data + elevator2Field + floors2;
@@ -741,20 +651,8 @@ namespace 电梯管理系统
 							{
 								e3BDoor32 = UserHelper.dianti3Bmen32.Substring(0, 4);
 							}
-							string e3ADoors = string.Concat(new string[]
-							{
-								UserHelper.dianti3Amen8,
-								UserHelper.dianti3Amen16,
-								UserHelper.dianti3Amen24,
-								e3ADoor32
-							});
-							string e3BDoors = string.Concat(new string[]
-							{
-								UserHelper.dianti3Bmen8,
-								UserHelper.dianti3Bmen16,
-								UserHelper.dianti3Bmen24,
-								e3BDoor32
-							});
+							string e3ADoors = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + e3ADoor32;
+							string e3BDoors = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + e3BDoor32;
 							e3ADoors = e3ADoors.PadRight(e3BDoors.Length, '0');
 							e3BDoors = e3BDoors.PadRight(e3ADoors.Length, '0');
 							bool e3SameLength = e3ADoors.Length == e3BDoors.Length;
@@ -772,23 +670,7 @@ namespace 电梯管理系统
 									e3Interleaved = e3Interleaved + e3ADoors.Substring(k, 1) + e3BDoors.Substring(k, 1);
 								}
 								floors3 = 业主卡.GetDkxlc(e3Interleaved).Trim().PadLeft(14, '0');
-								floors3 = string.Concat(new string[]
-								{
-									floors3.Substring(0, 2),
-									" ",
-									floors3.Substring(2, 2),
-									" ",
-									floors3.Substring(4, 2),
-									" ",
-									floors3.Substring(6, 2),
-									" ",
-									floors3.Substring(8, 2),
-									" ",
-									floors3.Substring(10, 2),
-									" ",
-									floors3.Substring(12, 2),
-									" "
-								});
+								floors3 = floors3.Substring(0, 2) + " " + floors3.Substring(2, 2) + " " + floors3.Substring(4, 2) + " " + floors3.Substring(6, 2) + " " + floors3.Substring(8, 2) + " " + floors3.Substring(10, 2) + " " + floors3.Substring(12, 2) + " ";
 							}
 						}
 						data = data + elevator3Field + floors3;
