@@ -409,10 +409,7 @@ namespace 电梯管理系统
 				bool usePeriod = this.radioButton7.Checked;
 				if (usePeriod)
 				{
-					string[] startParts = this.dateTimePicker1.Text.Split(new char[]
-					{
-						'-'
-					});
+					string[] startParts = this.dateTimePicker1.Text.Split('-');
 					string startYear = startParts[0].Substring(2);
 					string startMonth = startParts[1];
 					string startDay = startParts[2];
@@ -420,10 +417,7 @@ namespace 电梯管理系统
 					startMonth = Convert.ToString(Convert.ToInt32(startMonth), 2).PadLeft(4, '0');
 					startDay = Convert.ToString(Convert.ToInt32(startDay), 2).PadLeft(5, '0');
 					string startBits = startYear + startMonth + startDay;
-					string[] endParts = this.dateTimePicker2.Text.Split(new char[]
-					{
-						'-'
-					});
+					string[] endParts = this.dateTimePicker2.Text.Split('-');
 					string endYear = endParts[0].Substring(2);
 					string endMonth = endParts[1];
 					string endDay = endParts[2];
@@ -449,25 +443,13 @@ namespace 电梯管理系统
 				bool useTime = this.radioButton11.Checked;
 				if (useTime)
 				{
-					string startHour = this.domainUpDown1.Text.Split(new char[]
-					{
-						':'
-					})[0];
-					string startMinute = this.domainUpDown1.Text.Split(new char[]
-					{
-						':'
-					})[1];
+					string startHour = this.domainUpDown1.Text.Split(':')[0];
+					string startMinute = this.domainUpDown1.Text.Split(':')[1];
 					startHour = Convert.ToString(Convert.ToInt32(startHour), 2).PadLeft(5, '0');
 					startMinute = Convert.ToString(Convert.ToInt32(startMinute), 2).PadLeft(6, '0');
 					string startTime = startHour + startMinute;
-					string endHour = this.domainUpDown2.Text.Split(new char[]
-					{
-						':'
-					})[0];
-					string endMinute = this.domainUpDown2.Text.Split(new char[]
-					{
-						':'
-					})[1];
+					string endHour = this.domainUpDown2.Text.Split(':')[0];
+					string endMinute = this.domainUpDown2.Text.Split(':')[1];
 					endHour = Convert.ToString(Convert.ToInt32(endHour), 2).PadLeft(5, '0');
 					endMinute = Convert.ToString(Convert.ToInt32(endMinute), 2).PadLeft(6, '0');
 					string endTime = endHour + endMinute;
