@@ -41,15 +41,13 @@ namespace 电梯管理系统
 			}
 			// A card number that already exists stops here, before any card data is built.
 			Model.Guanliyuanka existing = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text);
-			bool cardExists = existing != null;
-			if (cardExists)
+			if (existing != null)
 			{
 				MessageBox.Show("已存在此卡号！");
 				this.textBox4.Focus();
 				return;
 			}
-			bool duplicate = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null;
-			if (duplicate)
+			if (BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null)
 			{
 				this.richTextBox1.Text = "已经存在此卡片，不能重复！";
 				return;
@@ -67,8 +65,7 @@ namespace 电梯管理系统
 			card.Xuliehao = this._CurrentCardID;
 			card.SoftDogNo = UserHelper.xuliehao;
 			card.Chikaren = this.textBox1.Text;
-			bool firstModeChecked = this.radioButton1.Checked;
-			if (firstModeChecked)
+			if (this.radioButton1.Checked)
 			{
 				card.Xuancengfangshi = false;
 			}
@@ -76,22 +73,19 @@ namespace 电梯管理系统
 			{
 				card.Xuancengfangshi = true;
 			}
-			bool allElevators = this.radioButton4.Checked;
-			if (allElevators)
+			if (this.radioButton4.Checked)
 			{
 				card.Shiyongsuoyoudiantijilouceng = true;
 			}
 			else
 			{
 				card.Shiyongsuoyoudiantijilouceng = false;
-				bool hasElevator1 = this.textBox5.Text.Trim().Length > 0;
-				if (hasElevator1)
+				if (this.textBox5.Text.Trim().Length > 0)
 				{
 					card.Dianti1 = this.textBox5.Text;
 					card.Dianti1id = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
 				}
-				bool hasFloors1 = this.textBox6.Text.Trim().Length > 0;
-				if (hasFloors1)
+				if (this.textBox6.Text.Trim().Length > 0)
 				{
 					card.Dianti1Amen8 = UserHelper.dianti1Amen8;
 					card.Dianti1Amen16 = UserHelper.dianti1Amen16;
@@ -108,14 +102,12 @@ namespace 电梯管理系统
 					card.Dianti1Bmen48 = UserHelper.dianti1Bmen48;
 					card.Dianti1Bmen56 = UserHelper.dianti1Bmen56;
 				}
-				bool hasElevator2 = this.textBox7.Text.Trim().Length > 0;
-				if (hasElevator2)
+				if (this.textBox7.Text.Trim().Length > 0)
 				{
 					card.Dianti2 = this.textBox7.Text;
 					card.Dianti2id = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
 				}
-				bool hasFloors2 = this.textBox8.Text.Trim().Length > 0;
-				if (hasFloors2)
+				if (this.textBox8.Text.Trim().Length > 0)
 				{
 					card.Dianti2Amen8 = UserHelper.dianti2Amen8;
 					card.Dianti2Amen16 = UserHelper.dianti2Amen16;
@@ -132,14 +124,12 @@ namespace 电梯管理系统
 					card.Dianti2Bmen48 = UserHelper.dianti2Bmen48;
 					card.Dianti2Bmen56 = UserHelper.dianti2Bmen56;
 				}
-				bool hasElevator3 = this.textBox9.Text.Trim().Length > 0;
-				if (hasElevator3)
+				if (this.textBox9.Text.Trim().Length > 0)
 				{
 					card.Dianti3 = this.textBox9.Text;
 					card.Dianti3id = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
 				}
-				bool hasFloors3 = this.textBox10.Text.Trim().Length > 0;
-				if (hasFloors3)
+				if (this.textBox10.Text.Trim().Length > 0)
 				{
 					card.Dianti3Amen8 = UserHelper.dianti3Amen8;
 					card.Dianti3Amen16 = UserHelper.dianti3Amen16;
@@ -159,8 +149,7 @@ namespace 电梯管理系统
 			}
 			// Formatting to a date string and parsing it back drops the time of day.
 			card.Chaxunriqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
-			bool limitCount = this.radioButton6.Checked;
-			if (limitCount)
+			if (this.radioButton6.Checked)
 			{
 				card.Xiandingcishu = true;
 				// textBox12 must parse as an integer whenever the count limit is on.
@@ -177,8 +166,7 @@ namespace 电梯管理系统
 				card.Xiandingcishu = false;
 				card.Shengyucishu = 0;
 			}
-			bool limitPeriod = this.radioButton7.Checked;
-			if (limitPeriod)
+			if (this.radioButton7.Checked)
 			{
 				card.Xiandingqixian = true;
 				card.Youxiaoqiqishishijian = Convert.ToDateTime(this.dateTimePicker1.Text);
@@ -188,15 +176,13 @@ namespace 电梯管理系统
 			{
 				card.Xiandingqixian = false;
 			}
-			bool limitWeekdays = this.radioButton8.Checked;
-			if (limitWeekdays)
+			if (this.radioButton8.Checked)
 			{
 				card.Xiandingriqi = true;
 				// The string has seven characters, one per checkbox, with checkBox1 first. Each is
 				// "1" when that day is allowed.
 				string weekdays = "";
-				bool day1 = this.checkBox1.Checked;
-				if (day1)
+				if (this.checkBox1.Checked)
 				{
 					weekdays += "1";
 				}
@@ -204,8 +190,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day2 = this.checkBox2.Checked;
-				if (day2)
+				if (this.checkBox2.Checked)
 				{
 					weekdays += "1";
 				}
@@ -213,8 +198,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day3 = this.checkBox3.Checked;
-				if (day3)
+				if (this.checkBox3.Checked)
 				{
 					weekdays += "1";
 				}
@@ -222,8 +206,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day4 = this.checkBox4.Checked;
-				if (day4)
+				if (this.checkBox4.Checked)
 				{
 					weekdays += "1";
 				}
@@ -231,8 +214,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day5 = this.checkBox5.Checked;
-				if (day5)
+				if (this.checkBox5.Checked)
 				{
 					weekdays += "1";
 				}
@@ -240,8 +222,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day6 = this.checkBox6.Checked;
-				if (day6)
+				if (this.checkBox6.Checked)
 				{
 					weekdays += "1";
 				}
@@ -249,8 +230,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day7 = this.checkBox7.Checked;
-				if (day7)
+				if (this.checkBox7.Checked)
 				{
 					weekdays += "1";
 				}
@@ -265,8 +245,7 @@ namespace 电梯管理系统
 			{
 				card.Xiandingriqi = false;
 			}
-			bool limitTimeRange = this.radioButton11.Checked;
-			if (limitTimeRange)
+			if (this.radioButton11.Checked)
 			{
 				card.Xiandingshiduan = true;
 				// The domainUpDown text must read as a time in "H:mm" form. The same text is split
@@ -288,11 +267,10 @@ namespace 电梯管理系统
 				string cardNumber = this.textBox4.Text;
 				string cardField = "";
 				// The 65535 boundary decides which of the two card-number layouts below is used.
-				bool isLarge = Convert.ToInt32(cardNumber.Trim()) > 65535;
 				// Numbers above 65535 take five hex digits behind a leading "2" instead of the "20
 				// " prefix, so both forms give three bytes. 100000 is 186a0, which gives "21 86 a0
 				// ". Five hex digits reach at most 1048575.
-				if (isLarge)
+				if (Convert.ToInt32(cardNumber.Trim()) > 65535)
 				{
 					cardField = Convert.ToString(Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
 					cardField = "2" + cardField;
@@ -313,8 +291,7 @@ namespace 电梯管理系统
 				// chosen.
 				string floors1 = "00 00 00 00 00 00 00 ";
 				string elevator1Field = "";
-				bool noElevator1 = this.textBox5.Text == "";
-				if (noElevator1)
+				if (this.textBox5.Text == "")
 				{
 					elevator1Field = "00 ";
 				}
@@ -325,13 +302,11 @@ namespace 电梯管理系统
 					// would widen the field.
 					elevator1Field = Convert.ToString(elevator1Id, 16).PadLeft(2, '0') + " ";
 					string elevator1Type = "普通电梯";
-					bool throughDoor1 = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type;
-					if (throughDoor1)
+					if (BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type)
 					{
 						elevator1Type = "贯通门电梯";
 					}
-					bool isNormal1 = elevator1Type == "普通电梯";
-					if (isNormal1)
+					if (elevator1Type == "普通电梯")
 					{
 						string e1Mask56 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
 						string e1Mask48 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
@@ -349,14 +324,12 @@ namespace 电梯管理系统
 						string e1ADoor32 = "";
 						// Only the first four characters of the 32 group are taken, and only when
 						// at least four are present.
-						bool hasE1A32 = UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4;
-						if (hasE1A32)
+						if (UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4)
 						{
 							e1ADoor32 = UserHelper.dianti1Amen32.Substring(0, 4);
 						}
 						string e1BDoor32 = "";
-						bool hasE1B32 = UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4;
-						if (hasE1B32)
+						if (UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4)
 						{
 							e1BDoor32 = UserHelper.dianti1Bmen32.Substring(0, 4);
 						}
@@ -364,13 +337,11 @@ namespace 电梯管理系统
 						string e1BDoors = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + e1BDoor32;
 						e1ADoors = e1ADoors.PadRight(e1BDoors.Length, '0');
 						e1BDoors = e1BDoors.PadRight(e1ADoors.Length, '0');
-						bool e1SameLength = e1ADoors.Length == e1BDoors.Length;
 						// A shorter or unset side was padded with '0' to the other's length above,
 						// so the floors are always interleaved.
-						if (e1SameLength)
+						if (e1ADoors.Length == e1BDoors.Length)
 						{
-							bool e1TooShort = e1ADoors.Length < 28;
-							if (e1TooShort)
+							if (e1ADoors.Length < 28)
 							{
 								e1ADoors = e1ADoors.PadRight(28, '0');
 								e1BDoors = e1BDoors.PadRight(28, '0');
@@ -392,8 +363,7 @@ namespace 电梯管理系统
 					}
 				}
 				string countField = "";
-				bool useCount = this.radioButton6.Checked;
-				if (useCount)
+				if (this.radioButton6.Checked)
 				{
 					// The use count takes six hex digits, three bytes, up to 16777215. 500 becomes
 					// "0001f4", which gives "00 01 f4 ".
@@ -406,8 +376,7 @@ namespace 电梯管理系统
 					countField = "00 00 00 ";
 				}
 				string periodField = "";
-				bool usePeriod = this.radioButton7.Checked;
-				if (usePeriod)
+				if (this.radioButton7.Checked)
 				{
 					string[] startParts = this.dateTimePicker1.Text.Split('-');
 					string startYear = startParts[0].Substring(2);
@@ -440,8 +409,7 @@ namespace 电梯管理系统
 					periodField = "00 00 00 00 ";
 				}
 				string timeField = "";
-				bool useTime = this.radioButton11.Checked;
-				if (useTime)
+				if (this.radioButton11.Checked)
 				{
 					string startHour = this.domainUpDown1.Text.Split(':')[0];
 					string startMinute = this.domainUpDown1.Text.Split(':')[1];
@@ -468,8 +436,7 @@ namespace 电梯管理系统
 				// Three zero bytes stay in the layout between the time and weekday fields.
 				string spareField = "00 00 00 ";
 				string weekdayField = "";
-				bool useWeekdays = this.radioButton8.Checked;
-				if (useWeekdays)
+				if (this.radioButton8.Checked)
 				{
 					// tempyongtixingqi is assigned in this same click under the same radioButton8
 					// check, so it holds the days just chosen.
@@ -483,8 +450,7 @@ namespace 电梯管理系统
 				// Dijicibuban becomes a single byte of two hex digits.
 				string shiftField = Convert.ToString(card.Dijicibuban, 16).PadLeft(2, '0') + " ";
 				string flags = "";
-				bool flagPeriod = this.radioButton7.Checked;
-				if (flagPeriod)
+				if (this.radioButton7.Checked)
 				{
 					flags += "1";
 				}
@@ -492,8 +458,7 @@ namespace 电梯管理系统
 				{
 					flags += "0";
 				}
-				bool flagCount = this.radioButton6.Checked;
-				if (flagCount)
+				if (this.radioButton6.Checked)
 				{
 					flags += "1";
 				}
@@ -501,8 +466,7 @@ namespace 电梯管理系统
 				{
 					flags += "0";
 				}
-				bool flagAll = this.radioButton4.Checked;
-				if (flagAll)
+				if (this.radioButton4.Checked)
 				{
 					flags += "0";
 				}
@@ -510,8 +474,7 @@ namespace 电梯管理系统
 				{
 					flags += "1";
 				}
-				bool flagMode = this.radioButton1.Checked;
-				if (flagMode)
+				if (this.radioButton1.Checked)
 				{
 					flags += "0";
 				}
@@ -534,20 +497,17 @@ namespace 电梯管理系统
 				string data = ICCard.ICWriteDataHead + dogField + cardField + reservedField + elevator1Field + floors1 + countField + periodField + timeField + spareField + weekdayField + shiftField + flags;
 				// Elevator 2 is appended only after the base block, and elevator 3 only inside
 				// this branch. A third elevator is never written unless a second one is present.
-				bool hasSecond = this.textBox7.Text.Length > 0;
-				if (hasSecond)
+				if (this.textBox7.Text.Length > 0)
 				{
 					int elevator2Id = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
 					string elevator2Field = Convert.ToString(elevator2Id, 16).PadLeft(2, '0') + " ";
 					string floors2 = "";
 					string elevator2Type = "普通电梯";
-					bool throughDoor2 = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type;
-					if (throughDoor2)
+					if (BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type)
 					{
 						elevator2Type = "贯通门电梯";
 					}
-					bool isNormal2 = elevator2Type == "普通电梯";
-					if (isNormal2)
+					if (elevator2Type == "普通电梯")
 					{
 						string e2Mask56 = 业主卡.GetDkxlc(UserHelper.dianti2Amen56);
 						string e2Mask48 = 业主卡.GetDkxlc(UserHelper.dianti2Amen48);
@@ -561,14 +521,12 @@ namespace 电梯管理系统
 					else
 					{
 						string e2ADoor32 = "";
-						bool hasE2A32 = UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4;
-						if (hasE2A32)
+						if (UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4)
 						{
 							e2ADoor32 = UserHelper.dianti2Amen32.Substring(0, 4);
 						}
 						string e2BDoor32 = "";
-						bool hasE2B32 = UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4;
-						if (hasE2B32)
+						if (UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4)
 						{
 							e2BDoor32 = UserHelper.dianti2Bmen32.Substring(0, 4);
 						}
@@ -576,11 +534,9 @@ namespace 电梯管理系统
 						string e2BDoors = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + e2BDoor32;
 						e2ADoors = e2ADoors.PadRight(e2BDoors.Length, '0');
 						e2BDoors = e2BDoors.PadRight(e2ADoors.Length, '0');
-						bool e2SameLength = e2ADoors.Length == e2BDoors.Length;
-						if (e2SameLength)
+						if (e2ADoors.Length == e2BDoors.Length)
 						{
-							bool e2TooShort = e2ADoors.Length < 28;
-							if (e2TooShort)
+							if (e2ADoors.Length < 28)
 							{
 								e2ADoors = e2ADoors.PadRight(28, '0');
 								e2BDoors = e2BDoors.PadRight(28, '0');
@@ -595,20 +551,17 @@ namespace 电梯管理系统
 						}
 					}
 					data = data + elevator2Field + floors2;
-					bool hasThird = this.textBox9.Text.Length > 0;
-					if (hasThird)
+					if (this.textBox9.Text.Length > 0)
 					{
 						int elevator3Id = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
 						string elevator3Field = Convert.ToString(elevator3Id, 16).PadLeft(2, '0') + " ";
 						string floors3 = "";
 						string elevator3Type = "普通电梯";
-						bool throughDoor3 = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type;
-						if (throughDoor3)
+						if (BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type)
 						{
 							elevator3Type = "贯通门电梯";
 						}
-						bool isNormal3 = elevator3Type == "普通电梯";
-						if (isNormal3)
+						if (elevator3Type == "普通电梯")
 						{
 							string e3Mask56 = 业主卡.GetDkxlc(UserHelper.dianti3Amen56);
 							string e3Mask48 = 业主卡.GetDkxlc(UserHelper.dianti3Amen48);
@@ -622,14 +575,12 @@ namespace 电梯管理系统
 						else
 						{
 							string e3ADoor32 = "";
-							bool hasE3A32 = UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4;
-							if (hasE3A32)
+							if (UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4)
 							{
 								e3ADoor32 = UserHelper.dianti3Amen32.Substring(0, 4);
 							}
 							string e3BDoor32 = "";
-							bool hasE3B32 = UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4;
-							if (hasE3B32)
+							if (UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4)
 							{
 								e3BDoor32 = UserHelper.dianti3Bmen32.Substring(0, 4);
 							}
@@ -637,11 +588,9 @@ namespace 电梯管理系统
 							string e3BDoors = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + e3BDoor32;
 							e3ADoors = e3ADoors.PadRight(e3BDoors.Length, '0');
 							e3BDoors = e3BDoors.PadRight(e3ADoors.Length, '0');
-							bool e3SameLength = e3ADoors.Length == e3BDoors.Length;
-							if (e3SameLength)
+							if (e3ADoors.Length == e3BDoors.Length)
 							{
-								bool e3TooShort = e3ADoors.Length < 28;
-								if (e3TooShort)
+								if (e3ADoors.Length < 28)
 								{
 									e3ADoors = e3ADoors.PadRight(28, '0');
 									e3BDoors = e3BDoors.PadRight(28, '0');
