@@ -80,33 +80,33 @@ namespace 电梯管理系统
                 Dianti di = DiantiManager.GetDiantiByID(gu.Dianti1id.ToString());
                 if (di != null)
                 {
-                    int num = di.Zongceng, num2;
-                    string text;
+                    int zongceng = di.Zongceng, qishiceng;
+                    string dtlb;
                     string fan;
                     // Type true means a through-door elevator with separate A and B door floor
                     // lists; false means one list built from the A segments only.
                     if (di.Type)
                     {
-                        text = "贯通门电梯";
+                        dtlb = "贯通门电梯";
                     }
                     else
                     {
-                        text = "普通电梯";
+                        dtlb = "普通电梯";
                     }
-                    if (text == "普通电梯")
+                    if (dtlb == "普通电梯")
                     {
-                        num2 = di.Qishiceng;
+                        qishiceng = di.Qishiceng;
                         fan = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                         this.textBox15.Text = ICCard.GetUsedFloors(di.Qishiceng, di.Zongceng, fan, di.Memo);
                     }
                     else
                     {
-                        num2 = di.Qishiceng;
+                        qishiceng = di.Qishiceng;
                         fan = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                         // The B door text is appended straight after the A door text with no
                         // separator, so both lists appear on one line.
                         this.textBox15.Text = "A门: " + ICCard.GetUsedFloors(di.Qishiceng, di.Zongceng, fan, di.Memo);
-                        num2 = di.Qishiceng;
+                        qishiceng = di.Qishiceng;
                         fan = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + UserHelper.dianti1Bmen32 + UserHelper.dianti1Bmen40 + UserHelper.dianti1Bmen48 + UserHelper.dianti1Bmen56;
                         this.textBox15.Text = this.textBox15.Text + "B门: " + ICCard.GetUsedFloors(di.Qishiceng, di.Zongceng, fan, di.Memo);
                     }
@@ -131,29 +131,29 @@ namespace 电梯管理系统
                 Dianti di2 = DiantiManager.GetDiantiByID(gu.Dianti2id.ToString());
                 if (di2 != null)
                 {
-                    int num = di2.Zongceng, num2;
-                    string text;
+                    int zongceng = di2.Zongceng, qishiceng;
+                    string dtlb;
                     string fan;
                     if (di2.Type)
                     {
-                        text = "贯通门电梯";
+                        dtlb = "贯通门电梯";
                     }
                     else
                     {
-                        text = "普通电梯";
+                        dtlb = "普通电梯";
                     }
-                    if (text == "普通电梯")
+                    if (dtlb == "普通电梯")
                     {
-                        num2 = di2.Qishiceng;
+                        qishiceng = di2.Qishiceng;
                         fan = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                         this.textBox11.Text = ICCard.GetUsedFloors(di2.Qishiceng, di2.Zongceng, fan, di2.Memo);
                     }
                     else
                     {
-                        num2 = di2.Qishiceng;
+                        qishiceng = di2.Qishiceng;
                         fan = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                         this.textBox11.Text = "A门: " + ICCard.GetUsedFloors(di2.Qishiceng, di2.Zongceng, fan, di2.Memo);
-                        num2 = di2.Qishiceng;
+                        qishiceng = di2.Qishiceng;
                         fan = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
                         this.textBox11.Text = this.textBox11.Text + "B门: " + ICCard.GetUsedFloors(di2.Qishiceng, di2.Zongceng, fan, di2.Memo);
                     }
@@ -178,29 +178,29 @@ namespace 电梯管理系统
                 Dianti di3 = DiantiManager.GetDiantiByID(gu.Dianti3id.ToString());
                 if (di3 != null)
                 {
-                    int num = di3.Zongceng, num2;
-                    string text;
+                    int zongceng = di3.Zongceng, qishiceng;
+                    string dtlb;
                     string fan;
                     if (di3.Type)
                     {
-                        text = "贯通门电梯";
+                        dtlb = "贯通门电梯";
                     }
                     else
                     {
-                        text = "普通电梯";
+                        dtlb = "普通电梯";
                     }
-                    if (text == "普通电梯")
+                    if (dtlb == "普通电梯")
                     {
-                        num2 = di3.Qishiceng;
+                        qishiceng = di3.Qishiceng;
                         fan = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                         this.textBox2.Text = ICCard.GetUsedFloors(di3.Qishiceng, di3.Zongceng, fan, di3.Memo);
                     }
                     else
                     {
-                        num2 = di3.Qishiceng;
+                        qishiceng = di3.Qishiceng;
                         fan = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                         this.textBox2.Text = "A门: " + ICCard.GetUsedFloors(di3.Qishiceng, di3.Zongceng, fan, di3.Memo);
-                        num2 = di3.Qishiceng;
+                        qishiceng = di3.Qishiceng;
                         fan = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
                         this.textBox2.Text = this.textBox2.Text + "B门: " + ICCard.GetUsedFloors(di3.Qishiceng, di3.Zongceng, fan, di3.Memo);
                     }
