@@ -3,25 +3,25 @@ using System.Windows.Forms;
 
 namespace 电梯管理系统
 {
-	public partial class 管理人卡 : global::System.Windows.Forms.Form
+	public partial class 管理人卡 : Form
 	{
 		/// <summary>
 		/// Validates the form, builds a Guanliyuanka from the inputs and a hex block from the same
 		/// inputs, then writes the block to the card. Any exception thrown inside the try is shown
 		/// as a message and nothing is written.
 		/// </summary>
-		private void button7_Click(object sender, global::System.EventArgs e)
+		private void button7_Click(object sender, EventArgs e)
 		{
 			this.GetCardIdToMemery();
 			if (this.textBox1.Text.Trim().Length == 0)
 			{
-				global::System.Windows.Forms.MessageBox.Show("请输入持卡人姓名！");
+				MessageBox.Show("请输入持卡人姓名！");
 				this.textBox1.Focus();
 				return;
 			}
 			if (this.textBox4.Text.Trim().Length == 0)
 			{
-				global::System.Windows.Forms.MessageBox.Show("请输入卡号！");
+				MessageBox.Show("请输入卡号！");
 				this.textBox4.Focus();
 				return;
 			}
@@ -30,36 +30,34 @@ namespace 电梯管理系统
 			{
 				if (this.textBox5.Text.Trim().Length == 0)
 				{
-					global::System.Windows.Forms.MessageBox.Show("请选择可使用的电梯！", "提示信息", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+					MessageBox.Show("请选择可使用的电梯！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				if (this.textBox6.Text.Trim().Length == 0)
 				{
-					global::System.Windows.Forms.MessageBox.Show("请选择可使用的楼层！", "提示信息", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+					MessageBox.Show("请选择可使用的楼层！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 			}
 			// A card number that already exists stops here, before any card data is built.
-			global::电梯管理系统.Model.Guanliyuanka existing = global::电梯管理系统.BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text);
-			bool cardExists = existing != null;
-			if (cardExists)
+			Model.Guanliyuanka existing = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text);
+			if (existing != null)
 			{
-				global::System.Windows.Forms.MessageBox.Show("已存在此卡号！");
+				MessageBox.Show("已存在此卡号！");
 				this.textBox4.Focus();
 				return;
 			}
-			bool duplicate = global::电梯管理系统.BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null;
-			if (duplicate)
+			if (BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(this.textBox4.Text) != null)
 			{
 				this.richTextBox1.Text = "已经存在此卡片，不能重复！";
 				return;
 			}
-			global::电梯管理系统.Model.Guanliyuanka card = new global::电梯管理系统.Model.Guanliyuanka();
+			Model.Guanliyuanka card = new Model.Guanliyuanka();
 			// textBox4 must hold a decimal integer that fits the card's number field, at most
 			// 1048575 (five hex digits behind the leading "2" below).
 			if (!int.TryParse(this.textBox4.Text, out int kahao) || kahao > 1048575)
 			{
-				global::System.Windows.Forms.MessageBox.Show("请输入正确卡号！");
+				MessageBox.Show("请输入正确卡号！");
 				this.textBox4.Focus();
 				return;
 			}
@@ -67,8 +65,7 @@ namespace 电梯管理系统
 			card.Xuliehao = this._CurrentCardID;
 			card.SoftDogNo = UserHelper.xuliehao;
 			card.Chikaren = this.textBox1.Text;
-			bool firstModeChecked = this.radioButton1.Checked;
-			if (firstModeChecked)
+			if (this.radioButton1.Checked)
 			{
 				card.Xuancengfangshi = false;
 			}
@@ -76,22 +73,19 @@ namespace 电梯管理系统
 			{
 				card.Xuancengfangshi = true;
 			}
-			bool allElevators = this.radioButton4.Checked;
-			if (allElevators)
+			if (this.radioButton4.Checked)
 			{
 				card.Shiyongsuoyoudiantijilouceng = true;
 			}
 			else
 			{
 				card.Shiyongsuoyoudiantijilouceng = false;
-				bool hasElevator1 = this.textBox5.Text.Trim().Length > 0;
-				if (hasElevator1)
+				if (this.textBox5.Text.Trim().Length > 0)
 				{
 					card.Dianti1 = this.textBox5.Text;
-					card.Dianti1id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
+					card.Dianti1id = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
 				}
-				bool hasFloors1 = this.textBox6.Text.Trim().Length > 0;
-				if (hasFloors1)
+				if (this.textBox6.Text.Trim().Length > 0)
 				{
 					card.Dianti1Amen8 = UserHelper.dianti1Amen8;
 					card.Dianti1Amen16 = UserHelper.dianti1Amen16;
@@ -108,14 +102,12 @@ namespace 电梯管理系统
 					card.Dianti1Bmen48 = UserHelper.dianti1Bmen48;
 					card.Dianti1Bmen56 = UserHelper.dianti1Bmen56;
 				}
-				bool hasElevator2 = this.textBox7.Text.Trim().Length > 0;
-				if (hasElevator2)
+				if (this.textBox7.Text.Trim().Length > 0)
 				{
 					card.Dianti2 = this.textBox7.Text;
-					card.Dianti2id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
+					card.Dianti2id = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
 				}
-				bool hasFloors2 = this.textBox8.Text.Trim().Length > 0;
-				if (hasFloors2)
+				if (this.textBox8.Text.Trim().Length > 0)
 				{
 					card.Dianti2Amen8 = UserHelper.dianti2Amen8;
 					card.Dianti2Amen16 = UserHelper.dianti2Amen16;
@@ -132,14 +124,12 @@ namespace 电梯管理系统
 					card.Dianti2Bmen48 = UserHelper.dianti2Bmen48;
 					card.Dianti2Bmen56 = UserHelper.dianti2Bmen56;
 				}
-				bool hasElevator3 = this.textBox9.Text.Trim().Length > 0;
-				if (hasElevator3)
+				if (this.textBox9.Text.Trim().Length > 0)
 				{
 					card.Dianti3 = this.textBox9.Text;
-					card.Dianti3id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
+					card.Dianti3id = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
 				}
-				bool hasFloors3 = this.textBox10.Text.Trim().Length > 0;
-				if (hasFloors3)
+				if (this.textBox10.Text.Trim().Length > 0)
 				{
 					card.Dianti3Amen8 = UserHelper.dianti3Amen8;
 					card.Dianti3Amen16 = UserHelper.dianti3Amen16;
@@ -158,15 +148,14 @@ namespace 电梯管理系统
 				}
 			}
 			// Formatting to a date string and parsing it back drops the time of day.
-			card.Chaxunriqi = global::System.Convert.ToDateTime(global::System.DateTime.Now.ToString("yyyy-MM-dd"));
-			bool limitCount = this.radioButton6.Checked;
-			if (limitCount)
+			card.Chaxunriqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+			if (this.radioButton6.Checked)
 			{
 				card.Xiandingcishu = true;
 				// textBox12 must parse as an integer whenever the count limit is on.
 				if (!int.TryParse(this.textBox12.Text, out int shengyucishu))
 				{
-					global::System.Windows.Forms.MessageBox.Show("请输入正确乘坐次数！");
+					MessageBox.Show("请输入正确乘坐次数！");
 					this.textBox12.Focus();
 					return;
 				}
@@ -177,26 +166,23 @@ namespace 电梯管理系统
 				card.Xiandingcishu = false;
 				card.Shengyucishu = 0;
 			}
-			bool limitPeriod = this.radioButton7.Checked;
-			if (limitPeriod)
+			if (this.radioButton7.Checked)
 			{
 				card.Xiandingqixian = true;
-				card.Youxiaoqiqishishijian = global::System.Convert.ToDateTime(this.dateTimePicker1.Text);
-				card.Youxiaoqijieshushijian = global::System.Convert.ToDateTime(this.dateTimePicker2.Text);
+				card.Youxiaoqiqishishijian = Convert.ToDateTime(this.dateTimePicker1.Text);
+				card.Youxiaoqijieshushijian = Convert.ToDateTime(this.dateTimePicker2.Text);
 			}
 			else
 			{
 				card.Xiandingqixian = false;
 			}
-			bool limitWeekdays = this.radioButton8.Checked;
-			if (limitWeekdays)
+			if (this.radioButton8.Checked)
 			{
 				card.Xiandingriqi = true;
 				// The string has seven characters, one per checkbox, with checkBox1 first. Each is
 				// "1" when that day is allowed.
-				global::System.String weekdays = "";
-				bool day1 = this.checkBox1.Checked;
-				if (day1)
+				string weekdays = "";
+				if (this.checkBox1.Checked)
 				{
 					weekdays += "1";
 				}
@@ -204,8 +190,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day2 = this.checkBox2.Checked;
-				if (day2)
+				if (this.checkBox2.Checked)
 				{
 					weekdays += "1";
 				}
@@ -213,8 +198,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day3 = this.checkBox3.Checked;
-				if (day3)
+				if (this.checkBox3.Checked)
 				{
 					weekdays += "1";
 				}
@@ -222,8 +206,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day4 = this.checkBox4.Checked;
-				if (day4)
+				if (this.checkBox4.Checked)
 				{
 					weekdays += "1";
 				}
@@ -231,8 +214,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day5 = this.checkBox5.Checked;
-				if (day5)
+				if (this.checkBox5.Checked)
 				{
 					weekdays += "1";
 				}
@@ -240,8 +222,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day6 = this.checkBox6.Checked;
-				if (day6)
+				if (this.checkBox6.Checked)
 				{
 					weekdays += "1";
 				}
@@ -249,8 +230,7 @@ namespace 电梯管理系统
 				{
 					weekdays += "0";
 				}
-				bool day7 = this.checkBox7.Checked;
-				if (day7)
+				if (this.checkBox7.Checked)
 				{
 					weekdays += "1";
 				}
@@ -265,216 +245,155 @@ namespace 电梯管理系统
 			{
 				card.Xiandingriqi = false;
 			}
-			bool limitTimeRange = this.radioButton11.Checked;
-			if (limitTimeRange)
+			if (this.radioButton11.Checked)
 			{
 				card.Xiandingshiduan = true;
 				// The domainUpDown text must read as a time in "H:mm" form. The same text is split
 				// on ':' when the card block is built.
-				card.Shiduanqishishike = global::System.Convert.ToDateTime(this.domainUpDown1.Text);
-				card.Shiduanjieshushike = global::System.Convert.ToDateTime(this.domainUpDown2.Text);
+				card.Shiduanqishishike = Convert.ToDateTime(this.domainUpDown1.Text);
+				card.Shiduanjieshushike = Convert.ToDateTime(this.domainUpDown2.Text);
 			}
 			else
 			{
 				card.Xiandingshiduan = false;
 			}
 			// Only the date is stored, as with the query date.
-			card.Zhikariqi = global::System.Convert.ToDateTime(global::System.DateTime.Now.ToString("yyyy-MM-dd"));
+			card.Zhikariqi = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
 			card.Zhikaren = UserHelper.username;
 			try
 			{
 				this.caozuo = "WriteCard";
-				global::System.String prefix = "20 ";
-				global::System.String cardNumber = this.textBox4.Text;
-				global::System.String cardField = "";
+				string prefix = "20 ";
+				string cardNumber = this.textBox4.Text;
+				string cardField = "";
 				// The 65535 boundary decides which of the two card-number layouts below is used.
-				bool isLarge = global::System.Convert.ToInt32(cardNumber.Trim()) > 65535;
 				// Numbers above 65535 take five hex digits behind a leading "2" instead of the "20
 				// " prefix, so both forms give three bytes. 100000 is 186a0, which gives "21 86 a0
 				// ". Five hex digits reach at most 1048575.
-				if (isLarge)
+				if (Convert.ToInt32(cardNumber.Trim()) > 65535)
 				{
-					cardField = global::System.Convert.ToString(global::System.Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
+					cardField = Convert.ToString(Convert.ToInt32(cardNumber), 16).PadLeft(5, '0');
 					cardField = "2" + cardField;
-					cardField = string.Concat(new string[]
-					{
-						cardField.Substring(0, 2),
-						" ",
-						cardField.Substring(2, 2),
-						" ",
-						cardField.Substring(4, 2),
-						" "
-					});
+					cardField = cardField.Substring(0, 2) + " " + cardField.Substring(2, 2) + " " + cardField.Substring(4, 2) + " ";
 				}
 				else
 				{
 					// Numbers up to 65535 take two bytes after the "20 " prefix. 1234 becomes
 					// "04d2", which gives "20 04 d2 ".
-					cardField = global::System.Convert.ToString(global::System.Convert.ToInt32(cardNumber), 16).PadLeft(4, '0');
+					cardField = Convert.ToString(Convert.ToInt32(cardNumber), 16).PadLeft(4, '0');
 					cardField = cardField.Substring(0, 2) + " " + cardField.Substring(2, 2) + " ";
 					cardField = prefix + cardField;
 				}
 				// This always yields "00 00 ", two zero bytes kept in the layout.
-				global::System.String reservedField = global::System.Convert.ToString(global::System.Convert.ToInt32("0000"), 16).PadLeft(4, '0');
+				string reservedField = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
 				reservedField = reservedField.Substring(0, 2) + " " + reservedField.Substring(2) + " ";
 				// All seven floor bytes default to zero and are kept when no first elevator is
 				// chosen.
-				global::System.String floors1 = "00 00 00 00 00 00 00 ";
-				global::System.String elevator1Field = "";
-				bool noElevator1 = this.textBox5.Text == "";
-				if (noElevator1)
+				string floors1 = "00 00 00 00 00 00 00 ";
+				string elevator1Field = "";
+				if (this.textBox5.Text == "")
 				{
 					elevator1Field = "00 ";
 				}
 				else
 				{
-					global::System.Int32 elevator1Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
+					int elevator1Id = BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Id;
 					// The elevator id fills one byte written as two hex digits. Ids above 255
 					// would widen the field.
-					elevator1Field = global::System.Convert.ToString(elevator1Id, 16).PadLeft(2, '0') + " ";
-					global::System.String elevator1Type = "普通电梯";
-					bool throughDoor1 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type;
-					if (throughDoor1)
+					elevator1Field = Convert.ToString(elevator1Id, 16).PadLeft(2, '0') + " ";
+					string elevator1Type = "普通电梯";
+					if (BLL.DiantiManager.GetDiantiByMc(this.textBox5.Text).Type)
 					{
 						elevator1Type = "贯通门电梯";
 					}
-					bool isNormal1 = elevator1Type == "普通电梯";
-					if (isNormal1)
+					if (elevator1Type == "普通电梯")
 					{
-						global::System.String e1Mask56 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
-						global::System.String e1Mask48 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
-						global::System.String e1Mask40 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
-						global::System.String e1Mask32 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
-						global::System.String e1Mask24 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
-						global::System.String e1Mask16 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
-						global::System.String e1Mask8 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
+						string e1Mask56 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
+						string e1Mask48 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
+						string e1Mask40 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
+						string e1Mask32 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
+						string e1Mask24 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
+						string e1Mask16 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
+						string e1Mask8 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
 						// A normal elevator concatenates the floor groups from the 56 group down
 						// to the 8 group, so the highest floors come first on the card.
 						floors1 = e1Mask56 + e1Mask48 + e1Mask40 + e1Mask32 + e1Mask24 + e1Mask16 + e1Mask8;
 					}
 					else
 					{
-						global::System.String e1ADoor32 = "";
+						string e1ADoor32 = "";
 						// Only the first four characters of the 32 group are taken, and only when
 						// at least four are present.
-						bool hasE1A32 = UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4;
-						if (hasE1A32)
+						if (UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4)
 						{
 							e1ADoor32 = UserHelper.dianti1Amen32.Substring(0, 4);
 						}
-						global::System.String e1BDoor32 = "";
-						bool hasE1B32 = UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4;
-						if (hasE1B32)
+						string e1BDoor32 = "";
+						if (UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4)
 						{
 							e1BDoor32 = UserHelper.dianti1Bmen32.Substring(0, 4);
 						}
-						global::System.String e1ADoors = string.Concat(new string[]
-						{
-							UserHelper.dianti1Amen8,
-							UserHelper.dianti1Amen16,
-							UserHelper.dianti1Amen24,
-							e1ADoor32
-						});
-						global::System.String e1BDoors = string.Concat(new string[]
-						{
-							UserHelper.dianti1Bmen8,
-							UserHelper.dianti1Bmen16,
-							UserHelper.dianti1Bmen24,
-							e1BDoor32
-						});
+						string e1ADoors = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + e1ADoor32;
+						string e1BDoors = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + e1BDoor32;
 						e1ADoors = e1ADoors.PadRight(e1BDoors.Length, '0');
 						e1BDoors = e1BDoors.PadRight(e1ADoors.Length, '0');
-						bool e1SameLength = e1ADoors.Length == e1BDoors.Length;
 						// A shorter or unset side was padded with '0' to the other's length above,
 						// so the floors are always interleaved.
-						if (e1SameLength)
+						if (e1ADoors.Length == e1BDoors.Length)
 						{
-							bool e1TooShort = e1ADoors.Length < 28;
-							if (e1TooShort)
+							if (e1ADoors.Length < 28)
 							{
 								e1ADoors = e1ADoors.PadRight(28, '0');
 								e1BDoors = e1BDoors.PadRight(28, '0');
 							}
-							global::System.String e1Interleaved = "";
+							string e1Interleaved = "";
 							// A through-door elevator interleaves one A-door character with one
 							// B-door character, so 28 per side give 56 characters. Only the first
 							// 28 of each side are read, and the result is cut to 14 characters,
 							// seven bytes.
-							for (global::System.Int32 i = 0; i < 28; i++)
+							for (int i = 0; i < 28; i++)
 							{
 								e1Interleaved = e1Interleaved + e1ADoors.Substring(i, 1) + e1BDoors.Substring(i, 1);
 							}
 							// The result is left-padded to 14 characters and split into seven
 							// space-separated bytes.
 							floors1 = 业主卡.GetDkxlc(e1Interleaved).Trim().PadLeft(14, '0');
-							floors1 = string.Concat(new string[]
-							{
-								floors1.Substring(0, 2),
-								" ",
-								floors1.Substring(2, 2),
-								" ",
-								floors1.Substring(4, 2),
-								" ",
-								floors1.Substring(6, 2),
-								" ",
-								floors1.Substring(8, 2),
-								" ",
-								floors1.Substring(10, 2),
-								" ",
-								floors1.Substring(12, 2),
-								" "
-							});
+							floors1 = floors1.Substring(0, 2) + " " + floors1.Substring(2, 2) + " " + floors1.Substring(4, 2) + " " + floors1.Substring(6, 2) + " " + floors1.Substring(8, 2) + " " + floors1.Substring(10, 2) + " " + floors1.Substring(12, 2) + " ";
 						}
 					}
 				}
-				global::System.String countField = "";
-				bool useCount = this.radioButton6.Checked;
-				if (useCount)
+				string countField = "";
+				if (this.radioButton6.Checked)
 				{
 					// The use count takes six hex digits, three bytes, up to 16777215. 500 becomes
 					// "0001f4", which gives "00 01 f4 ".
-					global::System.String countHex = global::System.Convert.ToString(global::System.Convert.ToInt32(this.textBox12.Text), 16).PadLeft(6, '0');
-					countField = string.Concat(new string[]
-					{
-						countHex.Substring(0, 2),
-						" ",
-						countHex.Substring(2, 2),
-						" ",
-						countHex.Substring(4, 2),
-						" "
-					});
+					string countHex = Convert.ToString(Convert.ToInt32(this.textBox12.Text), 16).PadLeft(6, '0');
+					countField = countHex.Substring(0, 2) + " " + countHex.Substring(2, 2) + " " + countHex.Substring(4, 2) + " ";
 				}
 				else
 				{
 					// With no count limit, the three count bytes are zero.
 					countField = "00 00 00 ";
 				}
-				global::System.String periodField = "";
-				bool usePeriod = this.radioButton7.Checked;
-				if (usePeriod)
+				string periodField = "";
+				if (this.radioButton7.Checked)
 				{
-					global::System.String[] startParts = this.dateTimePicker1.Text.Split(new global::System.Char[]
-					{
-						'-'
-					});
-					global::System.String startYear = startParts[0].Substring(2);
-					global::System.String startMonth = startParts[1];
-					global::System.String startDay = startParts[2];
-					startYear = global::System.Convert.ToString(global::System.Convert.ToInt32(startYear), 2).PadLeft(7, '0');
-					startMonth = global::System.Convert.ToString(global::System.Convert.ToInt32(startMonth), 2).PadLeft(4, '0');
-					startDay = global::System.Convert.ToString(global::System.Convert.ToInt32(startDay), 2).PadLeft(5, '0');
-					global::System.String startBits = startYear + startMonth + startDay;
-					global::System.String[] endParts = this.dateTimePicker2.Text.Split(new global::System.Char[]
-					{
-						'-'
-					});
-					global::System.String endYear = endParts[0].Substring(2);
-					global::System.String endMonth = endParts[1];
-					global::System.String endDay = endParts[2];
-					endYear = global::System.Convert.ToString(global::System.Convert.ToInt32(endYear), 2).PadLeft(7, '0');
-					endMonth = global::System.Convert.ToString(global::System.Convert.ToInt32(endMonth), 2).PadLeft(4, '0');
-					endDay = global::System.Convert.ToString(global::System.Convert.ToInt32(endDay), 2).PadLeft(5, '0');
-					global::System.String endBits = endYear + endMonth + endDay;
+					string[] startParts = this.dateTimePicker1.Text.Split('-');
+					string startYear = startParts[0].Substring(2);
+					string startMonth = startParts[1];
+					string startDay = startParts[2];
+					startYear = Convert.ToString(Convert.ToInt32(startYear), 2).PadLeft(7, '0');
+					startMonth = Convert.ToString(Convert.ToInt32(startMonth), 2).PadLeft(4, '0');
+					startDay = Convert.ToString(Convert.ToInt32(startDay), 2).PadLeft(5, '0');
+					string startBits = startYear + startMonth + startDay;
+					string[] endParts = this.dateTimePicker2.Text.Split('-');
+					string endYear = endParts[0].Substring(2);
+					string endMonth = endParts[1];
+					string endDay = endParts[2];
+					endYear = Convert.ToString(Convert.ToInt32(endYear), 2).PadLeft(7, '0');
+					endMonth = Convert.ToString(Convert.ToInt32(endMonth), 2).PadLeft(4, '0');
+					endDay = Convert.ToString(Convert.ToInt32(endDay), 2).PadLeft(5, '0');
+					string endBits = endYear + endMonth + endDay;
 					startBits = 业主卡.Getkxlc(startBits).PadLeft(4, '0');
 					endBits = 业主卡.Getkxlc(endBits).PadLeft(4, '0');
 					periodField = startBits.Trim() + endBits.Trim();
@@ -482,63 +401,32 @@ namespace 电梯管理系统
 					// bits of day, 16 bits in all. For 2024-03-15 the bits are 0011000 0011 01111.
 					// The picker text must split on '-' into year, month and day, or the indexing
 					// throws.
-					periodField = string.Concat(new string[]
-					{
-						periodField.Substring(0, 2),
-						" ",
-						periodField.Substring(2, 2),
-						" ",
-						periodField.Substring(4, 2),
-						" ",
-						periodField.Substring(6, 2),
-						" "
-					});
+					periodField = periodField.Substring(0, 2) + " " + periodField.Substring(2, 2) + " " + periodField.Substring(4, 2) + " " + periodField.Substring(6, 2) + " ";
 				}
 				else
 				{
 					// With no period limit, the four period bytes are zero.
 					periodField = "00 00 00 00 ";
 				}
-				global::System.String timeField = "";
-				bool useTime = this.radioButton11.Checked;
-				if (useTime)
+				string timeField = "";
+				if (this.radioButton11.Checked)
 				{
-					global::System.String startHour = this.domainUpDown1.Text.Split(new global::System.Char[]
-					{
-						':'
-					})[0];
-					global::System.String startMinute = this.domainUpDown1.Text.Split(new global::System.Char[]
-					{
-						':'
-					})[1];
-					startHour = global::System.Convert.ToString(global::System.Convert.ToInt32(startHour), 2).PadLeft(5, '0');
-					startMinute = global::System.Convert.ToString(global::System.Convert.ToInt32(startMinute), 2).PadLeft(6, '0');
-					global::System.String startTime = startHour + startMinute;
-					global::System.String endHour = this.domainUpDown2.Text.Split(new global::System.Char[]
-					{
-						':'
-					})[0];
-					global::System.String endMinute = this.domainUpDown2.Text.Split(new global::System.Char[]
-					{
-						':'
-					})[1];
-					endHour = global::System.Convert.ToString(global::System.Convert.ToInt32(endHour), 2).PadLeft(5, '0');
-					endMinute = global::System.Convert.ToString(global::System.Convert.ToInt32(endMinute), 2).PadLeft(6, '0');
-					global::System.String endTime = endHour + endMinute;
+					string startHour = this.domainUpDown1.Text.Split(':')[0];
+					string startMinute = this.domainUpDown1.Text.Split(':')[1];
+					startHour = Convert.ToString(Convert.ToInt32(startHour), 2).PadLeft(5, '0');
+					startMinute = Convert.ToString(Convert.ToInt32(startMinute), 2).PadLeft(6, '0');
+					string startTime = startHour + startMinute;
+					string endHour = this.domainUpDown2.Text.Split(':')[0];
+					string endMinute = this.domainUpDown2.Text.Split(':')[1];
+					endHour = Convert.ToString(Convert.ToInt32(endHour), 2).PadLeft(5, '0');
+					endMinute = Convert.ToString(Convert.ToInt32(endMinute), 2).PadLeft(6, '0');
+					string endTime = endHour + endMinute;
 					// Each time is 5 bits of hour and 6 bits of minute, so the pair is 22 bits and
 					// fits the three bytes kept here. For 08:30 to 17:45 the bits are 01000 011110
 					// 10001 101101.
 					timeField = startTime + endTime;
 					timeField = 业主卡.Getkxlc(timeField).Trim().PadLeft(6, '0');
-					timeField = string.Concat(new string[]
-					{
-						timeField.Substring(0, 2),
-						" ",
-						timeField.Substring(2, 2),
-						" ",
-						timeField.Substring(4, 2),
-						" "
-					});
+					timeField = timeField.Substring(0, 2) + " " + timeField.Substring(2, 2) + " " + timeField.Substring(4, 2) + " ";
 				}
 				else
 				{
@@ -546,10 +434,9 @@ namespace 电梯管理系统
 					timeField = "00 00 00 ";
 				}
 				// Three zero bytes stay in the layout between the time and weekday fields.
-				global::System.String spareField = "00 00 00 ";
-				global::System.String weekdayField = "";
-				bool useWeekdays = this.radioButton8.Checked;
-				if (useWeekdays)
+				string spareField = "00 00 00 ";
+				string weekdayField = "";
+				if (this.radioButton8.Checked)
 				{
 					// tempyongtixingqi is assigned in this same click under the same radioButton8
 					// check, so it holds the days just chosen.
@@ -561,10 +448,9 @@ namespace 电梯管理系统
 					weekdayField = "00 ";
 				}
 				// Dijicibuban becomes a single byte of two hex digits.
-				global::System.String shiftField = global::System.Convert.ToString(card.Dijicibuban, 16).PadLeft(2, '0') + " ";
-				global::System.String flags = "";
-				bool flagPeriod = this.radioButton7.Checked;
-				if (flagPeriod)
+				string shiftField = Convert.ToString(card.Dijicibuban, 16).PadLeft(2, '0') + " ";
+				string flags = "";
+				if (this.radioButton7.Checked)
 				{
 					flags += "1";
 				}
@@ -572,8 +458,7 @@ namespace 电梯管理系统
 				{
 					flags += "0";
 				}
-				bool flagCount = this.radioButton6.Checked;
-				if (flagCount)
+				if (this.radioButton6.Checked)
 				{
 					flags += "1";
 				}
@@ -581,8 +466,7 @@ namespace 电梯管理系统
 				{
 					flags += "0";
 				}
-				bool flagAll = this.radioButton4.Checked;
-				if (flagAll)
+				if (this.radioButton4.Checked)
 				{
 					flags += "0";
 				}
@@ -590,8 +474,7 @@ namespace 电梯管理系统
 				{
 					flags += "1";
 				}
-				bool flagMode = this.radioButton1.Checked;
-				if (flagMode)
+				if (this.radioButton1.Checked)
 				{
 					flags += "0";
 				}
@@ -604,191 +487,121 @@ namespace 电梯管理系统
 				// radioButton1 checked give "00001000".
 				flags = flags.PadLeft(8, '0');
 				flags = 业主卡.Getkxlc(flags);
-				global::System.String dogField = UserHelper.xuliehao;
+				string dogField = UserHelper.xuliehao;
 				// xuliehao must parse as a decimal integer. It becomes four hex digits in two
 				// bytes, so 4660 gives "12 34 ".
-				dogField = global::System.Convert.ToString(global::System.Convert.ToInt32(dogField), 16).PadLeft(4, '0');
+				dogField = Convert.ToString(Convert.ToInt32(dogField), 16).PadLeft(4, '0');
 				dogField = dogField.Substring(0, 2) + " " + dogField.Substring(2, 2) + " ";
 				// The field order here is the card layout, with every field ending in a space.
 				// Reordering or resizing any field shifts everything after it.
-				global::System.String data = ICCard.ICWriteDataHead + dogField + cardField + reservedField + elevator1Field + floors1 + countField + periodField + timeField + spareField + weekdayField + shiftField + flags;
+				string data = ICCard.ICWriteDataHead + dogField + cardField + reservedField + elevator1Field + floors1 + countField + periodField + timeField + spareField + weekdayField + shiftField + flags;
 				// Elevator 2 is appended only after the base block, and elevator 3 only inside
 				// this branch. A third elevator is never written unless a second one is present.
-				bool hasSecond = this.textBox7.Text.Length > 0;
-				if (hasSecond)
+				if (this.textBox7.Text.Length > 0)
 				{
-					global::System.Int32 elevator2Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
-					global::System.String elevator2Field = global::System.Convert.ToString(elevator2Id, 16).PadLeft(2, '0') + " ";
-					global::System.String floors2 = "";
-					global::System.String elevator2Type = "普通电梯";
-					bool throughDoor2 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type;
-					if (throughDoor2)
+					int elevator2Id = BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Id;
+					string elevator2Field = Convert.ToString(elevator2Id, 16).PadLeft(2, '0') + " ";
+					string floors2 = "";
+					string elevator2Type = "普通电梯";
+					if (BLL.DiantiManager.GetDiantiByMc(this.textBox7.Text).Type)
 					{
 						elevator2Type = "贯通门电梯";
 					}
-					bool isNormal2 = elevator2Type == "普通电梯";
-					if (isNormal2)
+					if (elevator2Type == "普通电梯")
 					{
-						global::System.String e2Mask56 = 业主卡.GetDkxlc(UserHelper.dianti2Amen56);
-						global::System.String e2Mask48 = 业主卡.GetDkxlc(UserHelper.dianti2Amen48);
-						global::System.String e2Mask40 = 业主卡.GetDkxlc(UserHelper.dianti2Amen40);
-						global::System.String e2Mask32 = 业主卡.GetDkxlc(UserHelper.dianti2Amen32);
-						global::System.String e2Mask24 = 业主卡.GetDkxlc(UserHelper.dianti2Amen24);
-						global::System.String e2Mask16 = 业主卡.GetDkxlc(UserHelper.dianti2Amen16);
-						global::System.String e2Mask8 = 业主卡.GetDkxlc(UserHelper.dianti2Amen8);
+						string e2Mask56 = 业主卡.GetDkxlc(UserHelper.dianti2Amen56);
+						string e2Mask48 = 业主卡.GetDkxlc(UserHelper.dianti2Amen48);
+						string e2Mask40 = 业主卡.GetDkxlc(UserHelper.dianti2Amen40);
+						string e2Mask32 = 业主卡.GetDkxlc(UserHelper.dianti2Amen32);
+						string e2Mask24 = 业主卡.GetDkxlc(UserHelper.dianti2Amen24);
+						string e2Mask16 = 业主卡.GetDkxlc(UserHelper.dianti2Amen16);
+						string e2Mask8 = 业主卡.GetDkxlc(UserHelper.dianti2Amen8);
 						floors2 = e2Mask56 + e2Mask48 + e2Mask40 + e2Mask32 + e2Mask24 + e2Mask16 + e2Mask8;
 					}
 					else
 					{
-						global::System.String e2ADoor32 = "";
-						bool hasE2A32 = UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4;
-						if (hasE2A32)
+						string e2ADoor32 = "";
+						if (UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4)
 						{
 							e2ADoor32 = UserHelper.dianti2Amen32.Substring(0, 4);
 						}
-						global::System.String e2BDoor32 = "";
-						bool hasE2B32 = UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4;
-						if (hasE2B32)
+						string e2BDoor32 = "";
+						if (UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4)
 						{
 							e2BDoor32 = UserHelper.dianti2Bmen32.Substring(0, 4);
 						}
-						global::System.String e2ADoors = string.Concat(new string[]
-						{
-							UserHelper.dianti2Amen8,
-							UserHelper.dianti2Amen16,
-							UserHelper.dianti2Amen24,
-							e2ADoor32
-						});
-						global::System.String e2BDoors = string.Concat(new string[]
-						{
-							UserHelper.dianti2Bmen8,
-							UserHelper.dianti2Bmen16,
-							UserHelper.dianti2Bmen24,
-							e2BDoor32
-						});
+						string e2ADoors = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + e2ADoor32;
+						string e2BDoors = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + e2BDoor32;
 						e2ADoors = e2ADoors.PadRight(e2BDoors.Length, '0');
 						e2BDoors = e2BDoors.PadRight(e2ADoors.Length, '0');
-						bool e2SameLength = e2ADoors.Length == e2BDoors.Length;
-						if (e2SameLength)
+						if (e2ADoors.Length == e2BDoors.Length)
 						{
-							bool e2TooShort = e2ADoors.Length < 28;
-							if (e2TooShort)
+							if (e2ADoors.Length < 28)
 							{
 								e2ADoors = e2ADoors.PadRight(28, '0');
 								e2BDoors = e2BDoors.PadRight(28, '0');
 							}
-							global::System.String e2Interleaved = "";
-							for (global::System.Int32 j = 0; j < 28; j++)
+							string e2Interleaved = "";
+							for (int j = 0; j < 28; j++)
 							{
 								e2Interleaved = e2Interleaved + e2ADoors.Substring(j, 1) + e2BDoors.Substring(j, 1);
 							}
 							floors2 = 业主卡.GetDkxlc(e2Interleaved).Trim().PadLeft(14, '0');
-							floors2 = string.Concat(new string[]
-							{
-								floors2.Substring(0, 2),
-								" ",
-								floors2.Substring(2, 2),
-								" ",
-								floors2.Substring(4, 2),
-								" ",
-								floors2.Substring(6, 2),
-								" ",
-								floors2.Substring(8, 2),
-								" ",
-								floors2.Substring(10, 2),
-								" ",
-								floors2.Substring(12, 2),
-								" "
-							});
+							floors2 = floors2.Substring(0, 2) + " " + floors2.Substring(2, 2) + " " + floors2.Substring(4, 2) + " " + floors2.Substring(6, 2) + " " + floors2.Substring(8, 2) + " " + floors2.Substring(10, 2) + " " + floors2.Substring(12, 2) + " ";
 						}
 					}
 					data = data + elevator2Field + floors2;
-					bool hasThird = this.textBox9.Text.Length > 0;
-					if (hasThird)
+					if (this.textBox9.Text.Length > 0)
 					{
-						global::System.Int32 elevator3Id = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
-						global::System.String elevator3Field = global::System.Convert.ToString(elevator3Id, 16).PadLeft(2, '0') + " ";
-						global::System.String floors3 = "";
-						global::System.String elevator3Type = "普通电梯";
-						bool throughDoor3 = global::电梯管理系统.BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type;
-						if (throughDoor3)
+						int elevator3Id = BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Id;
+						string elevator3Field = Convert.ToString(elevator3Id, 16).PadLeft(2, '0') + " ";
+						string floors3 = "";
+						string elevator3Type = "普通电梯";
+						if (BLL.DiantiManager.GetDiantiByMc(this.textBox9.Text).Type)
 						{
 							elevator3Type = "贯通门电梯";
 						}
-						bool isNormal3 = elevator3Type == "普通电梯";
-						if (isNormal3)
+						if (elevator3Type == "普通电梯")
 						{
-							global::System.String e3Mask56 = 业主卡.GetDkxlc(UserHelper.dianti3Amen56);
-							global::System.String e3Mask48 = 业主卡.GetDkxlc(UserHelper.dianti3Amen48);
-							global::System.String e3Mask40 = 业主卡.GetDkxlc(UserHelper.dianti3Amen40);
-							global::System.String e3Mask32 = 业主卡.GetDkxlc(UserHelper.dianti3Amen32);
-							global::System.String e3Mask24 = 业主卡.GetDkxlc(UserHelper.dianti3Amen24);
-							global::System.String e3Mask16 = 业主卡.GetDkxlc(UserHelper.dianti3Amen16);
-							global::System.String e3Mask8 = 业主卡.GetDkxlc(UserHelper.dianti3Amen8);
+							string e3Mask56 = 业主卡.GetDkxlc(UserHelper.dianti3Amen56);
+							string e3Mask48 = 业主卡.GetDkxlc(UserHelper.dianti3Amen48);
+							string e3Mask40 = 业主卡.GetDkxlc(UserHelper.dianti3Amen40);
+							string e3Mask32 = 业主卡.GetDkxlc(UserHelper.dianti3Amen32);
+							string e3Mask24 = 业主卡.GetDkxlc(UserHelper.dianti3Amen24);
+							string e3Mask16 = 业主卡.GetDkxlc(UserHelper.dianti3Amen16);
+							string e3Mask8 = 业主卡.GetDkxlc(UserHelper.dianti3Amen8);
 							floors3 = e3Mask56 + e3Mask48 + e3Mask40 + e3Mask32 + e3Mask24 + e3Mask16 + e3Mask8;
 						}
 						else
 						{
-							global::System.String e3ADoor32 = "";
-							bool hasE3A32 = UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4;
-							if (hasE3A32)
+							string e3ADoor32 = "";
+							if (UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4)
 							{
 								e3ADoor32 = UserHelper.dianti3Amen32.Substring(0, 4);
 							}
-							global::System.String e3BDoor32 = "";
-							bool hasE3B32 = UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4;
-							if (hasE3B32)
+							string e3BDoor32 = "";
+							if (UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4)
 							{
 								e3BDoor32 = UserHelper.dianti3Bmen32.Substring(0, 4);
 							}
-							global::System.String e3ADoors = string.Concat(new string[]
-							{
-								UserHelper.dianti3Amen8,
-								UserHelper.dianti3Amen16,
-								UserHelper.dianti3Amen24,
-								e3ADoor32
-							});
-							global::System.String e3BDoors = string.Concat(new string[]
-							{
-								UserHelper.dianti3Bmen8,
-								UserHelper.dianti3Bmen16,
-								UserHelper.dianti3Bmen24,
-								e3BDoor32
-							});
+							string e3ADoors = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + e3ADoor32;
+							string e3BDoors = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + e3BDoor32;
 							e3ADoors = e3ADoors.PadRight(e3BDoors.Length, '0');
 							e3BDoors = e3BDoors.PadRight(e3ADoors.Length, '0');
-							bool e3SameLength = e3ADoors.Length == e3BDoors.Length;
-							if (e3SameLength)
+							if (e3ADoors.Length == e3BDoors.Length)
 							{
-								bool e3TooShort = e3ADoors.Length < 28;
-								if (e3TooShort)
+								if (e3ADoors.Length < 28)
 								{
 									e3ADoors = e3ADoors.PadRight(28, '0');
 									e3BDoors = e3BDoors.PadRight(28, '0');
 								}
-								global::System.String e3Interleaved = "";
-								for (global::System.Int32 k = 0; k < 28; k++)
+								string e3Interleaved = "";
+								for (int k = 0; k < 28; k++)
 								{
 									e3Interleaved = e3Interleaved + e3ADoors.Substring(k, 1) + e3BDoors.Substring(k, 1);
 								}
 								floors3 = 业主卡.GetDkxlc(e3Interleaved).Trim().PadLeft(14, '0');
-								floors3 = string.Concat(new string[]
-								{
-									floors3.Substring(0, 2),
-									" ",
-									floors3.Substring(2, 2),
-									" ",
-									floors3.Substring(4, 2),
-									" ",
-									floors3.Substring(6, 2),
-									" ",
-									floors3.Substring(8, 2),
-									" ",
-									floors3.Substring(10, 2),
-									" ",
-									floors3.Substring(12, 2),
-									" "
-								});
+								floors3 = floors3.Substring(0, 2) + " " + floors3.Substring(2, 2) + " " + floors3.Substring(4, 2) + " " + floors3.Substring(6, 2) + " " + floors3.Substring(8, 2) + " " + floors3.Substring(10, 2) + " " + floors3.Substring(12, 2) + " ";
 							}
 						}
 						data = data + elevator3Field + floors3;
@@ -798,9 +611,9 @@ namespace 电梯管理系统
 				// MainFrm.usb.
 				this.f.WriteCard(MainFrm.usb, UserHelper.shanqu2, data);
 			}
-			catch (global::System.Exception ex)
+			catch (Exception ex)
 			{
-				global::System.Windows.Forms.MessageBox.Show(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 		}
 	}
