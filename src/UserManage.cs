@@ -12,10 +12,10 @@ namespace 电梯管理系统
         //遗失补办
         GuanliyuankaChexiao = 25,
         //本机发卡、数据变更
-        GuanliyuankaBenjiCx = 18,
+        GuanliyuankaBenjiShengji = 18,
         //本机发卡、遗失补办
-        GuanliyuankaShengjiCxChx = 23,
+        GuanliyuankaBenjiChexiao = 23,
         //数据变更、遗失补办
-        GuanliyuankaBenjiShengji = 33
+        GuanliyuankaShengjiChexiao = 33
     }
 }

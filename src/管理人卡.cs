@@ -197,9 +197,9 @@ namespace 电梯管理系统
         /// <summary>
         /// Changing SelectedIndex inside this handler raises the event again, so the nested call
         /// sees the allowed tab. Each branch's target must pass its own test or the handler keeps
-        /// re-entering. Allowed tabs: Benji only 0, Shengji only 1, Chexiao only 2, BenjiCx 0 and
-        /// 1, ShengjiCxChx 0 and 2, BenjiShengji 1 and 2. Any other Quanxian2 value leaves every
-        /// tab open.
+        /// re-entering. Allowed tabs: Benji only 0, Shengji only 1, Chexiao only 2, BenjiShengji 0
+        /// and 1, BenjiChexiao 0 and 2, ShengjiChexiao 1 and 2. Any other Quanxian2 value leaves
+        /// every tab open.
         /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -219,17 +219,17 @@ namespace 电梯管理系统
                 if (tabControl1.SelectedIndex != 2)
                     tabControl1.SelectedIndex = 2;
             }
-            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaBenjiCx)
+            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaBenjiShengji)
             {
                 if (tabControl1.SelectedIndex > 1)
                     tabControl1.SelectedIndex = 1;
             }
-            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaShengjiCxChx)
+            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaBenjiChexiao)
             {
                 if (tabControl1.SelectedIndex == 1)
                     tabControl1.SelectedIndex = 2;
             }
-            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaBenjiShengji)
+            else if (u.Quanxian2 == (int)UserManage.GuanliyuankaShengjiChexiao)
             {
                 if (tabControl1.SelectedIndex == 0)
                     tabControl1.SelectedIndex = 1;
@@ -718,7 +718,7 @@ namespace 电梯管理系统
         {
             // The first tab is one that tabControl1_SelectedIndexChanged allows for Quanxian2.
             电梯管理系统.Model.User u = UserManager.GetUserByLoginID(UserHelper.username);
-            if (u.Quanxian2 == (int)UserManage.GuanliyuankaShengji || u.Quanxian2 == (int)UserManage.GuanliyuankaBenjiShengji)
+            if (u.Quanxian2 == (int)UserManage.GuanliyuankaShengji || u.Quanxian2 == (int)UserManage.GuanliyuankaShengjiChexiao)
                 tabControl1.SelectedIndex = 1;
             else if (u.Quanxian2 == (int)UserManage.GuanliyuankaChexiao)
                 tabControl1.SelectedIndex = 2;

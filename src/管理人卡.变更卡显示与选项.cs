@@ -80,7 +80,6 @@ namespace 电梯管理系统
                 Dianti di = DiantiManager.GetDiantiByID(gu.Dianti1id.ToString());
                 if (di != null)
                 {
-                    int zongceng = di.Zongceng, qishiceng;
                     string dtlb;
                     string fan;
                     // Type true means a through-door elevator with separate A and B door floor
@@ -95,18 +94,15 @@ namespace 电梯管理系统
                     }
                     if (dtlb == "普通电梯")
                     {
-                        qishiceng = di.Qishiceng;
                         fan = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                         this.textBox15.Text = ICCard.GetUsedFloors(di.Qishiceng, di.Zongceng, fan, di.Memo);
                     }
                     else
                     {
-                        qishiceng = di.Qishiceng;
                         fan = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                         // The B door text is appended straight after the A door text with no
                         // separator, so both lists appear on one line.
                         this.textBox15.Text = "A门: " + ICCard.GetUsedFloors(di.Qishiceng, di.Zongceng, fan, di.Memo);
-                        qishiceng = di.Qishiceng;
                         fan = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + UserHelper.dianti1Bmen32 + UserHelper.dianti1Bmen40 + UserHelper.dianti1Bmen48 + UserHelper.dianti1Bmen56;
                         this.textBox15.Text = this.textBox15.Text + "B门: " + ICCard.GetUsedFloors(di.Qishiceng, di.Zongceng, fan, di.Memo);
                     }
@@ -131,7 +127,6 @@ namespace 电梯管理系统
                 Dianti di2 = DiantiManager.GetDiantiByID(gu.Dianti2id.ToString());
                 if (di2 != null)
                 {
-                    int zongceng = di2.Zongceng, qishiceng;
                     string dtlb;
                     string fan;
                     if (di2.Type)
@@ -144,16 +139,13 @@ namespace 电梯管理系统
                     }
                     if (dtlb == "普通电梯")
                     {
-                        qishiceng = di2.Qishiceng;
                         fan = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                         this.textBox11.Text = ICCard.GetUsedFloors(di2.Qishiceng, di2.Zongceng, fan, di2.Memo);
                     }
                     else
                     {
-                        qishiceng = di2.Qishiceng;
                         fan = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                         this.textBox11.Text = "A门: " + ICCard.GetUsedFloors(di2.Qishiceng, di2.Zongceng, fan, di2.Memo);
-                        qishiceng = di2.Qishiceng;
                         fan = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
                         this.textBox11.Text = this.textBox11.Text + "B门: " + ICCard.GetUsedFloors(di2.Qishiceng, di2.Zongceng, fan, di2.Memo);
                     }
@@ -178,7 +170,6 @@ namespace 电梯管理系统
                 Dianti di3 = DiantiManager.GetDiantiByID(gu.Dianti3id.ToString());
                 if (di3 != null)
                 {
-                    int zongceng = di3.Zongceng, qishiceng;
                     string dtlb;
                     string fan;
                     if (di3.Type)
@@ -191,16 +182,13 @@ namespace 电梯管理系统
                     }
                     if (dtlb == "普通电梯")
                     {
-                        qishiceng = di3.Qishiceng;
                         fan = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                         this.textBox2.Text = ICCard.GetUsedFloors(di3.Qishiceng, di3.Zongceng, fan, di3.Memo);
                     }
                     else
                     {
-                        qishiceng = di3.Qishiceng;
                         fan = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                         this.textBox2.Text = "A门: " + ICCard.GetUsedFloors(di3.Qishiceng, di3.Zongceng, fan, di3.Memo);
-                        qishiceng = di3.Qishiceng;
                         fan = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
                         this.textBox2.Text = this.textBox2.Text + "B门: " + ICCard.GetUsedFloors(di3.Qishiceng, di3.Zongceng, fan, di3.Memo);
                     }

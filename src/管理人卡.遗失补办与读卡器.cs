@@ -258,7 +258,7 @@ namespace 电梯管理系统
                     // the pair. E.g. 08:30 and 18:00 → 01000 011110 10010 000000 = 0x10F480. The
                     // text must be hour:minute, and domainUpDown6 goes first.
                     string c1jtime = domainUpDown6.Text;
-                    string[] StrArray = c1jtime.Split(':'); ;
+                    string[] StrArray = c1jtime.Split(':');
                     string c1j = StrArray[0];
                     string c1f = StrArray[1];
                     c1j = Convert.ToString(Convert.ToInt32(c1j), 2).PadLeft(5, '0');
@@ -267,7 +267,7 @@ namespace 电梯管理系统
 
 
                     string c2jtime = domainUpDown5.Text;
-                    StrArray = c2jtime.Split(':'); ;
+                    StrArray = c2jtime.Split(':');
                     string c2j = StrArray[0];
                     string c2f = StrArray[1];
                     c2j = Convert.ToString(Convert.ToInt32(c2j), 2).PadLeft(5, '0');
@@ -599,7 +599,7 @@ namespace 电梯管理系统
                 #region 连接读卸器
                 if (caozuo == "ConnectRead")
                 {
-                    str = f.getlianjieDuxieQi(args.data); ;
+                    str = f.getlianjieDuxieQi(args.data);
                     // Each ';' part of the reply is appended on its own line. Unlike the other
                     // branches, this adds to kafanhuizhi instead of replacing it.
                     string[] stemp = str.Split(';');
