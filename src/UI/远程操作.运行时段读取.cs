@@ -56,12 +56,12 @@ namespace 电梯管理系统.UI
                 // except for the length byte, 4 or 5.
                 if (radioButton28.Checked == true)
                 {
-                    str4 = Convert.ToString(3, 0x10).PadLeft(2, '0') + " ";
+                    str4 = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
                     str2 = "4";
                     int id = DiantiManager.GetDiantiByMc(textBox20.Text).Id;
                     // The car id becomes the device address byte. An id above 255 gives three hex
                     // digits, and Convert.ToByte below then overflows inside the per-elevator try.
-                    str5 = Convert.ToString(id, 0x10).PadLeft(2, '0') + " ";
+                    str5 = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
                     //电梯数据信息
                     string str6 = "00 ";  //电梯数据信息-电梯门类型
                     if (this.comboBox2.SelectedIndex != -1)
@@ -87,7 +87,7 @@ namespace 电梯管理系统.UI
                         {
                             // The elevator number i is written as two hex digits, so 10 becomes
                             // "0a".
-                            num = Convert.ToString(i, 0x10).PadLeft(2, '0') + " ";
+                            num = Convert.ToString(i, 16).PadLeft(2, '0') + " ";
 
                             try
                             {
@@ -111,7 +111,7 @@ namespace 电梯管理系统.UI
                                 // The expected reply begins with the sync bytes, the same address
                                 // and elevator number, a length byte of 0x10 and command 84. The
                                 // reply is accepted only if this text appears in it.
-                                string byteTransfer = Convert.ToString(0x10, 0x10).PadLeft(2, '0');
+                                string byteTransfer = Convert.ToString(0x10, 16).PadLeft(2, '0');
                                 string transferStart = "84";
                                 //sendData
                                 NowDiantiDizhi = i;
@@ -442,10 +442,10 @@ namespace 电梯管理系统.UI
                 {
                     // This is the same frame as the running-hours branch except that the length
                     // byte is 5.
-                    str4 = Convert.ToString(3, 0x10).PadLeft(2, '0') + " ";
+                    str4 = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
                     str2 = "5";
                     int id = DiantiManager.GetDiantiByMc(textBox20.Text).Id;
-                    str5 = Convert.ToString(id, 0x10).PadLeft(2, '0') + " ";
+                    str5 = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
                     //电梯数据信息
                     string str6 = "00 ";  //电梯数据信息-电梯门类型
                     if (this.comboBox2.SelectedIndex != -1)
@@ -466,7 +466,7 @@ namespace 电梯管理系统.UI
                         if ((((CheckBox)this.panel5.Controls["chbox" + (i)]).Visible) &&
                             (((CheckBox)this.panel5.Controls["chbox" + (i)]).Checked))
                         {
-                            num = Convert.ToString(i, 0x10).PadLeft(2, '0') + " ";
+                            num = Convert.ToString(i, 16).PadLeft(2, '0') + " ";
 
                             try
                             {
@@ -486,7 +486,7 @@ namespace 电梯管理系统.UI
 
                                 // The date-period reply is expected with length byte 0x15 and
                                 // command 85 after the same address and elevator number.
-                                string byteTransfer = Convert.ToString(0x15, 0x10).PadLeft(2, '0');
+                                string byteTransfer = Convert.ToString(0x15, 16).PadLeft(2, '0');
                                 string transferStart = "85";
                                 //sendData
                                 NowDiantiDizhi = i;
