@@ -27,17 +27,17 @@ namespace 电梯管理系统.UI
                 return;
             }
             //通讯地址
-            int phone1 = 0;
+            int checkedTongxindizhi = 0;
             for (int i = 1; i <= 10; i++)
             {
                 // This count ignores visibility, while the send loops also require Visible. A box
                 // that is checked but hidden therefore passes this check yet causes no request.
                 if (((CheckBox)this.panel5.Controls["chbox" + (i)]).Checked)
                 {
-                    phone1++;
+                    checkedTongxindizhi++;
                 }
             }
-            if (phone1 == 0)
+            if (checkedTongxindizhi == 0)
             {
                 MessageBox.Show("请选择通讯地址！");
                 return;
@@ -45,12 +45,12 @@ namespace 电梯管理系统.UI
             try
             {
                 //电梯号码，从1开始
-                string num = "";
+                string tongxindizhi = "";
                 //起始帧
                 string str4 = "";
                 //字节长度
                 string str2 = "";
-                string str5 = "00 ";
+                string dianti = "00 ";
                 // radioButton28 selects the running-hours read (reply command 84). Otherwise the
                 // date-period read is used (reply command 85). Both send the same 10-byte frame
                 // except for the length byte, 4 or 5.
@@ -61,24 +61,24 @@ namespace 电梯管理系统.UI
                     int id = DiantiManager.GetDiantiByMc(textBox20.Text).Id;
                     // The car id becomes the device address byte. An id above 255 gives three hex
                     // digits, and Convert.ToByte below then overflows inside the per-elevator try.
-                    str5 = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
+                    dianti = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
                     //电梯数据信息
-                    string str6 = "00 ";  //电梯数据信息-电梯门类型
+                    string menleixing = "00 ";  //电梯数据信息-电梯门类型
                     if (this.comboBox2.SelectedIndex != -1)
                     {
                         // The combo text is parsed as hex, not decimal, so "10" sends 0x10. Text
                         // that is not hex throws in the conversion below.
-                        str6 = comboBox2.Text.PadLeft(2, '0') + " ";
+                        menleixing = comboBox2.Text.PadLeft(2, '0') + " ";
                     }
-                    string str7 = "";
+                    string kongzhifangshi = "";
                     // radioButton44 sends 01 and radioButton43 sends 00 as the second data byte.
                     if (this.radioButton44.Checked == true)
                     {
-                        str7 = "01 ";
+                        kongzhifangshi = "01 ";
                     }
                     if (this.radioButton43.Checked == true)
                     {
-                        str7 = "00 ";
+                        kongzhifangshi = "00 ";
                     }
                     for (int i = 1; i <= 10; i++)
                     {
@@ -87,7 +87,7 @@ namespace 电梯管理系统.UI
                         {
                             // The elevator number i is written as two hex digits, so 10 becomes
                             // "0a".
-                            num = Convert.ToString(i, 16).PadLeft(2, '0') + " ";
+                            tongxindizhi = Convert.ToString(i, 16).PadLeft(2, '0') + " ";
 
                             try
                             {
@@ -96,12 +96,12 @@ namespace 电梯管理系统.UI
                                 // comboBox2 and the radio buttons.
                                 byte[] send = new byte[] { 0xEB, 0x90, 0xEB, 0x90, 
                                     0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-                                send[4] = Convert.ToByte(str5.Trim(), 16);   //设备地址
-                                send[5] = Convert.ToByte(num.Trim(), 16);    //设备字号
+                                send[4] = Convert.ToByte(dianti.Trim(), 16);   //设备地址
+                                send[5] = Convert.ToByte(tongxindizhi.Trim(), 16);    //设备字号
                                 send[6] = Convert.ToByte(str4.Trim(), 16);   //起始帧
                                 send[7] = Convert.ToByte(str2.Trim(), 16);   //字节长度
-                                send[8] = Convert.ToByte(str6.Trim(), 16);   //电梯数据
-                                send[9] = Convert.ToByte(str7.Trim(), 16);   //电梯数据
+                                send[8] = Convert.ToByte(menleixing.Trim(), 16);   //电梯数据
+                                send[9] = Convert.ToByte(kongzhifangshi.Trim(), 16);   //电梯数据
 
                                 // Late bytes of an earlier reply are dropped, so this reply's
                                 // header is read at offset 0.
@@ -116,7 +116,7 @@ namespace 电梯管理系统.UI
                                 //sendData
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "读取电梯运行时段";
-                                SendData = "EB90EB90" + str5.Trim().ToUpper() + num.Trim().ToUpper() +
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() +
                                     byteTransfer.Trim() + transferStart;
 
                                 // Only what has arrived within this 100 ms pause is read, so the
@@ -445,39 +445,39 @@ namespace 电梯管理系统.UI
                     str4 = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
                     str2 = "5";
                     int id = DiantiManager.GetDiantiByMc(textBox20.Text).Id;
-                    str5 = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
+                    dianti = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
                     //电梯数据信息
-                    string str6 = "00 ";  //电梯数据信息-电梯门类型
+                    string menleixing = "00 ";  //电梯数据信息-电梯门类型
                     if (this.comboBox2.SelectedIndex != -1)
                     {
-                        str6 = comboBox2.Text.PadLeft(2, '0') + " ";
+                        menleixing = comboBox2.Text.PadLeft(2, '0') + " ";
                     }
-                    string str7 = "";
+                    string kongzhifangshi = "";
                     if (this.radioButton44.Checked == true)
                     {
-                        str7 = "01 ";
+                        kongzhifangshi = "01 ";
                     }
                     if (this.radioButton43.Checked == true)
                     {
-                        str7 = "00 ";
+                        kongzhifangshi = "00 ";
                     }
                     for (int i = 1; i <= 10; i++)
                     {
                         if ((((CheckBox)this.panel5.Controls["chbox" + (i)]).Visible) &&
                             (((CheckBox)this.panel5.Controls["chbox" + (i)]).Checked))
                         {
-                            num = Convert.ToString(i, 16).PadLeft(2, '0') + " ";
+                            tongxindizhi = Convert.ToString(i, 16).PadLeft(2, '0') + " ";
 
                             try
                             {
                                 byte[] send = new byte[] { 0xEB, 0x90, 0xEB, 0x90, 
                                     0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-                                send[4] = Convert.ToByte(str5.Trim(), 16);   //设备地址
-                                send[5] = Convert.ToByte(num.Trim(), 16);    //设备字号
+                                send[4] = Convert.ToByte(dianti.Trim(), 16);   //设备地址
+                                send[5] = Convert.ToByte(tongxindizhi.Trim(), 16);    //设备字号
                                 send[6] = Convert.ToByte(str4.Trim(), 16);   //起始帧
                                 send[7] = Convert.ToByte(str2.Trim(), 16);   //字节长度
-                                send[8] = Convert.ToByte(str6.Trim(), 16);   //电梯数据
-                                send[9] = Convert.ToByte(str7.Trim(), 16);   //电梯数据
+                                send[8] = Convert.ToByte(menleixing.Trim(), 16);   //电梯数据
+                                send[9] = Convert.ToByte(kongzhifangshi.Trim(), 16);   //电梯数据
 
                                 // Late bytes of an earlier reply are dropped, so this reply's
                                 // header is read at offset 0.
@@ -491,7 +491,7 @@ namespace 电梯管理系统.UI
                                 //sendData
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "读取日期管理时段";
-                                SendData = "EB90EB90" + str5.Trim().ToUpper() + num.Trim().ToUpper() +
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() +
                                     byteTransfer.Trim() + transferStart;
 
                                 Thread.Sleep(100);
