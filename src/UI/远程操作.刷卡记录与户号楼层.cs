@@ -130,15 +130,14 @@ namespace 电梯管理系统.UI
                             {
                                 // Frame bytes: four header bytes 0xEB 0x90 0xEB 0x90, then
                                 // elevator, address, length, command and three card bytes.
-                                byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 0, 0, 0 };
-                                s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                s1[8] = Convert.ToByte(kahao1.Trim(), 16);
-                                s1[9] = Convert.ToByte(kahao2.Trim(), 16);
-                                s1[10] = Convert.ToByte(kahao3.Trim(), 16);
-                                byte[] data = s1;
+                                byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 0, 0, 0 };
+                                data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                data[7] = Convert.ToByte(zhiling.Trim(), 16);
+                                data[8] = Convert.ToByte(kahao1.Trim(), 16);
+                                data[9] = Convert.ToByte(kahao2.Trim(), 16);
+                                data[10] = Convert.ToByte(kahao3.Trim(), 16);
                                 serialPort1.Write(data, 0, data.Length);
                                 // 12 becomes "c", is padded to "0c" and upper-cased to "0C". This
                                 // is the length byte the reply must carry.
@@ -251,12 +250,11 @@ namespace 电梯管理系统.UI
                                     {
                                         // The byte after the command is always 1, and the length
                                         // byte is 2.
-                                        byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
-                                        s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                        s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                        s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                        s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                        byte[] data = s1;
+                                        byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
+                                        data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                        data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                        data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                        data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                         serialPort1.Write(data, 0, data.Length);
                                         string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
                                         string cs1 = "87";
@@ -362,12 +360,11 @@ namespace 电梯管理系统.UI
                                     serialPort1.DiscardInBuffer();
                                     // The reset frame has no payload: eight bytes, length 1,
                                     // command 0x08.
-                                    byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0 };
-                                    s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                    s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                    s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                    s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                    byte[] data = s1;
+                                    byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0 };
+                                    data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                    data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                    data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                    data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                     serialPort1.Write(data, 0, data.Length);
                                     // "2" pads to "02"; there is no letter, so no upper-casing is
                                     // needed.
@@ -438,12 +435,11 @@ namespace 电梯管理系统.UI
                                         // Extra DoEvents before each request, on top of the one at
                                         // the end of the pass.
                                         Application.DoEvents();
-                                        byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
-                                        s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                        s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                        s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                        s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                        byte[] data = s1;
+                                        byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
+                                        data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                        data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                        data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                        data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                         serialPort1.Write(data, 0, data.Length);
                                         string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
                                         string cs1 = "87";
