@@ -110,12 +110,11 @@ namespace 电梯管理系统.UI
                         string kahao3 = "00 ";
                         if (this.textBox10.Text.Trim().Length != 0)
                         {
-                            string str1 = this.textBox10.Text;
                             // The card number is sent as three big-endian bytes, so 12345 is
                             // 0x003039 and goes out as 00 30 39. Text that is not a number throws
                             // here, outside the inner try, so the outer catch ends the whole
                             // handler.
-                            string zhi1 = Convert.ToString(Convert.ToInt32(str1), 16).PadLeft(6, '0');
+                            string zhi1 = Convert.ToString(Convert.ToInt32(this.textBox10.Text), 16).PadLeft(6, '0');
                             kahao1 = zhi1.Substring(0, 2) + " ";
                             kahao2 = zhi1.Substring(2, 2) + " ";
                             kahao3 = zhi1.Substring(4, 2) + " ";
@@ -564,11 +563,10 @@ namespace 电梯管理系统.UI
                     string dudu = "01 ";
                     if (this.textBox3.Text.Trim().Length != 0)
                     {
-                        string str1 = this.textBox3.Text;
                         // The room number is sent as three big-endian bytes, so 1201 is 0x0004B1
                         // and goes out as "00 04 b1". With an empty box the room stays 00 00 00
                         // and the flag stays 01.
-                        var huhao1 = Convert.ToString(Convert.ToInt32(str1), 16).PadLeft(6, '0');
+                        var huhao1 = Convert.ToString(Convert.ToInt32(this.textBox3.Text), 16).PadLeft(6, '0');
                         huhao = huhao1.Substring(0, 2) + " " + huhao1.Substring(2, 2) + " " + huhao1.Substring(4, 2) + " ";
                         if (this.radioButton7.Checked)
                         {
