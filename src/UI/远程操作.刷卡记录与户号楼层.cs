@@ -140,8 +140,8 @@ namespace 电梯管理系统.UI
                                 serialPort1.Write(data, 0, data.Length);
                                 // 12 becomes "c", is padded to "0c" and upper-cased to "0C". This
                                 // is the length byte the reply must carry.
-                                string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
-                                string cs1 = "86";
+                                string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
+                                string zhiling1 = "86";
                                 NowDiantiDizhi = j;
                                 NowCaoZuo = "读取某张卡最后刷卡记录";
                                 // The reply must contain this run of text: the same header,
@@ -150,7 +150,7 @@ namespace 电梯管理系统.UI
                                 // same holds for 0x87, 0x88, 0x96 and 0x97 below. The match also
                                 // needs byteToHexStr to give the same letter case and no
                                 // separators.
-                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1;
                                 // There is a fixed 100 ms wait, and then only bytes already
                                 // buffered are read. A reply that arrives later reads as empty,
                                 // which ends the whole handler as a communication failure.
@@ -255,9 +255,9 @@ namespace 电梯管理系统.UI
                                         data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
                                         data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                         serialPort1.Write(data, 0, data.Length);
-                                        string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
-                                        string cs1 = "87";
-                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
+                                        string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
+                                        string zhiling1 = "87";
+                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1;
                                         NowDiantiDizhi = j;
                                         NowCaoZuo = "读取刷卡记录";
                                         System.Threading.Thread.Sleep(100);
@@ -367,13 +367,13 @@ namespace 电梯管理系统.UI
                                     serialPort1.Write(data, 0, data.Length);
                                     // "2" pads to "02"; there is no letter, so no upper-casing is
                                     // needed.
-                                    string qijiandizhi1 = Convert.ToString(2, 16).PadLeft(2, '0');
-                                    string cs1 = "88";
+                                    string chanshupodu1 = Convert.ToString(2, 16).PadLeft(2, '0');
+                                    string zhiling1 = "88";
                                     NowDiantiDizhi = j;
                                     NowCaoZuo = "指针归零";
                                     // A reset reply must carry length 02, command 0x88 and a
                                     // trailing AA byte.
-                                    SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1 + "AA";
+                                    SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
                                     // The wait is longer than the 100 ms used for record reads.
                                     System.Threading.Thread.Sleep(500);
                                     int n = serialPort1.BytesToRead;
@@ -440,9 +440,9 @@ namespace 电梯管理系统.UI
                                         data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
                                         data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                         serialPort1.Write(data, 0, data.Length);
-                                        string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
-                                        string cs1 = "87";
-                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
+                                        string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
+                                        string zhiling1 = "87";
+                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1;
                                         System.Threading.Thread.Sleep(100);
                                         int n = serialPort1.BytesToRead;
                                         byte[] spBackData = new byte[n];
