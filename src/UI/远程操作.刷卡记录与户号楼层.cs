@@ -36,7 +36,7 @@ namespace 电梯管理系统.UI
                     MessageBox.Show("请选择电梯！");
                     return;
                 }
-                int i = 0;
+                int checkedTongxindizhi = 0;
                 for (int j = 1; j <= 10; j++)
                 {
                     // Looks up checkBoxsk1 to checkBoxsk10 by name, so a missing control makes the
@@ -44,10 +44,10 @@ namespace 电梯管理系统.UI
                     // below skip hidden boxes.
                     if ((panel8.Controls["checkBoxsk" + j] as CheckBox).Checked)
                     {
-                        i++;
+                        checkedTongxindizhi++;
                     }
                 }
-                if (i == 0)
+                if (checkedTongxindizhi == 0)
                 {
                     MessageBox.Show("请选择通讯地址！");
                     return;
@@ -534,15 +534,15 @@ namespace 电梯管理系统.UI
                 MessageBox.Show("请选择电梯！");
                 return;
             }
-            int i = 0;
+            int checkedTongxindizhi = 0;
             for (int j = 1; j <= 10; j++)
             {
                 if ((panel6.Controls["checkBoxqj" + j] as CheckBox).Checked)
                 {
-                    i++;
+                    checkedTongxindizhi++;
                 }
             }
-            if (i == 0)
+            if (checkedTongxindizhi == 0)
             {
                 MessageBox.Show("请选择通讯地址！");
                 return;
