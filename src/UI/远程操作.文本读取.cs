@@ -20,7 +20,7 @@ namespace 电梯管理系统.UI
             richTextBox4.Text = "";
             if (textBox7.Text == "")
             {
-                System.Windows.Forms.MessageBox.Show("请选择电梯！");
+                MessageBox.Show("请选择电梯！");
                 return;
             }
             int n = 0;
@@ -34,14 +34,14 @@ namespace 电梯管理系统.UI
             }
             if (n == 0)
             {
-                System.Windows.Forms.MessageBox.Show("请选择通讯地址！");
+                MessageBox.Show("请选择通讯地址！");
                 return;
             }
             
             // Only the card-number mode needs the card box filled; the other two modes ignore it.
             if (radioButton22.Checked && textBox10.Text.Trim() == "")
             {
-                MessageBox.Show("请填写5位数字卡号！", "提示信息", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("请填写5位数字卡号！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 textBox10.Focus();
                 return;
             }
@@ -227,7 +227,7 @@ namespace 电梯管理系统.UI
             {
                 // Catches failures outside the per-address loop, such as the elevator lookup or
                 // the card-number conversion.
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }
