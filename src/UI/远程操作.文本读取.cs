@@ -23,16 +23,16 @@ namespace 电梯管理系统.UI
                 MessageBox.Show("请选择电梯！");
                 return;
             }
-            int n = 0;
+            int checkedTongxindizhi = 0;
             for (int i = 1; i <= 10; i++)
             {
                 CheckBox checkBox = panel8.Controls["checkBoxsk" + i] as CheckBox;
                 if (checkBox.Checked)
                 {
-                    n++;
+                    checkedTongxindizhi++;
                 }
             }
-            if (n == 0)
+            if (checkedTongxindizhi == 0)
             {
                 MessageBox.Show("请选择通讯地址！");
                 return;
@@ -47,27 +47,27 @@ namespace 电梯管理系统.UI
             }
             try
             {
-                String str = "";
-                string str1 = "";
-                string str2 = "";
-                string str3 = "00 ";
+                String zhiling = "";
+                string chanshupodu = "";
+                string qijiandizhi = "";
+                string dianti = "00 ";
                 if (radioButton22.Checked)
                 {
-                    str1 = Convert.ToString(4, 16).PadLeft(2, '0') + " ";
-                    str = "06 ";
+                    chanshupodu = Convert.ToString(4, 16).PadLeft(2, '0') + " ";
+                    zhiling = "06 ";
                     int dtid = DiantiManager.GetDiantiByMc(textBox7.Text).Id;
                     // Convert.ToString(n, 16) gives lowercase hex, so id 10 becomes "0a ". PadLeft
                     // only pads, so ids above 255 give three digits.
-                    str3 = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
-                    string str4 = "00 00 00 ";
+                    dianti = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
+                    string kahao = "00 00 00 ";
                     if (textBox10.Text.Trim().Length > 0)
                     {
                         string ic = textBox10.Text;
                         // Card 12345 becomes "3039", padded to "003039", then split into "00 30 39
                         // ". Non-numeric text throws here, and the outer catch shows the error
                         // before anything is sent.
-                        str4 = Convert.ToString(Convert.ToInt32(ic), 16).PadLeft(6, '0');
-                        str4 = str4.Substring(0, 2) + " " + str4.Substring(2, 2) + " " + str4.Substring(4, 2) + " ";
+                        kahao = Convert.ToString(Convert.ToInt32(ic), 16).PadLeft(6, '0');
+                        kahao = kahao.Substring(0, 2) + " " + kahao.Substring(2, 2) + " " + kahao.Substring(4, 2) + " ";
                     }
                     for (int j = 1; j <= 10; j++)
                     {
@@ -75,8 +75,8 @@ namespace 电梯管理系统.UI
                         if (checkBox.Visible && checkBox.Checked)
                         {
                             // Addresses 1 to 10 are sent as "01" to "0a".
-                            str2 = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
-                            String mytable = "EB 90 EB 90 " + str3 + str2 + str1 + str + str4;
+                            qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
+                            String mytable = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + kahao;
                             try
                             {
                                 // The frame text names the bytes that are sent, like the other
@@ -102,10 +102,10 @@ namespace 电梯管理系统.UI
                                     // and upper-cased like byteToHexStr's text. Contains allows extra
                                     // bytes around it. A non-empty reply without this header shows
                                     // no message at all.
-                                    string str13 = Convert.ToString(12, 16).PadLeft(2, '0') + " ";
-                                    String dd = "86";
-                                    string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd;
-                                    if (richTextBox4.Text.Trim().Contains(str14.Replace(" ", "").ToUpper()))
+                                    string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0') + " ";
+                                    String zhiling1 = "86";
+                                    string huifu = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu1 + zhiling1;
+                                    if (richTextBox4.Text.Trim().Contains(huifu.Replace(" ", "").ToUpper()))
                                     {
                                         MessageBox.Show("电梯" + j.ToString() + "读取成功！");
                                         continue;
@@ -126,18 +126,18 @@ namespace 电梯管理系统.UI
                     // default.
                     if (radioButton24.Checked)
                     {
-                        str1 = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
-                        str = "07 ";
+                        chanshupodu = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
+                        zhiling = "07 ";
                         int dtid = DiantiManager.GetDiantiByMc(textBox7.Text).Id;
-                        str3 = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
+                        dianti = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
                         for (int j = 1; j <= 10; j++)
                         {
                             CheckBox checkBox = panel8.Controls["checkBoxsk" + j] as CheckBox;
                             if (checkBox.Visible && checkBox.Checked)
                             {
-                                str2 = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
+                                qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
                                 // This mode always carries a fixed trailing "01 " parameter.
-                                String mytable = "EB 90 EB 90 " + str3 + str2 + str1 + str + "01 ";
+                                String mytable = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + "01 ";
                                 try
                                 {
                                     byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
@@ -153,10 +153,10 @@ namespace 电梯管理系统.UI
                                     }
                                     else
                                     {
-                                        string str13 = Convert.ToString(12, 16).PadLeft(2, '0') + " ";
-                                        String dd = "87";
-                                        string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd;
-                                        if (richTextBox4.Text.Trim().Contains(str14.Replace(" ", "").ToUpper()))
+                                        string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0') + " ";
+                                        String zhiling1 = "87";
+                                        string huifu = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu1 + zhiling1;
+                                        if (richTextBox4.Text.Trim().Contains(huifu.Replace(" ", "").ToUpper()))
                                         {
                                             MessageBox.Show("电梯" + j.ToString() + "读取成功！");
                                             continue;
@@ -173,17 +173,17 @@ namespace 电梯管理系统.UI
                     }
                     else
                     {
-                        str1 = Convert.ToString(1, 16).PadLeft(2, '0') + " ";
-                        str = "08 ";
+                        chanshupodu = Convert.ToString(1, 16).PadLeft(2, '0') + " ";
+                        zhiling = "08 ";
                         int dtid = DiantiManager.GetDiantiByMc(textBox7.Text).Id;
-                        str3 = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
+                        dianti = Convert.ToString(dtid, 16).PadLeft(2, '0') + " ";
                         for (int j = 1; j <= 10; j++)
                         {
                             CheckBox checkBox = panel8.Controls["checkBoxsk" + j] as CheckBox;
                             if (checkBox.Visible && checkBox.Checked)
                             {
-                                str2 = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
-                                String mytable = "EB 90 EB 90 " + str3 + str2 + str1 + str;
+                                qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
+                                String mytable = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling;
                                 try
                                 {
                                     byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
@@ -202,10 +202,10 @@ namespace 电梯管理系统.UI
                                         // Unlike the other modes, this reply must match exactly
                                         // after trimming. For elevator id 1 and address 3 it is
                                         // "EB90EB9001030288AA".
-                                        string str13 = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
-                                        String dd = "88 ";
-                                        string str14 = "EB 90 EB 90 " + str3 + str2 + str13 + dd + "aa ";
-                                        if (richTextBox4.Text.Trim() == str14.Replace(" ", "").ToUpper())
+                                        string chanshupodu1 = Convert.ToString(2, 16).PadLeft(2, '0') + " ";
+                                        String zhiling1 = "88 ";
+                                        string huifu = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu1 + zhiling1 + "aa ";
+                                        if (richTextBox4.Text.Trim() == huifu.Replace(" ", "").ToUpper())
                                         {
                                             MessageBox.Show("电梯" + j.ToString() + "读取成功！");
                                             continue;
