@@ -942,17 +942,17 @@ namespace 电梯管理系统
             string aa5 = "";
             string aa6 = "";
             string aa7 = "";
-            string sss;
+            string louceng;
 
             // The summary format written here must match the parser in the Load handler.
             // Through-door lifts give "A门: 1 2 B门: 4 ", and plain lifts give " 1 2 ".
             if (groupBox2.Enabled)
             {
-                sss = "A门: ";
+                louceng = "A门: ";
             }
             else 
             {
-                sss = " ";
+                louceng = " ";
             }
             
             // Button index i goes to chunk i / 8, lowest floor first. Example: Zongceng 10 with
@@ -1045,7 +1045,7 @@ namespace 电梯管理系统
                 // non-Yellow colour as 1.
                 if (btna[i].BackColor == Color.SkyBlue)
                 {
-                    sss = sss + btna[i].Text + " ";
+                    louceng = louceng + btna[i].Text + " ";
 
                     //20150530：存储收费功能所选择的收费楼层
                     UserHelper.shoufeilouceng = Convert.ToInt32(btna[i].Text);
@@ -1061,11 +1061,11 @@ namespace 电梯管理系统
             string bb7 = "";
             if (groupBox2.Enabled)
             {
-                sss += "B门: ";
+                louceng += "B门: ";
             }
             else
             {
-                sss += "";
+                louceng += "";
             }
             // This loop also runs for plain lifts. Their hidden B buttons are Yellow, so bb1 to
             // bb7 hold zeros up to diantizongceng.
@@ -1151,7 +1151,7 @@ namespace 电梯管理系统
                 
                 if (btnb[i].BackColor == Color.SkyBlue)
                 {
-                    sss = sss + btnb[i].Text + " ";
+                    louceng = louceng + btnb[i].Text + " ";
                 }
             }
 
@@ -1216,7 +1216,7 @@ namespace 电梯管理系统
             }
             // This is the string later passed back in yixuanlouceng to pre-select floors when the
             // dialog reopens.
-            UserHelper.louceng = sss;
+            UserHelper.louceng = louceng;
             // Setting DialogResult closes a form shown with ShowDialog and returns OK to the
             // caller.
             this.DialogResult = DialogResult.OK;
