@@ -194,27 +194,27 @@ namespace 电梯管理系统.UI
             try
             {
                 string tongxindizhi = "";
-                string dizhi1 = "";
-                string dizhi2 = "";
-                string dizhi3 = "";
+                string zhiling = "";
+                string chanshupodu = "";
+                string menleixing = "";
                 string lujing = "00 ";
                 if (type123)
                 {
 
-                    dizhi2 = Convert.ToString(0x0F, 16).PadLeft(2, '0') + " ";
-                    dizhi1 = "14";
+                    chanshupodu = Convert.ToString(0x0F, 16).PadLeft(2, '0') + " ";
+                    zhiling = "14";
 
                     int did1 = DiantiManager.GetDiantiByMc(this.textBox20.Text).Id;
                     // The elevator Id is sent as one byte, so it must be 0 to 255. For example, Id
                     // 12 becomes "0c ".
                     lujing = Convert.ToString(did1, 16).PadLeft(2, '0') + " ";
 
-                    dizhi3 = "00 ";
+                    menleixing = "00 ";
                     if ((comboBox2.SelectedIndex) != -1)
                     {
                         // comboBox2.Text is padded but never converted, and the byte conversion
                         // reads it as hex. "9" gives 0x09, while "10" gives 0x10, which is 16.
-                        dizhi3 = comboBox2.Text.PadLeft(2, '0') + " ";
+                        menleixing = comboBox2.Text.PadLeft(2, '0') + " ";
                     }
 
                     string kongzhifangshi = "";
@@ -421,9 +421,9 @@ namespace 电梯管理系统.UI
                                                                    Convert.ToByte(0xEB), Convert.ToByte(0x90),
                                                                    Convert.ToByte(lujing.Trim(), 16),
                                                                    Convert.ToByte(tongxindizhi.Trim(), 16),
-                                                                   Convert.ToByte(dizhi2.Trim(), 16),
-                                                                   Convert.ToByte(dizhi1.Trim(), 16),
-                                                                   Convert.ToByte(dizhi3.Trim(), 16),
+                                                                   Convert.ToByte(chanshupodu.Trim(), 16),
+                                                                   Convert.ToByte(zhiling.Trim(), 16),
+                                                                   Convert.ToByte(menleixing.Trim(), 16),
                                                                    Convert.ToByte(kongzhifangshi.Trim(), 16),
                                                                    Convert.ToByte(lc1.Trim(), 16),
                                                                    Convert.ToByte(lc2.Trim(), 16),
@@ -445,11 +445,11 @@ namespace 电梯管理系统.UI
                                 // address, 02 and 94, then AA. For Id 12 and controller 3 that is
                                 // "EB90EB900C030294AA", in upper case like byteToHexStr's text, with
                                 // no separators.
-                                string dz1 = Convert.ToString(0x02, 16).PadLeft(2, '0');
-                                string dz2 = Convert.ToString(0x94, 16);
+                                string chanshupodu1 = Convert.ToString(0x02, 16).PadLeft(2, '0');
+                                string zhiling1 = Convert.ToString(0x94, 16);
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "设置电梯运行时段";
-                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + dz1.Trim() + dz2 + "AA";
+                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
 
                                 //ReciveData接收的数据
                                 System.Threading.Thread.Sleep(100);
@@ -510,16 +510,16 @@ namespace 电梯管理系统.UI
                 }
                 else
                 {
-                    dizhi2 = Convert.ToString(0x14, 16).PadLeft(2, '0') + " ";
-                    dizhi1 = "15";
+                    chanshupodu = Convert.ToString(0x14, 16).PadLeft(2, '0') + " ";
+                    zhiling = "15";
 
                     int did1 = DiantiManager.GetDiantiByMc(this.textBox20.Text).Id;
                     lujing = Convert.ToString(did1, 16).PadLeft(2, '0') + " ";
 
-                    dizhi3 = "00 ";
+                    menleixing = "00 ";
                     if ((comboBox2.SelectedIndex) != -1)
                     {
-                        dizhi3 = comboBox2.Text.PadLeft(2, '0') + " ";
+                        menleixing = comboBox2.Text.PadLeft(2, '0') + " ";
                     }
 
                     string kongzhifangshi = "";
@@ -667,9 +667,9 @@ namespace 电梯管理系统.UI
                                                                    Convert.ToByte(0xEB), Convert.ToByte(0x90),
                                                                    Convert.ToByte(lujing.Trim(), 16),
                                                                    Convert.ToByte(tongxindizhi.Trim(), 16),
-                                                                   Convert.ToByte(dizhi2.Trim(), 16),
-                                                                   Convert.ToByte(dizhi1.Trim(), 16),
-                                                                   Convert.ToByte(dizhi3.Trim(), 16),
+                                                                   Convert.ToByte(chanshupodu.Trim(), 16),
+                                                                   Convert.ToByte(zhiling.Trim(), 16),
+                                                                   Convert.ToByte(menleixing.Trim(), 16),
                                                                    Convert.ToByte(kongzhifangshi.Trim(), 16),                                                                   
                                                                    Convert.ToByte(lc1.Trim(), 16),
                                                                    Convert.ToByte(lc2.Trim(), 16),
@@ -692,13 +692,13 @@ namespace 电梯管理系统.UI
                                 serialPort1.Write(SendDataBytes, 0, SendDataBytes.Length);
 
 
-                                string dz1 = Convert.ToString(0x02, 16).PadLeft(2, '0') + " ";
-                                string dz2 = Convert.ToString(0x95, 16);
+                                string chanshupodu1 = Convert.ToString(0x02, 16).PadLeft(2, '0') + " ";
+                                string zhiling1 = Convert.ToString(0x95, 16);
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "设置日期管理时段";
                                 // The confirmation has the same shape as the daily-window one, but
                                 // with 95 in place of 94.
-                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + dz1.Trim() + dz2 + "AA";
+                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
 
                                 //ReciveData接收的数据
                                 System.Threading.Thread.Sleep(100);
