@@ -189,7 +189,7 @@ namespace 电梯管理系统.UI
                 return;
             }
 
-            bool type123 = radioButton28.Checked;
+            bool yunxingshiduan = radioButton28.Checked;
 
             try
             {
@@ -198,7 +198,7 @@ namespace 电梯管理系统.UI
                 string chanshupodu = "";
                 string menleixing = "";
                 string lujing = "00 ";
-                if (type123)
+                if (yunxingshiduan)
                 {
 
                     chanshupodu = Convert.ToString(0x0F, 16).PadLeft(2, '0') + " ";
