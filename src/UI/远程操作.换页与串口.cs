@@ -343,8 +343,7 @@ namespace 电梯管理系统.UI
             try
             {
                 serialPort1.PortName = UserHelper.yuanchengchuankou;
-                // 0x2580 is 9600 baud.
-                serialPort1.BaudRate = 0x2580;
+                serialPort1.BaudRate = 9600;
                 serialPort1.DataBits = 8;
                 serialPort1.StopBits = StopBits.One;
                 serialPort1.RtsEnable = true;
@@ -388,7 +387,7 @@ namespace 电梯管理系统.UI
                 // The port settings here match button5_Click. Only the log box and the buttons
                 // that get enabled differ.
                 serialPort1.PortName = UserHelper.yuanchengchuankou;
-                serialPort1.BaudRate = 0x2580;
+                serialPort1.BaudRate = 9600;
                 serialPort1.DataBits = 8;
                 serialPort1.StopBits = StopBits.One;
                 serialPort1.RtsEnable = true;
@@ -426,7 +425,7 @@ namespace 电梯管理系统.UI
                 // The port settings here match button5_Click. On success this tab's log and its
                 // command buttons are updated.
                 serialPort1.PortName = UserHelper.yuanchengchuankou;
-                serialPort1.BaudRate = 0x2580;
+                serialPort1.BaudRate = 9600;
                 serialPort1.DataBits = 8;
                 serialPort1.StopBits = StopBits.One;
                 serialPort1.RtsEnable = true;
