@@ -271,7 +271,7 @@ namespace 电梯管理系统.UI
                                             // it stops the loop even when the rest of the reply
                                             // would not match. A non-empty reply shorter than 22
                                             // characters throws here.
-                                            if (ReciveData.Substring(16, 6).ToString().Trim() == "FFFFFF")
+                                            if (ReciveData.Substring(16, 6).Trim() == "FFFFFF")
                                             {
                                                 tempzhi = false;
                                                 break;
@@ -452,7 +452,7 @@ namespace 电梯管理系统.UI
                                         {
                                             // As in the first read loop, FFFFFF ends reading for
                                             // this address before any echo check.
-                                            if (ReciveData.Substring(16, 6).ToString().Trim() == "FFFFFF")
+                                            if (ReciveData.Substring(16, 6).Trim() == "FFFFFF")
                                             {
                                                 tempzhi = false;
                                                 break;
