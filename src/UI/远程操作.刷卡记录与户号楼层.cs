@@ -36,7 +36,7 @@ namespace 电梯管理系统.UI
                     MessageBox.Show("请选择电梯！");
                     return;
                 }
-                int i = 0;
+                int checkedTongxindizhi = 0;
                 for (int j = 1; j <= 10; j++)
                 {
                     // Looks up checkBoxsk1 to checkBoxsk10 by name, so a missing control makes the
@@ -44,10 +44,10 @@ namespace 电梯管理系统.UI
                     // below skip hidden boxes.
                     if ((panel8.Controls["checkBoxsk" + j] as CheckBox).Checked)
                     {
-                        i++;
+                        checkedTongxindizhi++;
                     }
                 }
-                if (i == 0)
+                if (checkedTongxindizhi == 0)
                 {
                     MessageBox.Show("请选择通讯地址！");
                     return;
@@ -110,12 +110,11 @@ namespace 电梯管理系统.UI
                         string kahao3 = "00 ";
                         if (this.textBox10.Text.Trim().Length != 0)
                         {
-                            string str1 = this.textBox10.Text;
                             // The card number is sent as three big-endian bytes, so 12345 is
                             // 0x003039 and goes out as 00 30 39. Text that is not a number throws
                             // here, outside the inner try, so the outer catch ends the whole
                             // handler.
-                            string zhi1 = Convert.ToString(Convert.ToInt32(str1), 16).PadLeft(6, '0');
+                            string zhi1 = Convert.ToString(Convert.ToInt32(this.textBox10.Text), 16).PadLeft(6, '0');
                             kahao1 = zhi1.Substring(0, 2) + " ";
                             kahao2 = zhi1.Substring(2, 2) + " ";
                             kahao3 = zhi1.Substring(4, 2) + " ";
@@ -130,20 +129,19 @@ namespace 电梯管理系统.UI
                             {
                                 // Frame bytes: four header bytes 0xEB 0x90 0xEB 0x90, then
                                 // elevator, address, length, command and three card bytes.
-                                byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 0, 0, 0 };
-                                s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                s1[8] = Convert.ToByte(kahao1.Trim(), 16);
-                                s1[9] = Convert.ToByte(kahao2.Trim(), 16);
-                                s1[10] = Convert.ToByte(kahao3.Trim(), 16);
-                                byte[] data = s1;
+                                byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 0, 0, 0 };
+                                data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                data[7] = Convert.ToByte(zhiling.Trim(), 16);
+                                data[8] = Convert.ToByte(kahao1.Trim(), 16);
+                                data[9] = Convert.ToByte(kahao2.Trim(), 16);
+                                data[10] = Convert.ToByte(kahao3.Trim(), 16);
                                 serialPort1.Write(data, 0, data.Length);
                                 // 12 becomes "c", is padded to "0c" and upper-cased to "0C". This
                                 // is the length byte the reply must carry.
-                                string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
-                                string cs1 = "86";
+                                string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
+                                string zhiling1 = "86";
                                 NowDiantiDizhi = j;
                                 NowCaoZuo = "读取某张卡最后刷卡记录";
                                 // The reply must contain this run of text: the same header,
@@ -152,7 +150,7 @@ namespace 电梯管理系统.UI
                                 // same holds for 0x87, 0x88, 0x96 and 0x97 below. The match also
                                 // needs byteToHexStr to give the same letter case and no
                                 // separators.
-                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1;
                                 // There is a fixed 100 ms wait, and then only bytes already
                                 // buffered are read. A reply that arrives later reads as empty,
                                 // which ends the whole handler as a communication failure.
@@ -251,16 +249,15 @@ namespace 电梯管理系统.UI
                                     {
                                         // The byte after the command is always 1, and the length
                                         // byte is 2.
-                                        byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
-                                        s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                        s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                        s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                        s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                        byte[] data = s1;
+                                        byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
+                                        data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                        data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                        data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                        data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                         serialPort1.Write(data, 0, data.Length);
-                                        string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
-                                        string cs1 = "87";
-                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
+                                        string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
+                                        string zhiling1 = "87";
+                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1;
                                         NowDiantiDizhi = j;
                                         NowCaoZuo = "读取刷卡记录";
                                         System.Threading.Thread.Sleep(100);
@@ -274,7 +271,7 @@ namespace 电梯管理系统.UI
                                             // it stops the loop even when the rest of the reply
                                             // would not match. A non-empty reply shorter than 22
                                             // characters throws here.
-                                            if (ReciveData.Substring(16, 6).ToString().Trim() == "FFFFFF")
+                                            if (ReciveData.Substring(16, 6).Trim() == "FFFFFF")
                                             {
                                                 tempzhi = false;
                                                 break;
@@ -362,22 +359,21 @@ namespace 电梯管理系统.UI
                                     serialPort1.DiscardInBuffer();
                                     // The reset frame has no payload: eight bytes, length 1,
                                     // command 0x08.
-                                    byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0 };
-                                    s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                    s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                    s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                    s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                    byte[] data = s1;
+                                    byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0 };
+                                    data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                    data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                    data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                    data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                     serialPort1.Write(data, 0, data.Length);
                                     // "2" pads to "02"; there is no letter, so no upper-casing is
                                     // needed.
-                                    string qijiandizhi1 = Convert.ToString(2, 16).PadLeft(2, '0');
-                                    string cs1 = "88";
+                                    string chanshupodu1 = Convert.ToString(2, 16).PadLeft(2, '0');
+                                    string zhiling1 = "88";
                                     NowDiantiDizhi = j;
                                     NowCaoZuo = "指针归零";
                                     // A reset reply must carry length 02, command 0x88 and a
                                     // trailing AA byte.
-                                    SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1 + "AA";
+                                    SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
                                     // The wait is longer than the 100 ms used for record reads.
                                     System.Threading.Thread.Sleep(500);
                                     int n = serialPort1.BytesToRead;
@@ -438,16 +434,15 @@ namespace 电梯管理系统.UI
                                         // Extra DoEvents before each request, on top of the one at
                                         // the end of the pass.
                                         Application.DoEvents();
-                                        byte[] s1 = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
-                                        s1[4] = Convert.ToByte(dianti.Trim(), 16);
-                                        s1[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
-                                        s1[6] = Convert.ToByte(chanshupodu.Trim(), 16);
-                                        s1[7] = Convert.ToByte(zhiling.Trim(), 16);
-                                        byte[] data = s1;
+                                        byte[] data = new byte[] { 235, 144, 235, 144, 0, 0, 0, 0, 1 };
+                                        data[4] = Convert.ToByte(dianti.Trim(), 16);
+                                        data[5] = Convert.ToByte(qijiandizhi.Trim(), 16);
+                                        data[6] = Convert.ToByte(chanshupodu.Trim(), 16);
+                                        data[7] = Convert.ToByte(zhiling.Trim(), 16);
                                         serialPort1.Write(data, 0, data.Length);
-                                        string qijiandizhi1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
-                                        string cs1 = "87";
-                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + qijiandizhi1.Trim() + cs1;
+                                        string chanshupodu1 = Convert.ToString(12, 16).PadLeft(2, '0').ToUpper();
+                                        string zhiling1 = "87";
+                                        SendData = "EB90EB90" + dianti.Trim().ToUpper() + qijiandizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1;
                                         System.Threading.Thread.Sleep(100);
                                         int n = serialPort1.BytesToRead;
                                         byte[] spBackData = new byte[n];
@@ -457,7 +452,7 @@ namespace 电梯管理系统.UI
                                         {
                                             // As in the first read loop, FFFFFF ends reading for
                                             // this address before any echo check.
-                                            if (ReciveData.Substring(16, 6).ToString().Trim() == "FFFFFF")
+                                            if (ReciveData.Substring(16, 6).Trim() == "FFFFFF")
                                             {
                                                 tempzhi = false;
                                                 break;
@@ -539,15 +534,15 @@ namespace 电梯管理系统.UI
                 MessageBox.Show("请选择电梯！");
                 return;
             }
-            int i = 0;
+            int checkedTongxindizhi = 0;
             for (int j = 1; j <= 10; j++)
             {
                 if ((panel6.Controls["checkBoxqj" + j] as CheckBox).Checked)
                 {
-                    i++;
+                    checkedTongxindizhi++;
                 }
             }
-            if (i == 0)
+            if (checkedTongxindizhi == 0)
             {
                 MessageBox.Show("请选择通讯地址！");
                 return;
@@ -568,11 +563,10 @@ namespace 电梯管理系统.UI
                     string dudu = "01 ";
                     if (this.textBox3.Text.Trim().Length != 0)
                     {
-                        string str1 = this.textBox3.Text;
                         // The room number is sent as three big-endian bytes, so 1201 is 0x0004B1
                         // and goes out as "00 04 b1". With an empty box the room stays 00 00 00
                         // and the flag stays 01.
-                        var huhao1 = Convert.ToString(Convert.ToInt32(str1), 16).PadLeft(6, '0');
+                        var huhao1 = Convert.ToString(Convert.ToInt32(this.textBox3.Text), 16).PadLeft(6, '0');
                         huhao = huhao1.Substring(0, 2) + " " + huhao1.Substring(2, 2) + " " + huhao1.Substring(4, 2) + " ";
                         if (this.radioButton7.Checked)
                         {
