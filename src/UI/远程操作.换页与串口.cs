@@ -48,26 +48,25 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x10)
+            else if (userByLoginID.Quanxian7 == 16)
             {
-                // Hex and decimal literals are mixed here, so 0x10 is 16 and 0x12 is 18. These are
-                // separate levels from 15, 20, 25 and 30.
+                // 16 and 18 are separate levels from 15, 20, 25 and 30.
                 if (this.tabControl1.SelectedIndex != 4)
                 {
                     this.tabControl1.SelectedIndex = 4;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x12)
+            else if (userByLoginID.Quanxian7 == 18)
             {
-                // Level 0x12 may open tabs 0 and 1.
+                // Level 18 may open tabs 0 and 1.
                 if (this.tabControl1.SelectedIndex > 1)
                 {
                     this.tabControl1.SelectedIndex = 1;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x17)
+            else if (userByLoginID.Quanxian7 == 23)
             {
-                // Level 0x17 may open tabs 0, 2 and 4. Each blocked tab moves to its lower
+                // Level 23 may open tabs 0, 2 and 4. Each blocked tab moves to its lower
                 // neighbour.
                 if (this.tabControl1.SelectedIndex == 1)
                 {
@@ -78,23 +77,23 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 2;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x1b)
+            else if (userByLoginID.Quanxian7 == 27)
             {
                 if ((this.tabControl1.SelectedIndex == 1) || (this.tabControl1.SelectedIndex == 2))
                 {
                     this.tabControl1.SelectedIndex = 0;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x7e)
+            else if (userByLoginID.Quanxian7 == 126)
             {
                 if (((this.tabControl1.SelectedIndex == 1) || (this.tabControl1.SelectedIndex == 2)) || (this.tabControl1.SelectedIndex == 3))
                 {
                     this.tabControl1.SelectedIndex = 0;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x21)
+            else if (userByLoginID.Quanxian7 == 33)
             {
-                // Level 0x21 may open tabs 1 and 2. These checks run in order, so tab 0 is moved
+                // Level 33 may open tabs 1 and 2. These checks run in order, so tab 0 is moved
                 // first and the second check sees the new index.
                 if (this.tabControl1.SelectedIndex == 0)
                 {
@@ -105,9 +104,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 2;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x25)
+            else if (userByLoginID.Quanxian7 == 37)
             {
-                // Level 0x25 may open tabs 1 and 3.
+                // Level 37 may open tabs 1 and 3.
                 if (this.tabControl1.SelectedIndex == 0)
                 {
                     this.tabControl1.SelectedIndex = 1;
@@ -117,9 +116,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x2c)
+            else if (userByLoginID.Quanxian7 == 44)
             {
-                // Level 0x2c may open tabs 2 and 3.
+                // Level 44 may open tabs 2 and 3.
                 if ((this.tabControl1.SelectedIndex == 0) || (this.tabControl1.SelectedIndex == 1))
                 {
                     this.tabControl1.SelectedIndex = 2;
@@ -129,9 +128,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x92)
+            else if (userByLoginID.Quanxian7 == 146)
             {
-                // Level 0x92 may open tabs 2 and 4.
+                // Level 146 may open tabs 2 and 4.
                 if ((this.tabControl1.SelectedIndex == 0) || (this.tabControl1.SelectedIndex == 1))
                 {
                     this.tabControl1.SelectedIndex = 2;
@@ -141,23 +140,23 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 4;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x9c)
+            else if (userByLoginID.Quanxian7 == 156)
             {
                 if (this.tabControl1.SelectedIndex < 3)
                 {
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x38)
+            else if (userByLoginID.Quanxian7 == 56)
             {
                 if (this.tabControl1.SelectedIndex >= 3)
                 {
                     this.tabControl1.SelectedIndex = 2;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x3f)
+            else if (userByLoginID.Quanxian7 == 63)
             {
-                // Level 0x3f may open tabs 0, 1 and 3. Both blocked tabs fall back to 3.
+                // Level 63 may open tabs 0, 1 and 3. Both blocked tabs fall back to 3.
                 if (this.tabControl1.SelectedIndex == 2)
                 {
                     this.tabControl1.SelectedIndex = 3;
@@ -167,9 +166,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xf5)
+            else if (userByLoginID.Quanxian7 == 245)
             {
-                // Level 0xf5 may open tabs 0, 1 and 4.
+                // Level 245 may open tabs 0, 1 and 4.
                 if (this.tabControl1.SelectedIndex == 2)
                 {
                     this.tabControl1.SelectedIndex = 4;
@@ -179,9 +178,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 4;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x45)
+            else if (userByLoginID.Quanxian7 == 69)
             {
-                // Level 0x45 may open tabs 0, 2 and 3.
+                // Level 69 may open tabs 0, 2 and 3.
                 if (this.tabControl1.SelectedIndex == 1)
                 {
                     this.tabControl1.SelectedIndex = 2;
@@ -191,9 +190,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xf6)
+            else if (userByLoginID.Quanxian7 == 246)
             {
-                // Level 0xf6 may open tabs 0, 2 and 4.
+                // Level 246 may open tabs 0, 2 and 4.
                 if (this.tabControl1.SelectedIndex == 1)
                 {
                     this.tabControl1.SelectedIndex = 2;
@@ -203,24 +202,24 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 4;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xf7)
+            else if (userByLoginID.Quanxian7 == 247)
             {
                 if ((this.tabControl1.SelectedIndex == 1) || (this.tabControl1.SelectedIndex == 2))
                 {
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x4b)
+            else if (userByLoginID.Quanxian7 == 75)
             {
-                // Level 0x4b may open tabs 1, 2 and 3.
+                // Level 75 may open tabs 1, 2 and 3.
                 if ((this.tabControl1.SelectedIndex == 0) || (this.tabControl1.SelectedIndex == 4))
                 {
                     this.tabControl1.SelectedIndex = 1;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xf8)
+            else if (userByLoginID.Quanxian7 == 248)
             {
-                // Level 0xf8 may open tabs 1, 2 and 4.
+                // Level 248 may open tabs 1, 2 and 4.
                 if (this.tabControl1.SelectedIndex == 0)
                 {
                     this.tabControl1.SelectedIndex = 1;
@@ -230,9 +229,9 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 4;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xf9)
+            else if (userByLoginID.Quanxian7 == 249)
             {
-                // Level 0xf9 may open tabs 1, 3 and 4.
+                // Level 249 may open tabs 1, 3 and 4.
                 if (this.tabControl1.SelectedIndex == 0)
                 {
                     this.tabControl1.SelectedIndex = 1;
@@ -254,35 +253,35 @@ namespace 电梯管理系统.UI
                     this.tabControl1.SelectedIndex = 2;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0x63)
+            else if (userByLoginID.Quanxian7 == 99)
             {
                 if (this.tabControl1.SelectedIndex == 4)
                 {
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xfb)
+            else if (userByLoginID.Quanxian7 == 251)
             {
                 if (this.tabControl1.SelectedIndex == 3)
                 {
                     this.tabControl1.SelectedIndex = 4;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xf4)
+            else if (userByLoginID.Quanxian7 == 244)
             {
                 if (this.tabControl1.SelectedIndex == 2)
                 {
                     this.tabControl1.SelectedIndex = 3;
                 }
             }
-            else if (userByLoginID.Quanxian7 == 0xfc)
+            else if (userByLoginID.Quanxian7 == 252)
             {
                 if (this.tabControl1.SelectedIndex == 1)
                 {
                     this.tabControl1.SelectedIndex = 2;
                 }
             }
-            else if ((userByLoginID.Quanxian7 == 0xfd) && (this.tabControl1.SelectedIndex == 0))
+            else if ((userByLoginID.Quanxian7 == 253) && (this.tabControl1.SelectedIndex == 0))
             {
                 this.tabControl1.SelectedIndex = 1;
             }
