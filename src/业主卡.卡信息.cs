@@ -47,8 +47,7 @@ namespace 电梯管理系统
         public static void GetKaXin(string kahao, 
             RichTextBox rtb1, string[] kaxx)
         {
-            电梯管理系统.Model.Yezhuka yyk =  
-                电梯管理系统.BLL.YezhukaManager.GetYezhukaByKahao(kahao);
+            Yezhuka yyk = YezhukaManager.GetYezhukaByKahao(kahao);
             // With no database record for this card number, nothing is decoded and only the
             // not-found message is shown.
             if (yyk == null)
@@ -287,8 +286,7 @@ namespace 电梯管理系统
                     new Converter<char, string>(delegate(char c) { return Char.ToString(c); }));
                 diantik7 = String.Join("", strArr);
 
-                电梯管理系统.Model.Dianti dyhs1 = 
-                    电梯管理系统.BLL.DiantiManager.GetDiantiByID(diantiid1);
+                Dianti dyhs1 = DiantiManager.GetDiantiByID(diantiid1);
                 // An ID with no matching lift record leaves both the name and the floors empty,
                 // even though the slot is set.
                 if (dyhs1 != null)
@@ -480,8 +478,7 @@ namespace 电梯管理系统
                     new Converter<char, string>(delegate(char c) { return Char.ToString(c); }));
                 diantik7 = String.Join("", strArr);
 
-                电梯管理系统.Model.Dianti dyhs1 = 
-                    电梯管理系统.BLL.DiantiManager.GetDiantiByID(diantiid2);
+                Dianti dyhs1 = DiantiManager.GetDiantiByID(diantiid2);
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan22 += dyhs1.Name;
@@ -663,8 +660,7 @@ namespace 电梯管理系统
                     new Converter<char, string>(delegate(char c) { return Char.ToString(c); }));
                 diantik7 = String.Join("", strArr);
 
-                电梯管理系统.Model.Dianti dyhs1 = 
-                    电梯管理系统.BLL.DiantiManager.GetDiantiByID(diantiid3);
+                Dianti dyhs1 = DiantiManager.GetDiantiByID(diantiid3);
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan33 = dyhs1.Name;
@@ -863,8 +859,7 @@ namespace 电梯管理系统
         /// </summary>
         private void label90_TextChanged(object sender, EventArgs e)
         {
-            电梯管理系统.Model.Yezhuka yyk = 
-                电梯管理系统.BLL.YezhukaManager.GetYezhukaByKahao(lblyz90.Text);
+            Yezhuka yyk = YezhukaManager.GetYezhukaByKahao(lblyz90.Text);
             if (yyk == null)
             {
                 richTextBox4.Text = "不存在此卡号信息！";
@@ -955,14 +950,14 @@ namespace 电梯管理系统
                 MainFrm.f.ReadCardID(MainFrm.usb);
                 while (_CurrentCardID == "")
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                 }
             }
             catch (Exception ex)
             {
                 // A failure to start the read is only shown to the user. The method then returns
                 // as normal, and _CurrentCardID may still be empty.
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }
