@@ -15,7 +15,7 @@ namespace 电梯管理系统
         private void button17_Click(object sender, EventArgs e)
         {
             this.GetCardIdToMemery();
-            电梯管理系统.Model.Yezhuka yz = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
+            Yezhuka yz = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
             if (yz != null)
             {
                 // Sets the floor used for the fee lookup further down, so this must run before the
@@ -98,7 +98,7 @@ namespace 电梯管理系统
 
                 // If no record exists for this card number, yezhuka is null. Reading Dijicibuban
                 // below then throws, and the catch reports it.
-                电梯管理系统.Model.Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
+                Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
 
                 string a1 = "10 ";
                 string a2 = txtyz49.Text;
@@ -194,7 +194,7 @@ namespace 电梯管理系统
                     {
                         double shoufei = Convert.ToDouble(txtyz48.Text);
                         double danciShF = 0;
-                        电梯管理系统.Model.Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
+                        Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                         if (sf != null)
                         {
                             danciShF = Convert.ToDouble(sf.DanciShoufei);
