@@ -672,7 +672,7 @@ namespace 电梯管理系统
                 // The dongle serial is sent as two bytes. Serials above 0xFFFF produce more than
                 // four hex digits, and then only the first four are used.
                 string GD = UserHelper.xuliehao;
-                GD = System.Convert.ToString(System.Convert.ToInt32(GD), 16).PadLeft(4, '0');
+                GD = Convert.ToString(Convert.ToInt32(GD), 16).PadLeft(4, '0');
                 GD = GD.Substring(0, 2) + " " + GD.Substring(2, 2) + " ";
 
                 // The order of the segments is the card layout. The fields that follow are
@@ -838,7 +838,7 @@ namespace 电梯管理系统
             {
                 // A 16-bit date field comes out as up to four hex digits with a trailing space.
                 // The callers then pad and re-split it into byte pairs.
-                str1 = System.Convert.ToString(System.Convert.ToInt32(str, 2), 16);
+                str1 = Convert.ToString(Convert.ToInt32(str, 2), 16);
                 str1 = str1.PadLeft(2, '0') + " ";
             }
 
@@ -860,7 +860,7 @@ namespace 电梯管理系统
             {
                 char[] arr = bits.ToCharArray();
                 Array.Reverse(arr);
-                str1 = System.Convert.ToString(System.Convert.ToInt64(new string(arr), 2), 16);
+                str1 = Convert.ToString(Convert.ToInt64(new string(arr), 2), 16);
                 str1 = str1.PadLeft(2, '0') + " ";
             }
 
