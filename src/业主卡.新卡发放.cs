@@ -80,7 +80,7 @@ namespace 电梯管理系统
                         this.txtyz12.Focus();
                         return;
                     }
-                    danciChongzhi_Final = Convert.ToString(Convert.ToInt32(txtyz12.Text.ToString()), 16);
+                    danciChongzhi_Final = Convert.ToString(Convert.ToInt32(txtyz12.Text), 16);
 
                 }
                 else //按单次扣费金额充值
@@ -92,7 +92,7 @@ namespace 电梯管理系统
                         this.txtyz11.Focus();
                         return;
                     }
-                    double money = Convert.ToDouble(this.txtyz11.Text.ToString());
+                    double money = Convert.ToDouble(this.txtyz11.Text);
                     double dancidikou = 0.0;
                     Shoufeibiaozhun lcsf = ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                     if (lcsf != null)
@@ -488,12 +488,12 @@ namespace 电梯管理系统
                 {
                     if (rdbyz6.Checked == true)//按次数充值
                     {
-                        chengtidikouMoney = Convert.ToString(Convert.ToInt32(txtyz12.Text.ToString()), 16).PadLeft(6, '0');
+                        chengtidikouMoney = Convert.ToString(Convert.ToInt32(txtyz12.Text), 16).PadLeft(6, '0');
                         chengtidikouMoney = chengtidikouMoney.Substring(0, 2) + " " + chengtidikouMoney.Substring(2, 2) + " " + chengtidikouMoney.Substring(4, 2) + " ";
                     }
                     else //按单次扣费金额充值
                     {
-                        double money = Convert.ToDouble(this.txtyz11.Text.ToString());
+                        double money = Convert.ToDouble(this.txtyz11.Text);
                         double dancidikou = 0.0;
                         Shoufeibiaozhun lcsf = ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                         if (lcsf != null)
