@@ -679,7 +679,7 @@ namespace 电梯管理系统
                 }
                 catch (Exception ff)
                 {
-                    System.Windows.Forms.MessageBox.Show(ff.Message);
+                    MessageBox.Show(ff.Message);
                 }
             }
 
