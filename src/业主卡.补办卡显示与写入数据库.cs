@@ -723,10 +723,7 @@ namespace 电梯管理系统
                 string tempjieshu = dateTimePicker9.Text;
                 // The picker text is expected to look like "yyyy-MM-dd". Any other format or
                 // separator makes the indexing or parsing below throw.
-                string[] kaiqi = tempkaiqi.Split(new char[]
-				{
-					'-'
-				});
+                string[] kaiqi = tempkaiqi.Split('-');
                 // Substring(2) keeps the two-digit year, so the range is 0 to 99, which fits in 7
                 // bits.
                 string kxlc1 = kaiqi[0].Substring(2);
@@ -738,10 +735,7 @@ namespace 电梯管理系统
                 kxlc2 = Convert.ToString(Convert.ToInt32(kxlc2), 2).PadLeft(4, '0');
                 kxlc3 = Convert.ToString(Convert.ToInt32(kxlc3), 2).PadLeft(5, '0');
                 string tempkaishi = kxlc1 + kxlc2 + kxlc3;
-                string[] jieshu = tempjieshu.Split(new char[]
-				{
-					'-'
-				});
+                string[] jieshu = tempjieshu.Split('-');
                 string temp1 = jieshu[0].Substring(2);
                 string temp2 = jieshu[1];
                 string temp3 = jieshu[2];
