@@ -903,8 +903,7 @@ namespace 电梯管理系统
             if (rb5.Checked)
             {
                 xinxi += "期限限制： 是\n";
-                string text = xinxi;
-                xinxi = text + "期限起止： " + dtp1.Text + "\n           至\n           " + dtp2.Text + "\n";
+                xinxi = xinxi + "期限起止： " + dtp1.Text + "\n           至\n           " + dtp2.Text + "\n";
             }
             else
             {
@@ -952,8 +951,7 @@ namespace 电梯管理系统
             if (rb7.Checked)
             {
                 xinxi += "时段限制： 是\n";
-                string text = xinxi;
-                xinxi = text + "时段起止： " + dud1.Text + "至" + dud2.Text + "\n";
+                xinxi = xinxi + "时段起止： " + dud1.Text + "至" + dud2.Text + "\n";
             }
             else
             {
