@@ -869,7 +869,7 @@ namespace 电梯管理系统
             if (rb3.Checked)
             {
                 int xianshicishu = 0;
-                double year = Convert.ToDouble(tb5.Text);
+                double jine = Convert.ToDouble(tb5.Text);
                 double yongtiShoufei = 0;
 
                 Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
@@ -880,7 +880,7 @@ namespace 电梯管理系统
                     // Math.Floor to the rides paid for. For example, 100 / 30 = 3.33 gives 3, and
                     // 29 / 10 = 2.9 gives 2. A fee of 0 gives infinity, and the conversion then
                     // throws an OverflowException.
-                    double temp = year / yongtiShoufei;
+                    double temp = jine / yongtiShoufei;
                     // If no fee standard exists for the charged floor, the count stays 0.
                     xianshicishu = Convert.ToInt32(Math.Floor(temp));
                 }
