@@ -897,19 +897,19 @@ namespace 电梯管理系统
                 dateTimePicker10.Value = yyk.Youxiaoqiqishishijian;
                 dateTimePicker9.Value = yyk.Youxiaoqijieshushijian;
             }
-            string str2 = "";
-            int id = yyk.Dijicibuban;
+            string bubanka = "";
+            int buban = yyk.Dijicibuban;
             // A reissue count of 0 means an original card. Any other value marks a reissued card
             // and is shown as its number.
-            if (id == 0)
+            if (buban == 0)
             {
-                str2 = "非补办卡";
+                bubanka = "非补办卡";
             }
             else
             {
-                str2 = "补办卡";
+                bubanka = "补办卡";
             }
-            richTextBox4.Text = GetInfoQita(yyk.Xuliehao, yyk.Yezhumenpai, str2, yyk.Dijicibuban.ToString(), 
+            richTextBox4.Text = GetInfoQita(yyk.Xuliehao, yyk.Yezhumenpai, bubanka, yyk.Dijicibuban.ToString(), 
                 yyk.Zhikaren, yyk.Zhikariqi.ToString("yyyy-MM-dd HH:mm"));
         }
 
