@@ -146,16 +146,16 @@ namespace 电梯管理系统
                     string[] Kxx = str.Split(' ');
 
                     //验证序列号
-                    string D哪布纪 = Kxx[6].PadLeft(2, '0') + Kxx[7].PadLeft(2, '0');
+                    string xuliehao = Kxx[6].PadLeft(2, '0') + Kxx[7].PadLeft(2, '0');
                     // The two hex bytes at positions 6 and 7 form the estate serial, and each is
                     // padded to two digits first so that a single-digit byte still takes its own
                     // place. For example, "1" and "e2" become "01e2", which is 482 in decimal and
                     // is compared as "000482".
-                    int ff = Convert.ToInt32(D哪布纪, 16);
-                    D哪布纪 = ff.ToString().PadLeft(6, '0');
+                    int xuliehaoShu = Convert.ToInt32(xuliehao, 16);
+                    xuliehao = xuliehaoShu.ToString().PadLeft(6, '0');
                     // A card whose serial differs from this estate's serial stops here, so the
                     // card-type handling below only ever runs for cards of this estate.
-                    if (D哪布纪 != UserHelper.xuliehao)
+                    if (xuliehao != UserHelper.xuliehao)
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
