@@ -535,8 +535,8 @@ namespace 电梯管理系统
 
                 try
                 {
-                    Model.User user4 = BLL.UserManager.GetUserByLoginID(UserHelper.username);
-                    int xianshujie = user4.Chongzhishangxian;
+                    Model.User user = BLL.UserManager.GetUserByLoginID(UserHelper.username);
+                    int xianshujie = user.Chongzhishangxian;
                     // An amount too large for Int32 throws here and is over the limit as well. A
                     // non-numeric amount or a missing user shows its own error.
                     if (Convert.ToInt32(txtyz54.Text) > xianshujie)
@@ -562,26 +562,26 @@ namespace 电梯管理系统
                 try
                 {
                     string shuju = "";
-                    double shijian = Convert.ToDouble(txtyz54.Text);
-                    double chongZhi = 0;
+                    double jine = Convert.ToDouble(txtyz54.Text);
+                    double danciShoufei = 0;
                     // A card on lblyz90 that was not found has been refused above, so
                     // UserHelper.shoufeilouceng is this card's charge floor.
                     Model.Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                     if (sf != null)
                     {
-                        chongZhi = Convert.ToDouble(sf.DanciShoufei);
+                        danciShoufei = Convert.ToDouble(sf.DanciShoufei);
                         // The top-up amount is divided by the per-ride charge of the card's charge
                         // floor, so the card stores a number of rides rather than money.
                         // Math.Floor rounds the quotient down to the whole rides paid for, so 2.5
                         // and 2.9 rides both become 2. A charge of zero gives an infinite or NaN
                         // quotient; the conversion then throws, and the catch at the end of this
                         // method shows the message.
-                        double ff = shijian / chongZhi;
+                        double cishu = jine / danciShoufei;
                         // Worked example: a top-up of 100 with a per-ride charge of 5 gives 20,
                         // which is 0x14, padded to "00000014" and then split into "00 00 00 14 ".
                         // The ride count is written to the card as four hex bytes, high byte
                         // first.
-                        shuju = Convert.ToString(Convert.ToInt32(Math.Floor(ff)), 16).PadLeft(8, '0');
+                        shuju = Convert.ToString(Convert.ToInt32(Math.Floor(cishu)), 16).PadLeft(8, '0');
                         shuju = "" + shuju.Substring(0, 2) + " " + shuju.Substring(2, 2) + " " + shuju.Substring(4, 2) + " " + shuju.Substring(6, 2) + " ";
                     }
                     else
@@ -677,9 +677,9 @@ namespace 电梯管理系统
 
                     }
                 }
-                catch (Exception ff)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ff.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
 
