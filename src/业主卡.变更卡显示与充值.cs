@@ -594,8 +594,7 @@ namespace 电梯管理系统
                     caozuo = "UserChongZhi";
                     // The card is written before the database is touched. A null return stops
                     // everything after this point, so nothing is logged for a failed write.
-                    UsbLibrary.SpecifiedDevice piaozhongshijian = MainFrm.f.UserChongZhi(MainFrm.usb, UserHelper.shanqu1, shuju.Trim());
-                    if (piaozhongshijian != null)
+                    if (MainFrm.f.UserChongZhi(MainFrm.usb, UserHelper.shanqu1, shuju.Trim()) != null)
                     {
                         Model.Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(kahao);
                         if (yezhuka != null)
