@@ -647,23 +647,23 @@ namespace 电梯管理系统
 			}
 			if (tabctlyz.SelectedIndex == 0)
 			{
-				string text = "";
+				string kahao = "";
 				// The next card number takes the larger of the two highest issued numbers. That
 				// keeps resident cards and manager cards in one numbering sequence and apart from
 				// each other.
-				int maxKahao = YezhukaManager.GetMaxKahao();
-				int maxKahao2 = GuanlirenkaManager.GetMaxKahao();
-				if (maxKahao > maxKahao2)
+				int maxYezhuKahao = YezhukaManager.GetMaxKahao();
+				int maxGuanliKahao = GuanlirenkaManager.GetMaxKahao();
+				if (maxYezhuKahao > maxGuanliKahao)
 				{
-					text = maxKahao.ToString();
+					kahao = maxYezhuKahao.ToString();
 				}
 				else
 				{
-					text = maxKahao2.ToString();
+					kahao = maxGuanliKahao.ToString();
 				}
 				// Pads to five digits, so a highest number of 42 shows as "00042". Numbers with
 				// more than five digits are shown unpadded and not cut.
-				txtyz4.Text = text.PadLeft(5, '0');
+				txtyz4.Text = kahao.PadLeft(5, '0');
 			}
 			// Puts each option group on this tab back to its default choice. Their CheckedChanged
 			// handlers then set which inputs are enabled.
@@ -809,18 +809,18 @@ namespace 电梯管理系统
 			// already selected, so the next card number is filled in here as well.
 			if (tabctlyz.SelectedIndex == 0)
 			{
-				string text = "";
-				int maxKahao = YezhukaManager.GetMaxKahao();
-				int maxKahao2 = GuanlirenkaManager.GetMaxKahao();
-				if (maxKahao > maxKahao2)
+				string kahao = "";
+				int maxYezhuKahao = YezhukaManager.GetMaxKahao();
+				int maxGuanliKahao = GuanlirenkaManager.GetMaxKahao();
+				if (maxYezhuKahao > maxGuanliKahao)
 				{
-					text = maxKahao.ToString();
+					kahao = maxYezhuKahao.ToString();
 				}
 				else
 				{
-					text = maxKahao2.ToString();
+					kahao = maxGuanliKahao.ToString();
 				}
-				txtyz4.Text = text.PadLeft(5, '0');
+				txtyz4.Text = kahao.PadLeft(5, '0');
 			}
 			ImeFullTohalf.SetIme(this);
 		}
