@@ -618,56 +618,56 @@ namespace 电梯管理系统
                 // Flag bits, from the highest set bit down: VIP, validity period, prepaid or ride
                 // count, second elevator present, and floor-select mode. Zeros pad the string on
                 // the left to 8 bits.
-                string str27 = "";
+                string biaozhiwei = "";
                 if (rdbyz48.Checked)
                 {
-                    str27 += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    str27 += "0";
+                    biaozhiwei += "0";
                 }
 
                 if (rdbyz16.Checked)
                 {
-                    str27 += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    str27 += "0";
+                    biaozhiwei += "0";
                 }
 
                 if (rdbyz17.Checked || rdbyz18.Checked)
                 {
-                    str27 += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    str27 += "0";
+                    biaozhiwei += "0";
                 }
 
                 // The second-elevator flag follows txtyz17 the same way the second elevator block
                 // below does. This keeps the flag and the appended data in step.
                 if (txtyz17.Text.Length == 0)
                 {
-                    str27 += "0";
+                    biaozhiwei += "0";
                 }
                 else
                 {
-                    str27 += "1";
+                    biaozhiwei += "1";
                 }
 
                 if (rdbyz22.Checked)
                 {
-                    str27 += "0";
+                    biaozhiwei += "0";
                 }
                 else
                 {
-                    str27 += "1";
+                    biaozhiwei += "1";
                 }
 
-                str27 = str27.PadLeft(8, '0');
-                str27 = Getkxlc(str27);
+                biaozhiwei = biaozhiwei.PadLeft(8, '0');
+                biaozhiwei = Getkxlc(biaozhiwei);
 
                 //序列号
                 string xuliehao = UserHelper.xuliehao;
@@ -679,7 +679,7 @@ namespace 电梯管理系统
                 // The order of the fields is the card layout. Every fixed field ends with a
                 // space-separated byte, and reordering or resizing any of them shifts everything
                 // after it.
-                string w = ICCard.ICWriteDataHead + xuliehao + strKH + loucengfanghao + diti + dkxlc + chongzhicishu + fdjs + ykf + vip + lcxs + jizhunlevel + str27;
+                string w = ICCard.ICWriteDataHead + xuliehao + strKH + loucengfanghao + diti + dkxlc + chongzhicishu + fdjs + ykf + vip + lcxs + jizhunlevel + biaozhiwei;
 
                 // Elevator 2 is appended only when its name is set. Elevator 3 is appended only
                 // inside this block, so a third elevator without a second one is not written to
