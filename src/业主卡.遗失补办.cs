@@ -100,41 +100,41 @@ namespace 电梯管理系统
                 // below then throws, and the catch reports it.
                 Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
 
-                string a1 = "10 ";
-                string a2 = txtyz49.Text;
-                string a3 = "";
+                string qianzhui = "10 ";
+                string kahao = txtyz49.Text;
+                string kahaoshiliu = "";
                 // Card numbers above 65535 take three bytes: five hex digits with a leading "1".
                 // For example, 70000 becomes 11170, then "111170", then "11 11 70 ". Smaller
                 // numbers take two bytes behind the fixed "10 " byte, so 1000 becomes "10 03 e8 ".
                 // Both forms are three bytes long. Numbers of 0x100000 or more give more than six
                 // digits, and the slices then drop the low ones.
-                if (Convert.ToInt32(a2.Trim()) > 65535)
+                if (Convert.ToInt32(kahao.Trim()) > 65535)
                 {
                     // Convert.ToString with base 16 gives lowercase digits.
-                    a3 = Convert.ToString(Convert.ToInt32(a2), 16).PadLeft(5, '0');
-                    a3 = "1" + a3;
-                    a3 = a3.Substring(0, 2) + " " + a3.Substring(2, 2) + " " + a3.Substring(4, 2) + " ";
+                    kahaoshiliu = Convert.ToString(Convert.ToInt32(kahao), 16).PadLeft(5, '0');
+                    kahaoshiliu = "1" + kahaoshiliu;
+                    kahaoshiliu = kahaoshiliu.Substring(0, 2) + " " + kahaoshiliu.Substring(2, 2) + " " + kahaoshiliu.Substring(4, 2) + " ";
                 }
                 else
                 {
-                    a3 = Convert.ToString(Convert.ToInt32(a2), 16).PadLeft(4, '0');
-                    a3 = a3.Substring(0, 2) + " " + a3.Substring(2, 2) + " ";
-                    a3 = a1 + a3;
+                    kahaoshiliu = Convert.ToString(Convert.ToInt32(kahao), 16).PadLeft(4, '0');
+                    kahaoshiliu = kahaoshiliu.Substring(0, 2) + " " + kahaoshiliu.Substring(2, 2) + " ";
+                    kahaoshiliu = qianzhui + kahaoshiliu;
                 }
 
                 // txtyz51 must hold at least four decimal digits. Each pair becomes one byte, so
                 // "1230" gives "0c 1e ".
-                string a4 = Convert.ToString(Convert.ToInt32(txtyz51.Text.Substring(0, 2)), 16).PadLeft(2, '0');
-                string a5 = Convert.ToString(Convert.ToInt32(txtyz51.Text.Substring(2, 2)), 16).PadLeft(2, '0');
+                string louceng = Convert.ToString(Convert.ToInt32(txtyz51.Text.Substring(0, 2)), 16).PadLeft(2, '0');
+                string fanghao = Convert.ToString(Convert.ToInt32(txtyz51.Text.Substring(2, 2)), 16).PadLeft(2, '0');
 
-                string a6 = a4 + " " + a5 + " ";
+                string loucengfanghao = louceng + " " + fanghao + " ";
 
                 // GetDiantiByMc is called twice for the same name. If the name is not found, this
                 // line or the next throws into the catch.
                 int dianti0 = BLL.DiantiManager.GetDiantiByMc(txtyz45.Text).Id;
-                string a7 = Convert.ToString(dianti0, 16).PadLeft(2, '0') + " ";
+                string dianti1Hao = Convert.ToString(dianti0, 16).PadLeft(2, '0') + " ";
 
-                string a8 = "";
+                string dianti1Louceng = "";
                 string type0 = "普通电梯";
                 if (BLL.DiantiManager.GetDiantiByMc(txtyz45.Text).Type == true) { type0 = "贯通门电梯"; }
                 // An ordinary elevator sends its seven floor masks as they are, from the 56 group
@@ -148,7 +148,7 @@ namespace 电梯管理系统
                     string a85 = GetDkxlc(UserHelper.dianti1Amen24);
                     string a86 = GetDkxlc(UserHelper.dianti1Amen16);
                     string a87 = GetDkxlc(UserHelper.dianti1Amen8);
-                    a8 = a81 + a82 + a83 + a84 + a85 + a86 + a87;
+                    dianti1Louceng = a81 + a82 + a83 + a84 + a85 + a86 + a87;
                 }
                 else
                 {
@@ -175,20 +175,20 @@ namespace 电梯管理系统
                         {
                             ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
                         }
-                        a8 = GetDkxlc(ddd).Trim().PadLeft(14, '0');
-                        a8 = a8.Substring(0, 2) + " " + a8.Substring(2, 2) + " " + a8.Substring(4, 2) + " " + a8.Substring(6, 2) + " " + a8.Substring(8, 2) + " " + a8.Substring(10, 2) + " " + a8.Substring(12, 2) + " ";
+                        dianti1Louceng = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                        dianti1Louceng = dianti1Louceng.Substring(0, 2) + " " + dianti1Louceng.Substring(2, 2) + " " + dianti1Louceng.Substring(4, 2) + " " + dianti1Louceng.Substring(6, 2) + " " + dianti1Louceng.Substring(8, 2) + " " + dianti1Louceng.Substring(10, 2) + " " + dianti1Louceng.Substring(12, 2) + " ";
                     }
                 }
 
-                string a9 = "";
+                string chongzhicishu = "";
                 // rdbyz39 sends the entered count directly. rdbyz40 converts a money amount into a
                 // number of rides. Both fill 3 bytes, so the largest value is 0xFFFFFF.
                 if (rdbyz40.Checked || rdbyz39.Checked)
                 {
                     if (rdbyz39.Checked)
                     {
-                        string a91 = Convert.ToString(Convert.ToInt32(txtyz47.Text), 16).PadLeft(6, '0');
-                        a9 = a91.Substring(0, 2) + " " + a91.Substring(2, 2) + " " + a91.Substring(4, 2) + " ";
+                        string cishuShiliu = Convert.ToString(Convert.ToInt32(txtyz47.Text), 16).PadLeft(6, '0');
+                        chongzhicishu = cishuShiliu.Substring(0, 2) + " " + cishuShiliu.Substring(2, 2) + " " + cishuShiliu.Substring(4, 2) + " ";
                     }
                     else
                     {
@@ -203,21 +203,21 @@ namespace 电梯管理系统
                             // 16.67 gives 16, and 2.5 gives 2. A fee standard of zero gives an
                             // infinite count, which throws OverflowException.
                             double cishu = shoufei / danciShF;
-                            a9 = Convert.ToString(Convert.ToInt32(Math.Floor(cishu)), 16).PadLeft(6, '0');
-                            a9 = a9.Substring(0, 2) + " " + a9.Substring(2, 2) + " " + a9.Substring(4, 2) + " ";
+                            chongzhicishu = Convert.ToString(Convert.ToInt32(Math.Floor(cishu)), 16).PadLeft(6, '0');
+                            chongzhicishu = chongzhicishu.Substring(0, 2) + " " + chongzhicishu.Substring(2, 2) + " " + chongzhicishu.Substring(4, 2) + " ";
                         }
                         else
                         {
-                            a9 = "00 00 00 ";
+                            chongzhicishu = "00 00 00 ";
                         }
                     }
                 }
                 else
                 {
-                    a9 = "00 00 00 ";
+                    chongzhicishu = "00 00 00 ";
                 }
 
-                string a10 = "";
+                string youxiaoqi = "";
                 if (rdbyz38.Checked)
                 {
                     // The date text is split on '-', so the picker must show yyyy-MM-dd. Each date
@@ -244,16 +244,16 @@ namespace 电梯管理系统
                     // The two dates give four hex digits each, 4 bytes in all.
                     ddsy = Getkxlc(ddsy).PadLeft(4, '0');
                     ddsy2 = Getkxlc(ddsy2).PadLeft(4, '0');
-                    a10 = ddsy.Trim() + ddsy2.Trim();
-                    a10 = a10.Substring(0, 2) + " " + a10.Substring(2, 2) + " " + a10.Substring(4, 2) + " " + a10.Substring(6, 2) + " ";
+                    youxiaoqi = ddsy.Trim() + ddsy2.Trim();
+                    youxiaoqi = youxiaoqi.Substring(0, 2) + " " + youxiaoqi.Substring(2, 2) + " " + youxiaoqi.Substring(4, 2) + " " + youxiaoqi.Substring(6, 2) + " ";
 
                 }
                 else
                 {
-                    a10 = "00 00 00 00 ";
+                    youxiaoqi = "00 00 00 00 ";
                 }
 
-                string a11 = "";
+                string shiduan = "";
                 if (rdbyz35.Checked)
                 {
                     // The time must read HH:mm. The hour takes 5 bits and the minute 6, so 08:30
@@ -272,18 +272,18 @@ namespace 电梯管理系统
                     sipi11 = Convert.ToString(Convert.ToInt32(sipi11), 2).PadLeft(6, '0');
                     string gzsy22 = sipi00 + sipi11;
 
-                    a11 = gzsy + gzsy22;
-                    a11 = Getkxlc(a11).Trim().PadLeft(6, '0');
-                    a11 = a11.Substring(0, 2) + " " + a11.Substring(2, 2) + " " + a11.Substring(4, 2) + " ";
+                    shiduan = gzsy + gzsy22;
+                    shiduan = Getkxlc(shiduan).Trim().PadLeft(6, '0');
+                    shiduan = shiduan.Substring(0, 2) + " " + shiduan.Substring(2, 2) + " " + shiduan.Substring(4, 2) + " ";
                 }
                 else
                 {
-                    a11 = "00 00 00 ";
+                    shiduan = "00 00 00 ";
                 }
 
                 // This second time window defaults to zeros when it is not selected, just like the
                 // first.
-                string a12 = "00 00 00 ";
+                string vipShiduan = "00 00 00 ";
                 if (rdbyz50.Checked)
                 {
                     string[] sipps = domainUpDown14.Text.Split(':');
@@ -300,90 +300,90 @@ namespace 电梯管理系统
                     sipi110 = Convert.ToString(Convert.ToInt32(sipi110), 2).PadLeft(6, '0');
                     string gzsyyy = sipi000 + sipi110;
 
-                    a12 = gzsyy + gzsyyy;
-                    a12 = Getkxlc(a12).Trim().PadLeft(6, '0');
-                    a12 = a12.Substring(0, 2) + " " + a12.Substring(2, 2) + " " + a12.Substring(4, 2) + " ";
+                    vipShiduan = gzsyy + gzsyyy;
+                    vipShiduan = Getkxlc(vipShiduan).Trim().PadLeft(6, '0');
+                    vipShiduan = vipShiduan.Substring(0, 2) + " " + vipShiduan.Substring(2, 2) + " " + vipShiduan.Substring(4, 2) + " ";
                 }
 
-                string a14 = "";
+                string xingqi = "";
                 if (rdbyz36.Checked)
                 {
-                    a14 = tempyongtixingqi;
-                    a14 = Getkxlc(a14);
+                    xingqi = tempyongtixingqi;
+                    xingqi = Getkxlc(xingqi);
                 }
                 else
                 {
-                    a14 = "00 ";
+                    xingqi = "00 ";
                 }
 
                 // The stored count plus one goes out as a single byte. Values above 255 produce
                 // more than two hex digits.
-                int cc = yezhuka.Dijicibuban + 1;
-                string a13 = Convert.ToString(cc, 16).PadLeft(2, '0') + " ";
+                int dijicibuban = yezhuka.Dijicibuban + 1;
+                string bubancishu = Convert.ToString(dijicibuban, 16).PadLeft(2, '0') + " ";
 
                 // The flag byte holds five bits in this order: second time window, validity dates,
                 // ride balance, a second elevator present, and not rdbyz44. The three high bits
                 // are zeros.
-                string a15 = "";
+                string biaozhiwei = "";
                 if (rdbyz50.Checked)
                 {
-                    a15 += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    a15 += "0";
+                    biaozhiwei += "0";
                 }
                 if (rdbyz38.Checked)
                 {
-                    a15 += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    a15 += "0";
+                    biaozhiwei += "0";
                 }
                 if (rdbyz39.Checked || rdbyz40.Checked)
                 {
-                    a15 += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    a15 += "0";
+                    biaozhiwei += "0";
                 }
                 if (txtyz43.Text.Length == 0)
                 {
-                    a15 += "0";
+                    biaozhiwei += "0";
                 }
                 else
                 {
-                    a15 += "1";
+                    biaozhiwei += "1";
                 }
                 if (rdbyz44.Checked)
                 {
-                    a15 += "0";
+                    biaozhiwei += "0";
                 }
                 else
                 {
-                    a15 += "1";
+                    biaozhiwei += "1";
                 }
-                a15 = a15.PadLeft(8, '0');
-                a15 = Getkxlc(a15);
+                biaozhiwei = biaozhiwei.PadLeft(8, '0');
+                biaozhiwei = Getkxlc(biaozhiwei);
 
-                string xlh00 = UserHelper.xuliehao;
+                string xuliehao = UserHelper.xuliehao;
                 // The serial must fit in 16 bits; larger values give more than four hex digits.
-                xlh00 = Convert.ToString(Convert.ToInt32(xlh00), 16).PadLeft(4, '0');
-                xlh00 = xlh00.Substring(0, 2) + " " + xlh00.Substring(2, 2) + " ";
+                xuliehao = Convert.ToString(Convert.ToInt32(xuliehao), 16).PadLeft(4, '0');
+                xuliehao = xuliehao.Substring(0, 2) + " " + xuliehao.Substring(2, 2) + " ";
 
                 // The segment order is the card layout and must stay as it is. After the header
-                // come the serial, card number, the two a6 bytes, the main elevator id and floors,
+                // come the serial, card number, the two room bytes, the main elevator id and floors,
                 // then balance, dates, window 1, window 2, weekdays, count and flags.
-                string wd = ICCard.ICWriteDataHead + xlh00 + a3 + a6 + a7 + a8 + a9 + a10 + a11 + a12 + a14 + a13 + a15;
+                string command = ICCard.ICWriteDataHead + xuliehao + kahaoshiliu + loucengfanghao + dianti1Hao + dianti1Louceng + chongzhicishu + youxiaoqi + shiduan + vipShiduan + xingqi + bubancishu + biaozhiwei;
 
                 //////////副电梯
                 if (txtyz43.Text.Length > 0)
                 {
                     int dianti2 = BLL.DiantiManager.GetDiantiByMc(txtyz43.Text).Id;
-                    string sa7 = Convert.ToString(dianti2, 16).PadLeft(2, '0') + " ";
-                    string sa8 = "";
+                    string dianti2Hao = Convert.ToString(dianti2, 16).PadLeft(2, '0') + " ";
+                    string dianti2Louceng = "";
                     string stype0 = "普通电梯";
                     if (BLL.DiantiManager.GetDiantiByMc(txtyz43.Text).Type == true) { stype0 = "贯通门电梯"; }
                     if (stype0 == "普通电梯")
@@ -395,7 +395,7 @@ namespace 电梯管理系统
                         string sa85 = GetDkxlc(UserHelper.dianti2Amen24);
                         string sa86 = GetDkxlc(UserHelper.dianti2Amen16);
                         string sa87 = GetDkxlc(UserHelper.dianti2Amen8);
-                        sa8 = sa81 + sa82 + sa83 + sa84 + sa85 + sa86 + sa87;
+                        dianti2Louceng = sa81 + sa82 + sa83 + sa84 + sa85 + sa86 + sa87;
                     }
                     else
                     {
@@ -415,20 +415,20 @@ namespace 电梯管理系统
                             {
                                 ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
                             }
-                            sa8 = GetDkxlc(ddd).Trim().PadLeft(14, '0');
-                            sa8 = sa8.Substring(0, 2) + " " + sa8.Substring(2, 2) + " " + sa8.Substring(4, 2) + " " + sa8.Substring(6, 2) + " " + sa8.Substring(8, 2) + " " + sa8.Substring(10, 2) + " " + sa8.Substring(12, 2) + " ";
+                            dianti2Louceng = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                            dianti2Louceng = dianti2Louceng.Substring(0, 2) + " " + dianti2Louceng.Substring(2, 2) + " " + dianti2Louceng.Substring(4, 2) + " " + dianti2Louceng.Substring(6, 2) + " " + dianti2Louceng.Substring(8, 2) + " " + dianti2Louceng.Substring(10, 2) + " " + dianti2Louceng.Substring(12, 2) + " ";
                         }
                     }
 
                     // Blocks for the second and third elevators are added only after the main
                     // record. The third is only ever considered when a second one is given, so a
                     // third name without a second is ignored.
-                    wd = wd + sa7 + sa8;
+                    command = command + dianti2Hao + dianti2Louceng;
                     if (txtyz41.Text.Length > 0)
                     {
                         int dianti3 = BLL.DiantiManager.GetDiantiByMc(txtyz41.Text).Id;
-                        string ssa7 = Convert.ToString(dianti3, 16).PadLeft(2, '0') + " ";
-                        string ssa8 = "";
+                        string dianti3Hao = Convert.ToString(dianti3, 16).PadLeft(2, '0') + " ";
+                        string dianti3Louceng = "";
                         string sstype0 = "普通电梯";
                         if (BLL.DiantiManager.GetDiantiByMc(txtyz41.Text).Type == true) { sstype0 = "贯通门电梯"; }
                         if (sstype0 == "普通电梯")
@@ -440,7 +440,7 @@ namespace 电梯管理系统
                             string ssa85 = GetDkxlc(UserHelper.dianti3Amen24);
                             string ssa86 = GetDkxlc(UserHelper.dianti3Amen16);
                             string ssa87 = GetDkxlc(UserHelper.dianti3Amen8);
-                            ssa8 = ssa81 + ssa82 + ssa83 + ssa84 + ssa85 + ssa86 + ssa87;
+                            dianti3Louceng = ssa81 + ssa82 + ssa83 + ssa84 + ssa85 + ssa86 + ssa87;
                         }
                         else
                         {
@@ -460,19 +460,19 @@ namespace 电梯管理系统
                                 {
                                     ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
                                 }
-                                ssa8 = GetDkxlc(ddd).Trim().PadLeft(14, '0');
-                                ssa8 = ssa8.Substring(0, 2) + " " + ssa8.Substring(2, 2) + " " + ssa8.Substring(4, 2) + " " + ssa8.Substring(6, 2) + " " + ssa8.Substring(8, 2) + " " + ssa8.Substring(10, 2) + " " + ssa8.Substring(12, 2) + " ";
+                                dianti3Louceng = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                                dianti3Louceng = dianti3Louceng.Substring(0, 2) + " " + dianti3Louceng.Substring(2, 2) + " " + dianti3Louceng.Substring(4, 2) + " " + dianti3Louceng.Substring(6, 2) + " " + dianti3Louceng.Substring(8, 2) + " " + dianti3Louceng.Substring(10, 2) + " " + dianti3Louceng.Substring(12, 2) + " ";
                             }
                         }
 
-                        wd = wd + ssa7 + ssa8;
+                        command = command + dianti3Hao + dianti3Louceng;
                     }
                 }
 
 
 
                 // The whole payload goes to sector shanqu1 in a single write.
-                MainFrm.f.WriteCard(MainFrm.usb, UserHelper.shanqu1, wd);
+                MainFrm.f.WriteCard(MainFrm.usb, UserHelper.shanqu1, command);
 
 
             }
