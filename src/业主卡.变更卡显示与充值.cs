@@ -74,7 +74,6 @@ namespace 电梯管理系统
                     Model.Dianti dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti1id.ToString());
                     if (dianti != null)
                     {
-                        int zongceng = dianti.Zongceng;
                         string type = "普通电梯";
                         if (dianti.Type == true)
                         {
@@ -84,16 +83,13 @@ namespace 电梯管理系统
                         // B. A normal elevator uses only the A masks.
                         if (type == "普通电梯")
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                             txtyz18.Text = ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
                         }
                         else
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                             txtyz18.Text = "A门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
-                            qishiceng = dianti.Qishiceng;
                             dtA = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + UserHelper.dianti1Bmen32 + UserHelper.dianti1Bmen40 + UserHelper.dianti1Bmen48 + UserHelper.dianti1Bmen56;
                             txtyz18.Text += "B门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
 
@@ -118,7 +114,6 @@ namespace 电梯管理系统
                     dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti2id.ToString());
                     if (dianti != null)
                     {
-                        int zongceng = dianti.Zongceng;
                         string type = "普通电梯";
                         if (dianti.Type == true)
                         {
@@ -126,16 +121,13 @@ namespace 电梯管理系统
                         }
                         if (type == "普通电梯")
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                             txtyz16.Text = ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
                         }
                         else
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                             txtyz16.Text = "A门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
-                            qishiceng = dianti.Qishiceng;
                             dtA = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
                             txtyz16.Text += "B门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
 
@@ -161,7 +153,6 @@ namespace 电梯管理系统
                     dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti3id.ToString());
                     if (dianti != null)
                     {
-                        int zongceng = dianti.Zongceng;
                         string type = "普通电梯";
                         if (dianti.Type == true)
                         {
@@ -169,16 +160,13 @@ namespace 电梯管理系统
                         }
                         if (type == "普通电梯")
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                             txtyz14.Text = ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
                         }
                         else
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                             txtyz14.Text = "A门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
-                            qishiceng = dianti.Qishiceng;
                             dtA = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
                             txtyz14.Text += "B门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
 
