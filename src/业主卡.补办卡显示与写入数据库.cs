@@ -85,7 +85,6 @@ namespace 电梯管理系统
             // still shown.
             if (dt != null)
             {
-                int zongceng = dt.Zongceng;
                 string type = "普通电梯";
                 if (dt.Type == true)
                 {
@@ -95,8 +94,6 @@ namespace 电梯管理系统
                 // both literals must stay identical.
                 if (type == "普通电梯")
                 {
-                    int qsc = dt.Qishiceng;
-
                     // The A-door fields are joined in ascending order (8, 16 ... 56), and
                     // GetUsedFloors reads them as one 56-character string starting at Qishiceng.
                     string kxlc = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
@@ -104,15 +101,11 @@ namespace 电梯管理系统
                 }
                 else
                 {
-                    int qsc = dt.Qishiceng;
-
                     string kxlc = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
 
                     // A through-door elevator lists the A-door and B-door floors in the same box.
                     // The B part is appended directly, with no separator.
                     txtyz44.Text = "A门: " + ICCard.GetUsedFloors(dt.Qishiceng, dt.Zongceng, kxlc, dt.Memo);
-
-                    qsc = dt.Qishiceng;
 
                     // The B-door string is built from the B fields the same way, in the same
                     // ascending order.
@@ -148,7 +141,6 @@ namespace 电梯管理系统
             Dianti dt2 = BLL.DiantiManager.GetDiantiByID(dtid2.ToString());
             if (dt2 != null)
             {
-                int zongceng = dt2.Zongceng;
                 string type = "普通电梯";
                 if (dt2.Type == true)
                 {
@@ -156,20 +148,14 @@ namespace 电梯管理系统
                 }
                 if (type == "普通电梯")
                 {
-                    int qsc = dt2.Qishiceng;
-
                     string kxlc = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                     txtyz42.Text = ICCard.GetUsedFloors(dt2.Qishiceng, dt2.Zongceng, kxlc, dt2.Memo);
                 }
                 else
                 {
-                    int qsc = dt2.Qishiceng;
-
                     string kxlc = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
 
                     txtyz42.Text = "A门: " + ICCard.GetUsedFloors(dt2.Qishiceng, dt2.Zongceng, kxlc, dt2.Memo);
-
-                    qsc = dt2.Qishiceng;
 
                     kxlc = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
                     txtyz42.Text += "B门: " + ICCard.GetUsedFloors(dt2.Qishiceng, dt2.Zongceng, kxlc, dt2.Memo);
@@ -200,7 +186,6 @@ namespace 电梯管理系统
             Dianti dt3 = BLL.DiantiManager.GetDiantiByID(dtid3.ToString());
             if (dt3 != null)
             {
-                int zongceng = dt3.Zongceng;
                 string type = "普通电梯";
                 if (dt3.Type == true)
                 {
@@ -208,20 +193,14 @@ namespace 电梯管理系统
                 }
                 if (type == "普通电梯")
                 {
-                    int qsc = dt3.Qishiceng;
-
                     string kxlc = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                     txtyz40.Text = ICCard.GetUsedFloors(dt3.Qishiceng, dt3.Zongceng, kxlc, dt3.Memo);
                 }
                 else
                 {
-                    int qsc = dt3.Qishiceng;
-
                     string kxlc = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
 
                     txtyz40.Text = "A门: " + ICCard.GetUsedFloors(dt3.Qishiceng, dt3.Zongceng, kxlc, dt3.Memo);
-
-                    qsc = dt3.Qishiceng;
 
                     kxlc = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
                     txtyz40.Text += "B门: " + ICCard.GetUsedFloors(dt3.Qishiceng, dt3.Zongceng, kxlc, dt3.Memo);
