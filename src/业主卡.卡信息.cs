@@ -292,7 +292,6 @@ namespace 电梯管理系统
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan11 +=dyhs1.Name;
-                    int zongceng = dyhs1.Zongceng;
                     string guotongzi1 = "普通电梯";
                     if (dyhs1.Type == true)
                     {
@@ -300,7 +299,6 @@ namespace 电梯管理系统
                     }
                     if (guotongzi1 == "普通电梯")
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         // The pieces are joined from byte 20 back to byte 14, giving 56 flag
                         // characters in the layout GetUsedFloors receives together with the start
                         // floor, total floors and Memo.
@@ -313,7 +311,6 @@ namespace 电梯管理系统
                     }
                     else
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = "";
                         string kc2 = "";
                         //侧门也启用
@@ -400,7 +397,6 @@ namespace 电梯管理系统
                         kedongloushu11 = "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
 
-                        qishiceng = dyhs1.Qishiceng;
                         kcmem1 = kc2;
                         kedongloushu11 += "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
@@ -482,7 +478,6 @@ namespace 电梯管理系统
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan22 += dyhs1.Name;
-                    int zongceng = dyhs1.Zongceng;
                     string guotongzi1 = "普通电梯";
                     if (dyhs1.Type == true)
                     {
@@ -490,7 +485,6 @@ namespace 电梯管理系统
                     }
                     if (guotongzi1 == "普通电梯")
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = diantik7 + 
                             diantik6 + diantik5 + 
                             diantik4 + diantik3 + 
@@ -500,7 +494,6 @@ namespace 电梯管理系统
                     }
                     else
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = "";
                         string kc2 = "";
                         //侧门也启用
@@ -585,7 +578,6 @@ namespace 电梯管理系统
                         kedongloushu22 = "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
 
-                        qishiceng = dyhs1.Qishiceng;
                         kcmem1 = kc2;
                         kedongloushu22 +=  "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
@@ -664,7 +656,6 @@ namespace 电梯管理系统
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan33 = dyhs1.Name;
-                    int zongceng = dyhs1.Zongceng;
                     string guotongzi1 = "普通电梯";
                     if (dyhs1.Type == true)
                     {
@@ -672,7 +663,6 @@ namespace 电梯管理系统
                     }
                     if (guotongzi1 == "普通电梯")
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = diantik7 + 
                             diantik6 + diantik5 + 
                             diantik4 + diantik3 + 
@@ -682,7 +672,6 @@ namespace 电梯管理系统
                     }
                     else
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = "";
                         string kc2 = "";
                         //侧门也启用
@@ -767,7 +756,6 @@ namespace 电梯管理系统
                         kedongloushu33 =  "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
 
-                        qishiceng = dyhs1.Qishiceng;
                         kcmem1 = kc2;
                         kedongloushu33 += "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
