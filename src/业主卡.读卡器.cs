@@ -432,8 +432,7 @@ namespace 电梯管理系统
                                 // example, a record showing 2 replacements is saved as 3.
                                 Yezhuka old = YezhukaManager.GetYezhukaByKahao(txtyz49.Text);
                                 yez.Dijicibuban = old.Dijicibuban + 1;
-                                int Mark;
-                                Mark = YezhukaManager.ModifyYezhukaBuban(yez);
+                                int Mark = YezhukaManager.ModifyYezhukaBuban(yez);
                                 if (Mark == 1)
                                 {
                                     richTextBox2.Text = "补办成功！";
