@@ -829,20 +829,20 @@ namespace 电梯管理系统
         /// </summary>
         public static string Getkxlc(string str)
         {
-            string str1 = "";
+            string hex = "";
             if (str.Length == 0)
             {
-                str1 = "00 ";
+                hex = "00 ";
             }
             else
             {
                 // A 16-bit date field comes out as up to four hex digits with a trailing space.
                 // The callers then pad and re-split it into byte pairs.
-                str1 = Convert.ToString(Convert.ToInt32(str, 2), 16);
-                str1 = str1.PadLeft(2, '0') + " ";
+                hex = Convert.ToString(Convert.ToInt32(str, 2), 16);
+                hex = hex.PadLeft(2, '0') + " ";
             }
 
-            return str1;
+            return hex;
         }
 
         /// <summary>
@@ -851,20 +851,20 @@ namespace 电梯管理系统
         /// </summary>
         public static string GetDkxlc(string bits)
         {
-            string str1 = "";
+            string hex = "";
             if (bits.Length == 0)
             {
-                str1 = "00 ";
+                hex = "00 ";
             }
             else
             {
                 char[] arr = bits.ToCharArray();
                 Array.Reverse(arr);
-                str1 = Convert.ToString(Convert.ToInt64(new string(arr), 2), 16);
-                str1 = str1.PadLeft(2, '0') + " ";
+                hex = Convert.ToString(Convert.ToInt64(new string(arr), 2), 16);
+                hex = hex.PadLeft(2, '0') + " ";
             }
 
-            return str1;
+            return hex;
         }
     }
 }
