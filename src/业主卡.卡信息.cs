@@ -47,8 +47,7 @@ namespace 电梯管理系统
         public static void GetKaXin(string kahao, 
             RichTextBox rtb1, string[] kaxx)
         {
-            电梯管理系统.Model.Yezhuka yyk =  
-                电梯管理系统.BLL.YezhukaManager.GetYezhukaByKahao(kahao);
+            Yezhuka yyk = YezhukaManager.GetYezhukaByKahao(kahao);
             // With no database record for this card number, nothing is decoded and only the
             // not-found message is shown.
             if (yyk == null)
@@ -287,14 +286,12 @@ namespace 电梯管理系统
                     new Converter<char, string>(delegate(char c) { return Char.ToString(c); }));
                 diantik7 = String.Join("", strArr);
 
-                电梯管理系统.Model.Dianti dyhs1 = 
-                    电梯管理系统.BLL.DiantiManager.GetDiantiByID(diantiid1);
+                Dianti dyhs1 = DiantiManager.GetDiantiByID(diantiid1);
                 // An ID with no matching lift record leaves both the name and the floors empty,
                 // even though the slot is set.
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan11 +=dyhs1.Name;
-                    int zongceng = dyhs1.Zongceng;
                     string guotongzi1 = "普通电梯";
                     if (dyhs1.Type == true)
                     {
@@ -302,7 +299,6 @@ namespace 电梯管理系统
                     }
                     if (guotongzi1 == "普通电梯")
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         // The pieces are joined from byte 20 back to byte 14, giving 56 flag
                         // characters in the layout GetUsedFloors receives together with the start
                         // floor, total floors and Memo.
@@ -315,7 +311,6 @@ namespace 电梯管理系统
                     }
                     else
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = "";
                         string kc2 = "";
                         //侧门也启用
@@ -402,7 +397,6 @@ namespace 电梯管理系统
                         kedongloushu11 = "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
 
-                        qishiceng = dyhs1.Qishiceng;
                         kcmem1 = kc2;
                         kedongloushu11 += "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
@@ -480,12 +474,10 @@ namespace 电梯管理系统
                     new Converter<char, string>(delegate(char c) { return Char.ToString(c); }));
                 diantik7 = String.Join("", strArr);
 
-                电梯管理系统.Model.Dianti dyhs1 = 
-                    电梯管理系统.BLL.DiantiManager.GetDiantiByID(diantiid2);
+                Dianti dyhs1 = DiantiManager.GetDiantiByID(diantiid2);
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan22 += dyhs1.Name;
-                    int zongceng = dyhs1.Zongceng;
                     string guotongzi1 = "普通电梯";
                     if (dyhs1.Type == true)
                     {
@@ -493,7 +485,6 @@ namespace 电梯管理系统
                     }
                     if (guotongzi1 == "普通电梯")
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = diantik7 + 
                             diantik6 + diantik5 + 
                             diantik4 + diantik3 + 
@@ -503,7 +494,6 @@ namespace 电梯管理系统
                     }
                     else
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = "";
                         string kc2 = "";
                         //侧门也启用
@@ -588,7 +578,6 @@ namespace 电梯管理系统
                         kedongloushu22 = "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
 
-                        qishiceng = dyhs1.Qishiceng;
                         kcmem1 = kc2;
                         kedongloushu22 +=  "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
@@ -663,12 +652,10 @@ namespace 电梯管理系统
                     new Converter<char, string>(delegate(char c) { return Char.ToString(c); }));
                 diantik7 = String.Join("", strArr);
 
-                电梯管理系统.Model.Dianti dyhs1 = 
-                    电梯管理系统.BLL.DiantiManager.GetDiantiByID(diantiid3);
+                Dianti dyhs1 = DiantiManager.GetDiantiByID(diantiid3);
                 if (dyhs1 != null)
                 {
                     kedongdiaoxuan33 = dyhs1.Name;
-                    int zongceng = dyhs1.Zongceng;
                     string guotongzi1 = "普通电梯";
                     if (dyhs1.Type == true)
                     {
@@ -676,7 +663,6 @@ namespace 电梯管理系统
                     }
                     if (guotongzi1 == "普通电梯")
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = diantik7 + 
                             diantik6 + diantik5 + 
                             diantik4 + diantik3 + 
@@ -686,7 +672,6 @@ namespace 电梯管理系统
                     }
                     else
                     {
-                        int qishiceng = dyhs1.Qishiceng;
                         string kc1 = "";
                         string kc2 = "";
                         //侧门也启用
@@ -771,7 +756,6 @@ namespace 电梯管理系统
                         kedongloushu33 =  "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
 
-                        qishiceng = dyhs1.Qishiceng;
                         kcmem1 = kc2;
                         kedongloushu33 += "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
                             kcmem1, dyhs1.Memo);
@@ -863,8 +847,7 @@ namespace 电梯管理系统
         /// </summary>
         private void label90_TextChanged(object sender, EventArgs e)
         {
-            电梯管理系统.Model.Yezhuka yyk = 
-                电梯管理系统.BLL.YezhukaManager.GetYezhukaByKahao(lblyz90.Text);
+            Yezhuka yyk = YezhukaManager.GetYezhukaByKahao(lblyz90.Text);
             if (yyk == null)
             {
                 richTextBox4.Text = "不存在此卡号信息！";
@@ -902,19 +885,19 @@ namespace 电梯管理系统
                 dateTimePicker10.Value = yyk.Youxiaoqiqishishijian;
                 dateTimePicker9.Value = yyk.Youxiaoqijieshushijian;
             }
-            string str2 = "";
-            int id = yyk.Dijicibuban;
+            string bubanka = "";
+            int buban = yyk.Dijicibuban;
             // A reissue count of 0 means an original card. Any other value marks a reissued card
             // and is shown as its number.
-            if (id == 0)
+            if (buban == 0)
             {
-                str2 = "非补办卡";
+                bubanka = "非补办卡";
             }
             else
             {
-                str2 = "补办卡";
+                bubanka = "补办卡";
             }
-            richTextBox4.Text = GetInfoQita(yyk.Xuliehao, yyk.Yezhumenpai, str2, yyk.Dijicibuban.ToString(), 
+            richTextBox4.Text = GetInfoQita(yyk.Xuliehao, yyk.Yezhumenpai, bubanka, yyk.Dijicibuban.ToString(), 
                 yyk.Zhikaren, yyk.Zhikariqi.ToString("yyyy-MM-dd HH:mm"));
         }
 
@@ -955,14 +938,14 @@ namespace 电梯管理系统
                 MainFrm.f.ReadCardID(MainFrm.usb);
                 while (_CurrentCardID == "")
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                 }
             }
             catch (Exception ex)
             {
                 // A failure to start the read is only shown to the user. The method then returns
                 // as normal, and _CurrentCardID may still be empty.
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }

@@ -74,7 +74,6 @@ namespace 电梯管理系统
                     Model.Dianti dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti1id.ToString());
                     if (dianti != null)
                     {
-                        int zongceng = dianti.Zongceng;
                         string type = "普通电梯";
                         if (dianti.Type == true)
                         {
@@ -84,16 +83,13 @@ namespace 电梯管理系统
                         // B. A normal elevator uses only the A masks.
                         if (type == "普通电梯")
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                             txtyz18.Text = ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
                         }
                         else
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
                             txtyz18.Text = "A门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
-                            qishiceng = dianti.Qishiceng;
                             dtA = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + UserHelper.dianti1Bmen32 + UserHelper.dianti1Bmen40 + UserHelper.dianti1Bmen48 + UserHelper.dianti1Bmen56;
                             txtyz18.Text += "B门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
 
@@ -118,7 +114,6 @@ namespace 电梯管理系统
                     dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti2id.ToString());
                     if (dianti != null)
                     {
-                        int zongceng = dianti.Zongceng;
                         string type = "普通电梯";
                         if (dianti.Type == true)
                         {
@@ -126,16 +121,13 @@ namespace 电梯管理系统
                         }
                         if (type == "普通电梯")
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                             txtyz16.Text = ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
                         }
                         else
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                             txtyz16.Text = "A门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
-                            qishiceng = dianti.Qishiceng;
                             dtA = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
                             txtyz16.Text += "B门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
 
@@ -161,7 +153,6 @@ namespace 电梯管理系统
                     dianti = BLL.DiantiManager.GetDiantiByID(yz.Dianti3id.ToString());
                     if (dianti != null)
                     {
-                        int zongceng = dianti.Zongceng;
                         string type = "普通电梯";
                         if (dianti.Type == true)
                         {
@@ -169,16 +160,13 @@ namespace 电梯管理系统
                         }
                         if (type == "普通电梯")
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                             txtyz14.Text = ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
                         }
                         else
                         {
-                            int qishiceng = dianti.Qishiceng;
                             string dtA = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                             txtyz14.Text = "A门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
-                            qishiceng = dianti.Qishiceng;
                             dtA = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
                             txtyz14.Text += "B门: " + ICCard.GetUsedFloors(dianti.Qishiceng, dianti.Zongceng, dtA, dianti.Memo);
 
@@ -535,8 +523,8 @@ namespace 电梯管理系统
 
                 try
                 {
-                    Model.User user4 = BLL.UserManager.GetUserByLoginID(UserHelper.username);
-                    int xianshujie = user4.Chongzhishangxian;
+                    Model.User user = BLL.UserManager.GetUserByLoginID(UserHelper.username);
+                    int xianshujie = user.Chongzhishangxian;
                     // An amount too large for Int32 throws here and is over the limit as well. A
                     // non-numeric amount or a missing user shows its own error.
                     if (Convert.ToInt32(txtyz54.Text) > xianshujie)
@@ -562,26 +550,26 @@ namespace 电梯管理系统
                 try
                 {
                     string shuju = "";
-                    double shijian = Convert.ToDouble(txtyz54.Text);
-                    double chongZhi = 0;
+                    double jine = Convert.ToDouble(txtyz54.Text);
+                    double danciShoufei = 0;
                     // A card on lblyz90 that was not found has been refused above, so
                     // UserHelper.shoufeilouceng is this card's charge floor.
                     Model.Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                     if (sf != null)
                     {
-                        chongZhi = Convert.ToDouble(sf.DanciShoufei);
+                        danciShoufei = Convert.ToDouble(sf.DanciShoufei);
                         // The top-up amount is divided by the per-ride charge of the card's charge
                         // floor, so the card stores a number of rides rather than money.
                         // Math.Floor rounds the quotient down to the whole rides paid for, so 2.5
                         // and 2.9 rides both become 2. A charge of zero gives an infinite or NaN
                         // quotient; the conversion then throws, and the catch at the end of this
                         // method shows the message.
-                        double ff = shijian / chongZhi;
+                        double cishu = jine / danciShoufei;
                         // Worked example: a top-up of 100 with a per-ride charge of 5 gives 20,
                         // which is 0x14, padded to "00000014" and then split into "00 00 00 14 ".
                         // The ride count is written to the card as four hex bytes, high byte
                         // first.
-                        shuju = Convert.ToString(Convert.ToInt32(Math.Floor(ff)), 16).PadLeft(8, '0');
+                        shuju = Convert.ToString(Convert.ToInt32(Math.Floor(cishu)), 16).PadLeft(8, '0');
                         shuju = "" + shuju.Substring(0, 2) + " " + shuju.Substring(2, 2) + " " + shuju.Substring(4, 2) + " " + shuju.Substring(6, 2) + " ";
                     }
                     else
@@ -594,8 +582,7 @@ namespace 电梯管理系统
                     caozuo = "UserChongZhi";
                     // The card is written before the database is touched. A null return stops
                     // everything after this point, so nothing is logged for a failed write.
-                    UsbLibrary.SpecifiedDevice piaozhongshijian = MainFrm.f.UserChongZhi(MainFrm.usb, UserHelper.shanqu1, shuju.Trim());
-                    if (piaozhongshijian != null)
+                    if (MainFrm.f.UserChongZhi(MainFrm.usb, UserHelper.shanqu1, shuju.Trim()) != null)
                     {
                         Model.Yezhuka yezhuka = BLL.YezhukaManager.GetYezhukaByKahao(kahao);
                         if (yezhuka != null)
@@ -677,9 +664,9 @@ namespace 电梯管理系统
 
                     }
                 }
-                catch (Exception ff)
+                catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(ff.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
 

@@ -80,7 +80,7 @@ namespace 电梯管理系统
                         this.txtyz12.Focus();
                         return;
                     }
-                    danciChongzhi_Final = Convert.ToString(Convert.ToInt32(txtyz12.Text.ToString()), 16);
+                    danciChongzhi_Final = Convert.ToString(Convert.ToInt32(txtyz12.Text), 16);
 
                 }
                 else //按单次扣费金额充值
@@ -92,7 +92,7 @@ namespace 电梯管理系统
                         this.txtyz11.Focus();
                         return;
                     }
-                    double money = Convert.ToDouble(this.txtyz11.Text.ToString());
+                    double money = Convert.ToDouble(this.txtyz11.Text);
                     double dancidikou = 0.0;
                     Shoufeibiaozhun lcsf = ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                     if (lcsf != null)
@@ -488,12 +488,12 @@ namespace 电梯管理系统
                 {
                     if (rdbyz6.Checked == true)//按次数充值
                     {
-                        chengtidikouMoney = Convert.ToString(Convert.ToInt32(txtyz12.Text.ToString()), 16).PadLeft(6, '0');
+                        chengtidikouMoney = Convert.ToString(Convert.ToInt32(txtyz12.Text), 16).PadLeft(6, '0');
                         chengtidikouMoney = chengtidikouMoney.Substring(0, 2) + " " + chengtidikouMoney.Substring(2, 2) + " " + chengtidikouMoney.Substring(4, 2) + " ";
                     }
                     else //按单次扣费金额充值
                     {
-                        double money = Convert.ToDouble(this.txtyz11.Text.ToString());
+                        double money = Convert.ToDouble(this.txtyz11.Text);
                         double dancidikou = 0.0;
                         Shoufeibiaozhun lcsf = ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
                         if (lcsf != null)
@@ -672,7 +672,7 @@ namespace 电梯管理系统
                 // The dongle serial is sent as two bytes. Serials above 0xFFFF produce more than
                 // four hex digits, and then only the first four are used.
                 string GD = UserHelper.xuliehao;
-                GD = System.Convert.ToString(System.Convert.ToInt32(GD), 16).PadLeft(4, '0');
+                GD = Convert.ToString(Convert.ToInt32(GD), 16).PadLeft(4, '0');
                 GD = GD.Substring(0, 2) + " " + GD.Substring(2, 2) + " ";
 
                 // The order of the segments is the card layout. The fields that follow are
@@ -829,20 +829,20 @@ namespace 电梯管理系统
         /// </summary>
         public static string Getkxlc(string str)
         {
-            string str1 = "";
+            string hex = "";
             if (str.Length == 0)
             {
-                str1 = "00 ";
+                hex = "00 ";
             }
             else
             {
                 // A 16-bit date field comes out as up to four hex digits with a trailing space.
                 // The callers then pad and re-split it into byte pairs.
-                str1 = System.Convert.ToString(System.Convert.ToInt32(str, 2), 16);
-                str1 = str1.PadLeft(2, '0') + " ";
+                hex = Convert.ToString(Convert.ToInt32(str, 2), 16);
+                hex = hex.PadLeft(2, '0') + " ";
             }
 
-            return str1;
+            return hex;
         }
 
         /// <summary>
@@ -851,20 +851,20 @@ namespace 电梯管理系统
         /// </summary>
         public static string GetDkxlc(string bits)
         {
-            string str1 = "";
+            string hex = "";
             if (bits.Length == 0)
             {
-                str1 = "00 ";
+                hex = "00 ";
             }
             else
             {
                 char[] arr = bits.ToCharArray();
                 Array.Reverse(arr);
-                str1 = System.Convert.ToString(System.Convert.ToInt64(new string(arr), 2), 16);
-                str1 = str1.PadLeft(2, '0') + " ";
+                hex = Convert.ToString(Convert.ToInt64(new string(arr), 2), 16);
+                hex = hex.PadLeft(2, '0') + " ";
             }
 
-            return str1;
+            return hex;
         }
     }
 }

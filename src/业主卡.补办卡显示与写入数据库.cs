@@ -85,7 +85,6 @@ namespace 电梯管理系统
             // still shown.
             if (dt != null)
             {
-                int zongceng = dt.Zongceng;
                 string type = "普通电梯";
                 if (dt.Type == true)
                 {
@@ -95,8 +94,6 @@ namespace 电梯管理系统
                 // both literals must stay identical.
                 if (type == "普通电梯")
                 {
-                    int qsc = dt.Qishiceng;
-
                     // The A-door fields are joined in ascending order (8, 16 ... 56), and
                     // GetUsedFloors reads them as one 56-character string starting at Qishiceng.
                     string kxlc = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
@@ -104,15 +101,11 @@ namespace 电梯管理系统
                 }
                 else
                 {
-                    int qsc = dt.Qishiceng;
-
                     string kxlc = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + UserHelper.dianti1Amen32 + UserHelper.dianti1Amen40 + UserHelper.dianti1Amen48 + UserHelper.dianti1Amen56;
 
                     // A through-door elevator lists the A-door and B-door floors in the same box.
                     // The B part is appended directly, with no separator.
                     txtyz44.Text = "A门: " + ICCard.GetUsedFloors(dt.Qishiceng, dt.Zongceng, kxlc, dt.Memo);
-
-                    qsc = dt.Qishiceng;
 
                     // The B-door string is built from the B fields the same way, in the same
                     // ascending order.
@@ -148,7 +141,6 @@ namespace 电梯管理系统
             Dianti dt2 = BLL.DiantiManager.GetDiantiByID(dtid2.ToString());
             if (dt2 != null)
             {
-                int zongceng = dt2.Zongceng;
                 string type = "普通电梯";
                 if (dt2.Type == true)
                 {
@@ -156,20 +148,14 @@ namespace 电梯管理系统
                 }
                 if (type == "普通电梯")
                 {
-                    int qsc = dt2.Qishiceng;
-
                     string kxlc = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
                     txtyz42.Text = ICCard.GetUsedFloors(dt2.Qishiceng, dt2.Zongceng, kxlc, dt2.Memo);
                 }
                 else
                 {
-                    int qsc = dt2.Qishiceng;
-
                     string kxlc = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + UserHelper.dianti2Amen32 + UserHelper.dianti2Amen40 + UserHelper.dianti2Amen48 + UserHelper.dianti2Amen56;
 
                     txtyz42.Text = "A门: " + ICCard.GetUsedFloors(dt2.Qishiceng, dt2.Zongceng, kxlc, dt2.Memo);
-
-                    qsc = dt2.Qishiceng;
 
                     kxlc = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + UserHelper.dianti2Bmen32 + UserHelper.dianti2Bmen40 + UserHelper.dianti2Bmen48 + UserHelper.dianti2Bmen56;
                     txtyz42.Text += "B门: " + ICCard.GetUsedFloors(dt2.Qishiceng, dt2.Zongceng, kxlc, dt2.Memo);
@@ -200,7 +186,6 @@ namespace 电梯管理系统
             Dianti dt3 = BLL.DiantiManager.GetDiantiByID(dtid3.ToString());
             if (dt3 != null)
             {
-                int zongceng = dt3.Zongceng;
                 string type = "普通电梯";
                 if (dt3.Type == true)
                 {
@@ -208,20 +193,14 @@ namespace 电梯管理系统
                 }
                 if (type == "普通电梯")
                 {
-                    int qsc = dt3.Qishiceng;
-
                     string kxlc = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
                     txtyz40.Text = ICCard.GetUsedFloors(dt3.Qishiceng, dt3.Zongceng, kxlc, dt3.Memo);
                 }
                 else
                 {
-                    int qsc = dt3.Qishiceng;
-
                     string kxlc = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + UserHelper.dianti3Amen32 + UserHelper.dianti3Amen40 + UserHelper.dianti3Amen48 + UserHelper.dianti3Amen56;
 
                     txtyz40.Text = "A门: " + ICCard.GetUsedFloors(dt3.Qishiceng, dt3.Zongceng, kxlc, dt3.Memo);
-
-                    qsc = dt3.Qishiceng;
 
                     kxlc = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + UserHelper.dianti3Bmen32 + UserHelper.dianti3Bmen40 + UserHelper.dianti3Bmen48 + UserHelper.dianti3Bmen56;
                     txtyz40.Text += "B门: " + ICCard.GetUsedFloors(dt3.Qishiceng, dt3.Zongceng, kxlc, dt3.Memo);
@@ -723,10 +702,7 @@ namespace 电梯管理系统
                 string tempjieshu = dateTimePicker9.Text;
                 // The picker text is expected to look like "yyyy-MM-dd". Any other format or
                 // separator makes the indexing or parsing below throw.
-                string[] kaiqi = tempkaiqi.Split(new char[]
-				{
-					'-'
-				});
+                string[] kaiqi = tempkaiqi.Split('-');
                 // Substring(2) keeps the two-digit year, so the range is 0 to 99, which fits in 7
                 // bits.
                 string kxlc1 = kaiqi[0].Substring(2);
@@ -738,10 +714,7 @@ namespace 电梯管理系统
                 kxlc2 = Convert.ToString(Convert.ToInt32(kxlc2), 2).PadLeft(4, '0');
                 kxlc3 = Convert.ToString(Convert.ToInt32(kxlc3), 2).PadLeft(5, '0');
                 string tempkaishi = kxlc1 + kxlc2 + kxlc3;
-                string[] jieshu = tempjieshu.Split(new char[]
-				{
-					'-'
-				});
+                string[] jieshu = tempjieshu.Split('-');
                 string temp1 = jieshu[0].Substring(2);
                 string temp2 = jieshu[1];
                 string temp3 = jieshu[2];
@@ -875,7 +848,7 @@ namespace 电梯管理系统
             if (rb3.Checked)
             {
                 int xianshicishu = 0;
-                double year = Convert.ToDouble(tb5.Text);
+                double jine = Convert.ToDouble(tb5.Text);
                 double yongtiShoufei = 0;
 
                 Shoufeibiaozhun sf = BLL.ShoufeibiaozhunManager.GetSfByLc(UserHelper.shoufeilouceng);
@@ -886,7 +859,7 @@ namespace 电梯管理系统
                     // Math.Floor to the rides paid for. For example, 100 / 30 = 3.33 gives 3, and
                     // 29 / 10 = 2.9 gives 2. A fee of 0 gives infinity, and the conversion then
                     // throws an OverflowException.
-                    double temp = year / yongtiShoufei;
+                    double temp = jine / yongtiShoufei;
                     // If no fee standard exists for the charged floor, the count stays 0.
                     xianshicishu = Convert.ToInt32(Math.Floor(temp));
                 }
@@ -909,8 +882,7 @@ namespace 电梯管理系统
             if (rb5.Checked)
             {
                 xinxi += "期限限制： 是\n";
-                string text = xinxi;
-                xinxi = text + "期限起止： " + dtp1.Text + "\n           至\n           " + dtp2.Text + "\n";
+                xinxi = xinxi + "期限起止： " + dtp1.Text + "\n           至\n           " + dtp2.Text + "\n";
             }
             else
             {
@@ -958,8 +930,7 @@ namespace 电梯管理系统
             if (rb7.Checked)
             {
                 xinxi += "时段限制： 是\n";
-                string text = xinxi;
-                xinxi = text + "时段起止： " + dud1.Text + "至" + dud2.Text + "\n";
+                xinxi = xinxi + "时段起止： " + dud1.Text + "至" + dud2.Text + "\n";
             }
             else
             {
