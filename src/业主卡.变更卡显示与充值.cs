@@ -570,7 +570,7 @@ namespace 电梯管理系统
                         // The ride count is written to the card as four hex bytes, high byte
                         // first.
                         shuju = Convert.ToString(Convert.ToInt32(Math.Floor(cishu)), 16).PadLeft(8, '0');
-                        shuju = "" + shuju.Substring(0, 2) + " " + shuju.Substring(2, 2) + " " + shuju.Substring(4, 2) + " " + shuju.Substring(6, 2) + " ";
+                        shuju = shuju.Substring(0, 2) + " " + shuju.Substring(2, 2) + " " + shuju.Substring(4, 2) + " " + shuju.Substring(6, 2) + " ";
                     }
                     else
                     {

@@ -618,7 +618,7 @@ namespace 电梯管理系统
                 {
                     shujiyongfa = "00 ";
                 }
-                string numberofPussingUse = Convert.ToString((model.Dijicibuban), 16).PadLeft(2, '0') + " ";
+                string numberofPussingUse = Convert.ToString(model.Dijicibuban, 16).PadLeft(2, '0') + " ";
                 string anXing = "";
                 if (rdbyz46.Checked == true)
                 {

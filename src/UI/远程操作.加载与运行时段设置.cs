@@ -245,20 +245,13 @@ namespace 电梯管理系统.UI
                     // group. The frame depends on this order.
                     if (dianti_type == "普通电梯")
                     {
-                        string lcs1 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
-                        string lcs2 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
-                        string lcs3 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
-                        string lcs4 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
-                        string lcs5 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
-                        string lcs6 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
-                        string lcs7 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
-                        lc1 = lcs1;
-                        lc2 = lcs2;
-                        lc3 = lcs3;
-                        lc4 = lcs4;
-                        lc5 = lcs5;
-                        lc6 = lcs6;
-                        lc7 = lcs7;
+                        lc1 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
+                        lc2 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
+                        lc3 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
+                        lc4 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
+                        lc5 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
+                        lc6 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
+                        lc7 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
                     }
                     else
                     {
@@ -546,20 +539,13 @@ namespace 电梯管理系统.UI
                     }
                     if (dianti_type == "普通电梯")
                     {
-                        string lcs1 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
-                        string lcs2 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
-                        string lcs3 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
-                        string lcs4 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
-                        string lcs5 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
-                        string lcs6 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
-                        string lcs7 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
-                        lc1 = lcs1;
-                        lc2 = lcs2;
-                        lc3 = lcs3;
-                        lc4 = lcs4;
-                        lc5 = lcs5;
-                        lc6 = lcs6;
-                        lc7 = lcs7;
+                        lc1 = 业主卡.GetDkxlc(UserHelper.dianti1Amen56);
+                        lc2 = 业主卡.GetDkxlc(UserHelper.dianti1Amen48);
+                        lc3 = 业主卡.GetDkxlc(UserHelper.dianti1Amen40);
+                        lc4 = 业主卡.GetDkxlc(UserHelper.dianti1Amen32);
+                        lc5 = 业主卡.GetDkxlc(UserHelper.dianti1Amen24);
+                        lc6 = 业主卡.GetDkxlc(UserHelper.dianti1Amen16);
+                        lc7 = 业主卡.GetDkxlc(UserHelper.dianti1Amen8);
                     }
                     else
                     {
