@@ -648,9 +648,9 @@ namespace 电梯管理系统
 			if (tabctlyz.SelectedIndex == 0)
 			{
 				string kahao = "";
-				// The next card number takes the larger of the two highest issued numbers. That
-				// keeps resident cards and manager cards in one numbering sequence and apart from
-				// each other.
+				// The next card number takes the larger of the two kinds' next numbers (each the
+				// highest issued plus one). That keeps resident cards and manager cards in one
+				// numbering sequence and apart from each other.
 				int maxYezhuKahao = YezhukaManager.GetMaxKahao();
 				int maxGuanliKahao = GuanlirenkaManager.GetMaxKahao();
 				if (maxYezhuKahao > maxGuanliKahao)
