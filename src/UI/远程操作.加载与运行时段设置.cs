@@ -197,7 +197,7 @@ namespace 电梯管理系统.UI
                 string zhiling = "";
                 string chanshupodu = "";
                 string menleixing = "";
-                string lujing = "00 ";
+                string dianti = "00 ";
                 if (yunxingshiduan)
                 {
 
@@ -207,7 +207,7 @@ namespace 电梯管理系统.UI
                     int did1 = DiantiManager.GetDiantiByMc(this.textBox20.Text).Id;
                     // The elevator Id is sent as one byte, so it must be 0 to 255. For example, Id
                     // 12 becomes "0c ".
-                    lujing = Convert.ToString(did1, 16).PadLeft(2, '0') + " ";
+                    dianti = Convert.ToString(did1, 16).PadLeft(2, '0') + " ";
 
                     menleixing = "00 ";
                     if ((comboBox2.SelectedIndex) != -1)
@@ -412,7 +412,7 @@ namespace 电梯管理系统.UI
                                 // start hour and minute, end hour and minute, weekday byte.
                                 byte[] SendDataBytes = new byte[] {Convert.ToByte(0xEB), Convert.ToByte(0x90),
                                                                    Convert.ToByte(0xEB), Convert.ToByte(0x90),
-                                                                   Convert.ToByte(lujing.Trim(), 16),
+                                                                   Convert.ToByte(dianti.Trim(), 16),
                                                                    Convert.ToByte(tongxindizhi.Trim(), 16),
                                                                    Convert.ToByte(chanshupodu.Trim(), 16),
                                                                    Convert.ToByte(zhiling.Trim(), 16),
@@ -442,7 +442,7 @@ namespace 电梯管理系统.UI
                                 string zhiling1 = Convert.ToString(0x94, 16);
                                 NowDiantiDizhi = i;
                                 NowCaoZuo = "设置电梯运行时段";
-                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
 
                                 //ReciveData接收的数据
                                 System.Threading.Thread.Sleep(100);
@@ -507,7 +507,7 @@ namespace 电梯管理系统.UI
                     zhiling = "15";
 
                     int did1 = DiantiManager.GetDiantiByMc(this.textBox20.Text).Id;
-                    lujing = Convert.ToString(did1, 16).PadLeft(2, '0') + " ";
+                    dianti = Convert.ToString(did1, 16).PadLeft(2, '0') + " ";
 
                     menleixing = "00 ";
                     if ((comboBox2.SelectedIndex) != -1)
@@ -651,7 +651,7 @@ namespace 电梯管理系统.UI
                                 // month, day, then the four time bytes. There is no weekday byte.
                                 byte[] SendDataBytes = new byte[] {Convert.ToByte(0xEB), Convert.ToByte(0x90),
                                                                    Convert.ToByte(0xEB), Convert.ToByte(0x90),
-                                                                   Convert.ToByte(lujing.Trim(), 16),
+                                                                   Convert.ToByte(dianti.Trim(), 16),
                                                                    Convert.ToByte(tongxindizhi.Trim(), 16),
                                                                    Convert.ToByte(chanshupodu.Trim(), 16),
                                                                    Convert.ToByte(zhiling.Trim(), 16),
@@ -684,7 +684,7 @@ namespace 电梯管理系统.UI
                                 NowCaoZuo = "设置日期管理时段";
                                 // The confirmation has the same shape as the daily-window one, but
                                 // with 95 in place of 94.
-                                SendData = "EB90EB90" + lujing.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
+                                SendData = "EB90EB90" + dianti.Trim().ToUpper() + tongxindizhi.Trim().ToUpper() + chanshupodu1.Trim() + zhiling1 + "AA";
 
                                 //ReciveData接收的数据
                                 System.Threading.Thread.Sleep(100);

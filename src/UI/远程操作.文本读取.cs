@@ -76,12 +76,12 @@ namespace 电梯管理系统.UI
                         {
                             // Addresses 1 to 10 are sent as "01" to "0a".
                             qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
-                            String mytable = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + kahao;
+                            String sen = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + kahao;
                             try
                             {
                                 // The frame text names the bytes that are sent, like the other
                                 // commands.
-                                byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                byte[] data = Array.ConvertAll(sen.Trim().Split(' '), h => Convert.ToByte(h, 16));
                                 serialPort1.Write(data, 0, data.Length);
                                 // The reply is read after the same 100 ms wait as the other
                                 // commands; one not buffered by then reads as empty and is
@@ -137,10 +137,10 @@ namespace 电梯管理系统.UI
                             {
                                 qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
                                 // This mode always carries a fixed trailing "01 " parameter.
-                                String mytable = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + "01 ";
+                                String sen = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling + "01 ";
                                 try
                                 {
-                                    byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                    byte[] data = Array.ConvertAll(sen.Trim().Split(' '), h => Convert.ToByte(h, 16));
                                     serialPort1.Write(data, 0, data.Length);
                                     System.Threading.Thread.Sleep(100);
                                     int n1 = serialPort1.BytesToRead;
@@ -183,10 +183,10 @@ namespace 电梯管理系统.UI
                             if (checkBox.Visible && checkBox.Checked)
                             {
                                 qijiandizhi = Convert.ToString(j, 16).PadLeft(2, '0') + " ";
-                                String mytable = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling;
+                                String sen = "EB 90 EB 90 " + dianti + qijiandizhi + chanshupodu + zhiling;
                                 try
                                 {
-                                    byte[] data = Array.ConvertAll(mytable.Trim().Split(' '), h => Convert.ToByte(h, 16));
+                                    byte[] data = Array.ConvertAll(sen.Trim().Split(' '), h => Convert.ToByte(h, 16));
                                     serialPort1.Write(data, 0, data.Length);
                                     System.Threading.Thread.Sleep(100);
                                     int n1 = serialPort1.BytesToRead;

@@ -46,18 +46,18 @@ namespace 电梯管理系统.UI
             {
                 //电梯号码，从1开始
                 string tongxindizhi = "";
-                //起始帧
-                string str4 = "";
                 //字节长度
-                string str2 = "";
+                string chanshupodu = "";
+                //指令
+                string zhiling = "";
                 string dianti = "00 ";
                 // radioButton28 selects the running-hours read (reply command 84). Otherwise the
                 // date-period read is used (reply command 85). Both send the same 10-byte frame
-                // except for the length byte, 4 or 5.
+                // except for the command byte, 4 or 5.
                 if (radioButton28.Checked == true)
                 {
-                    str4 = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
-                    str2 = "4";
+                    chanshupodu = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
+                    zhiling = "4";
                     int id = DiantiManager.GetDiantiByMc(textBox20.Text).Id;
                     // The car id becomes the device address byte. An id above 255 gives three hex
                     // digits, and Convert.ToByte below then overflows inside the per-elevator try.
@@ -92,14 +92,14 @@ namespace 电梯管理系统.UI
                             try
                             {
                                 // The frame is four sync bytes EB 90 EB 90, then address, elevator
-                                // number, start frame 03, length, and the two data bytes from
+                                // number, length 03, command, and the two data bytes from
                                 // comboBox2 and the radio buttons.
                                 byte[] send = new byte[] { 0xEB, 0x90, 0xEB, 0x90, 
                                     0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
                                 send[4] = Convert.ToByte(dianti.Trim(), 16);   //设备地址
                                 send[5] = Convert.ToByte(tongxindizhi.Trim(), 16);    //设备字号
-                                send[6] = Convert.ToByte(str4.Trim(), 16);   //起始帧
-                                send[7] = Convert.ToByte(str2.Trim(), 16);   //字节长度
+                                send[6] = Convert.ToByte(chanshupodu.Trim(), 16);   //字节长度
+                                send[7] = Convert.ToByte(zhiling.Trim(), 16);   //指令
                                 send[8] = Convert.ToByte(menleixing.Trim(), 16);   //电梯数据
                                 send[9] = Convert.ToByte(kongzhifangshi.Trim(), 16);   //电梯数据
 
@@ -440,10 +440,10 @@ namespace 电梯管理系统.UI
                 }
                 else
                 {
-                    // This is the same frame as the running-hours branch except that the length
+                    // This is the same frame as the running-hours branch except that the command
                     // byte is 5.
-                    str4 = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
-                    str2 = "5";
+                    chanshupodu = Convert.ToString(3, 16).PadLeft(2, '0') + " ";
+                    zhiling = "5";
                     int id = DiantiManager.GetDiantiByMc(textBox20.Text).Id;
                     dianti = Convert.ToString(id, 16).PadLeft(2, '0') + " ";
                     //电梯数据信息
@@ -474,8 +474,8 @@ namespace 电梯管理系统.UI
                                     0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
                                 send[4] = Convert.ToByte(dianti.Trim(), 16);   //设备地址
                                 send[5] = Convert.ToByte(tongxindizhi.Trim(), 16);    //设备字号
-                                send[6] = Convert.ToByte(str4.Trim(), 16);   //起始帧
-                                send[7] = Convert.ToByte(str2.Trim(), 16);   //字节长度
+                                send[6] = Convert.ToByte(chanshupodu.Trim(), 16);   //字节长度
+                                send[7] = Convert.ToByte(zhiling.Trim(), 16);   //指令
                                 send[8] = Convert.ToByte(menleixing.Trim(), 16);   //电梯数据
                                 send[9] = Convert.ToByte(kongzhifangshi.Trim(), 16);   //电梯数据
 
