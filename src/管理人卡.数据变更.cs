@@ -379,30 +379,30 @@ namespace 电梯管理系统
                 string _xiandingqixian = "";
                 if (this.radioButton13.Checked)
                 {
-                    string[] _temp1 = dateTimePicker4.Text.Split('-');
-                    string _a = _temp1[0].Substring(2);
-                    string _b = _temp1[1];
-                    string _c = _temp1[2];
+                    string[] ksrq = dateTimePicker4.Text.Split('-');
+                    string ksrqn = ksrq[0].Substring(2);
+                    string ksrqy = ksrq[1];
+                    string ksrqr = ksrq[2];
                     // Each date is packed into 16 bits: 7 for the two-digit year, 4 for the month
                     // and 5 for the day. Example: 2024-05-17 gives 0011000 0101 10001. The picker
                     // text must be year-month-day separated by '-', or the indexing here fails.
-                    _a = Convert.ToString(Convert.ToInt32(_a), 2).PadLeft(7, '0');
-                    _b = Convert.ToString(Convert.ToInt32(_b), 2).PadLeft(4, '0');
-                    _c = Convert.ToString(Convert.ToInt32(_c), 2).PadLeft(5, '0');
-                    string stries1 = _a + _b + _c;
-                    string[] _temp2 = dateTimePicker3.Text.Split('-');
-                    string _d = _temp2[0].Substring(2);
-                    string _e = _temp2[1];
-                    string _f = _temp2[2];
-                    _d = Convert.ToString(Convert.ToInt32(_d), 2).PadLeft(7, '0');
-                    _e = Convert.ToString(Convert.ToInt32(_e), 2).PadLeft(4, '0');
-                    _f = Convert.ToString(Convert.ToInt32(_f), 2).PadLeft(5, '0');
-                    string stries2 = _d + _e + _f;
+                    ksrqn = Convert.ToString(Convert.ToInt32(ksrqn), 2).PadLeft(7, '0');
+                    ksrqy = Convert.ToString(Convert.ToInt32(ksrqy), 2).PadLeft(4, '0');
+                    ksrqr = Convert.ToString(Convert.ToInt32(ksrqr), 2).PadLeft(5, '0');
+                    string ksrqstr = ksrqn + ksrqy + ksrqr;
+                    string[] jsrq = dateTimePicker3.Text.Split('-');
+                    string jsrqn = jsrq[0].Substring(2);
+                    string jsrqy = jsrq[1];
+                    string jsrqr = jsrq[2];
+                    jsrqn = Convert.ToString(Convert.ToInt32(jsrqn), 2).PadLeft(7, '0');
+                    jsrqy = Convert.ToString(Convert.ToInt32(jsrqy), 2).PadLeft(4, '0');
+                    jsrqr = Convert.ToString(Convert.ToInt32(jsrqr), 2).PadLeft(5, '0');
+                    string jsrqstr = jsrqn + jsrqy + jsrqr;
                     // Each packed date is padded to four characters, so the two dates fill four
                     // bytes, start date first.
-                    stries1 = 业主卡.Getkxlc(stries1).PadLeft(4, '0');
-                    stries2 = 业主卡.Getkxlc(stries2).PadLeft(4, '0');
-                    _xiandingqixian = stries1.Trim() + stries2.Trim();
+                    ksrqstr = 业主卡.Getkxlc(ksrqstr).PadLeft(4, '0');
+                    jsrqstr = 业主卡.Getkxlc(jsrqstr).PadLeft(4, '0');
+                    _xiandingqixian = ksrqstr.Trim() + jsrqstr.Trim();
                     _xiandingqixian = _xiandingqixian.Substring(0, 2) + " " + _xiandingqixian.Substring(2, 2) +
                                         " " + _xiandingqixian.Substring(4, 2) + " " + _xiandingqixian.Substring(6, 2) + " ";
                 }
@@ -421,13 +421,13 @@ namespace 电梯管理系统
                     // 08:30 is 01000 011110. The text must be hours and minutes separated by ':'.
                     Sttsk = Convert.ToString(Convert.ToInt32(Sttsk), 2).PadLeft(5, '0');
                     Sttsl = Convert.ToString(Convert.ToInt32(Sttsl), 2).PadLeft(6, '0');
-                    string stries3 = Sttsk + Sttsl;
+                    string kssjstr = Sttsk + Sttsl;
                     string Sjssk = domainUpDown3.Text.Split(':')[0];
                     string Sjssl = domainUpDown3.Text.Split(':')[1];
                     Sjssk = Convert.ToString(Convert.ToInt32(Sjssk), 2).PadLeft(5, '0');
                     Sjssl = Convert.ToString(Convert.ToInt32(Sjssl), 2).PadLeft(6, '0');
-                    string stries4 = Sjssk + Sjssl;
-                    _xiandingshiduan = stries3 + stries4;
+                    string jssjstr = Sjssk + Sjssl;
+                    _xiandingshiduan = kssjstr + jssjstr;
                     _xiandingshiduan = 业主卡.Getkxlc(_xiandingshiduan).Trim().PadLeft(6, '0');
                     _xiandingshiduan = _xiandingshiduan.Substring(0, 2) + " " + _xiandingshiduan.Substring(2, 2) + " " +
                                          _xiandingshiduan.Substring(4, 2) + " ";
