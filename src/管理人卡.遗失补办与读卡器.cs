@@ -119,8 +119,8 @@ namespace 电梯管理系统
                     kahao = s_card + kahao;
                 }
                 //层卡人
-                string chikaren = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
-                chikaren = chikaren.Substring(0, 2) + " " + chikaren.Substring(2) + " ";
+                string baoliu = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
+                baoliu = baoliu.Substring(0, 2) + " " + baoliu.Substring(2) + " ";
                 //电梯门禁
                 string s_8A1 = "00 00 00 00 00 00 00 ";//电梯门禁
                 string s_9A = "";
@@ -131,9 +131,9 @@ namespace 电梯管理系统
                 }
                 else
                 {
-                    int tempdaikuan = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox26.Text).Id;
+                    int dianti1id = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox26.Text).Id;
                     // The elevator Id goes in as one hex byte, e.g. Id 12 → "0c ".
-                    s_9A = Convert.ToString(tempdaikuan, 16).PadLeft(2, '0') + " ";
+                    s_9A = Convert.ToString(dianti1id, 16).PadLeft(2, '0') + " ";
                     string dtmc1 = "普通电梯";
                     if (电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox26.Text).Type == true)
                     {
@@ -197,19 +197,19 @@ namespace 电梯管理系统
                         }
                     }
                 }
-                string daikuan = "";
+                string xiandingcishu = "";
                 // This optional count is written as three big-endian hex bytes, e.g. 1000 → 0003e8
                 // → "00 03 e8 ". radioButton33 also sets the second control flag below.
                 if (radioButton33.Checked == true)
                 {
-                    daikuan = Convert.ToString(Convert.ToInt32(textBox28.Text), 16).PadLeft(6, '0');
+                    xiandingcishu = Convert.ToString(Convert.ToInt32(textBox28.Text), 16).PadLeft(6, '0');
 
-                    daikuan = daikuan.Substring(0, 2) + " " + daikuan.Substring(2, 2) + " "
-                      + daikuan.Substring(4, 2) + " ";
+                    xiandingcishu = xiandingcishu.Substring(0, 2) + " " + xiandingcishu.Substring(2, 2) + " "
+                      + xiandingcishu.Substring(4, 2) + " ";
                 }
                 else
                 {
-                    daikuan = "00 00 00 ";
+                    xiandingcishu = "00 00 00 ";
                 }
                 //有效期
                 string youxiaoqi = "";//
@@ -219,30 +219,30 @@ namespace 电梯管理系统
                     // in 4, the day in 5. E.g. 2024-05-17 → 0011000 0101 10001 = 0x30B1. The
                     // picker text must be year-month-day, split by '-', with a four-digit year.
                     // dateTimePicker6 goes first, then dateTimePicker5.
-                    string[] year = dateTimePicker6.Text.Split('-');//有效日期
-                    string a = year[0].Substring(2);
-                    string b = year[1];
-                    string c = year[2];
+                    string[] riqi = dateTimePicker6.Text.Split('-');//有效日期
+                    string nian = riqi[0].Substring(2);
+                    string yue = riqi[1];
+                    string ri = riqi[2];
 
-                    a = Convert.ToString(Convert.ToInt32(a), 2).PadLeft(7, '0');
-                    b = Convert.ToString(Convert.ToInt32(b), 2).PadLeft(4, '0');
-                    c = Convert.ToString(Convert.ToInt32(c), 2).PadLeft(5, '0');
-                    string x = a + b + c;
+                    nian = Convert.ToString(Convert.ToInt32(nian), 2).PadLeft(7, '0');
+                    yue = Convert.ToString(Convert.ToInt32(yue), 2).PadLeft(4, '0');
+                    ri = Convert.ToString(Convert.ToInt32(ri), 2).PadLeft(5, '0');
+                    string ksrqstr = nian + yue + ri;
 
-                    year = dateTimePicker5.Text.Split('-');//有效日期
-                    a = year[0].Substring(2);
-                    b = year[1];
-                    c = year[2];
+                    riqi = dateTimePicker5.Text.Split('-');//有效日期
+                    nian = riqi[0].Substring(2);
+                    yue = riqi[1];
+                    ri = riqi[2];
 
-                    a = Convert.ToString(Convert.ToInt32(a), 2).PadLeft(7, '0');
-                    b = Convert.ToString(Convert.ToInt32(b), 2).PadLeft(4, '0');
-                    c = Convert.ToString(Convert.ToInt32(c), 2).PadLeft(5, '0');
-                    string y = a + b + c;
+                    nian = Convert.ToString(Convert.ToInt32(nian), 2).PadLeft(7, '0');
+                    yue = Convert.ToString(Convert.ToInt32(yue), 2).PadLeft(4, '0');
+                    ri = Convert.ToString(Convert.ToInt32(ri), 2).PadLeft(5, '0');
+                    string jsrqstr = nian + yue + ri;
                     // Each date is padded to four characters, two bytes, so the pair fills four
                     // bytes.
-                    x = 业主卡.Getkxlc(x).PadLeft(4, '0');
-                    y = 业主卡.Getkxlc(y).PadLeft(4, '0');
-                    youxiaoqi = x.Trim() + y.Trim();
+                    ksrqstr = 业主卡.Getkxlc(ksrqstr).PadLeft(4, '0');
+                    jsrqstr = 业主卡.Getkxlc(jsrqstr).PadLeft(4, '0');
+                    youxiaoqi = ksrqstr.Trim() + jsrqstr.Trim();
                     youxiaoqi = youxiaoqi.Substring(0, 2) + " " + youxiaoqi.Substring(2, 2) + " "
                         + youxiaoqi.Substring(4, 2) + " " + youxiaoqi.Substring(6, 2) + " ";
                 }
@@ -352,7 +352,7 @@ namespace 电梯管理系统
                 // The field order is fixed: header, serial, card number, holder, elevator Id,
                 // floors, count, dates, time window, zero field, weekdays, reissue count, control
                 // byte.
-                string writebufer = card80 + card80xuliehao + kahao + chikaren + s_9A + s_8A1 + daikuan
+                string writebufer = card80 + card80xuliehao + kahao + baoliu + s_9A + s_8A1 + xiandingcishu
                     + youxiaoqi + shijiduan + maima + yongtixingqi + dijicibuban + kongzhizi;
 
 
