@@ -296,7 +296,7 @@ namespace 电梯管理系统
         /// for the int.
         /// </summary>
         private string caozuo;
-        private string str;
+        private string fanhuizhi;
         private int tempbiaoji;
         //读卡器返回的卡序列号
         private string _CurrentCardID = "";

@@ -521,14 +521,14 @@ namespace 电梯管理系统
         /// </summary>
         private void usbHidPort1_OnDataSend(object sender, EventArgs e)
         {
-            str = "部分数据被发送";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "部分数据被发送";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnDeviceArrived(object sender, EventArgs e)
         {
-            str = "发现一个设备！";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "发现一个设备！";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnDeviceRemoved(object sender, EventArgs e)
@@ -540,14 +540,14 @@ namespace 电梯管理系统
                 this.Invoke(new EventHandler(usbHidPort1_OnDeviceRemoved), new object[] { sender, e });
                 return;
             }
-            str = "设备已移动";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已移动";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnSpecifiedDeviceArrived(object sender, EventArgs e)
         {
-            str = "设备已找到";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已找到";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnSpecifiedDeviceRemoved(object sender, EventArgs e)
@@ -558,8 +558,8 @@ namespace 电梯管理系统
                 return;
             }
 
-            str = "设备已被移除";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已被移除";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         #region 处理传过来的数据消息
@@ -591,18 +591,18 @@ namespace 电梯管理系统
                 #region 读卡号
                 if (caozuo == "ReadCardId")
                 {
-                    str = f.getCardID(args.data);
-                    UserHelper.kafanhuizhi = "卡号：" + str;
-                    _CurrentCardID = str;
+                    fanhuizhi = f.getCardID(args.data);
+                    UserHelper.kafanhuizhi = "卡号：" + fanhuizhi;
+                    _CurrentCardID = fanhuizhi;
                 }
                 #endregion
                 #region 连接读卸器
                 if (caozuo == "ConnectRead")
                 {
-                    str = f.getlianjieDuxieQi(args.data);
+                    fanhuizhi = f.getlianjieDuxieQi(args.data);
                     // Each ';' part of the reply is appended on its own line. Unlike the other
                     // branches, this adds to kafanhuizhi instead of replacing it.
-                    string[] stemp = str.Split(';');
+                    string[] stemp = fanhuizhi.Split(';');
                     for (int i = 0; i < stemp.Length; i++)
                     {
                         UserHelper.kafanhuizhi += stemp[i] + "\n";
@@ -613,11 +613,11 @@ namespace 电梯管理系统
                 if (caozuo == "ReadCardInfo")
                 {
 
-                    str = f.getCardInfo(args.data);
+                    fanhuizhi = f.getCardInfo(args.data);
 
                     #region 加密卡
                     // In this branch 55 means an encrypted card, a5 a new card and 85 no card.
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -635,7 +635,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 新卡
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -653,7 +653,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 无卡
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -670,10 +670,10 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 是否本小区的卡
-                    UserHelper.kafanhuizhi = " 卡信息：" + str;
+                    UserHelper.kafanhuizhi = " 卡信息：" + fanhuizhi;
                     // The reply is hex text split by spaces. Bytes 6 and 7 hold the site serial
                     // and byte 8 the card type.
-                    string[] bt2 = str.Split(' ');
+                    string[] bt2 = fanhuizhi.Split(' ');
                     #endregion
                     #region 判断是否本小区卡卡片
                     string temp_xuliehao = bt2[6].PadLeft(2, '0') + bt2[7].PadLeft(2, '0');
@@ -762,12 +762,12 @@ namespace 电梯管理系统
                 #region 卡初始化
                 if (caozuo == "ChuShiHuaCard")
                 {
-                    str = f.getChuShiHuaCard(args.data);
+                    fanhuizhi = f.getChuShiHuaCard(args.data);
                     // The reply is stored before the checks, so the raw reply is kept even on the
                     // early returns.
-                    UserHelper.kafanhuizhi = str;
+                    UserHelper.kafanhuizhi = fanhuizhi;
                     #region 加密卡
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -785,7 +785,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 新卡
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -803,7 +803,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 无卡
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -823,7 +823,7 @@ namespace 电梯管理系统
                     #endregion
                     #region 初始化新卡
                     // aa is the only reply reported as a successful initialisation.
-                    if (str == "aa")
+                    if (fanhuizhi == "aa")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -845,24 +845,24 @@ namespace 电梯管理系统
                 #region 设备上次充值
                 if (caozuo == "UserChongZhi")
                 {
-                    str = f.GetUserChongZhi(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = f.GetUserChongZhi(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                 }
                 #endregion
                 #region 卡延长时间
                 if (caozuo == "YanChangTime")
                 {
-                    str = f.GetYanChangTime(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = f.GetYanChangTime(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                 }
                 #endregion
                 #region 写入数据
                 if (caozuo == "WriteCard")
                 {
-                    str = f.GetWriteCard(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = f.GetWriteCard(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                     // For a write, 55 means the card is not new, not that it is encrypted.
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -877,7 +877,7 @@ namespace 电梯管理系统
                             richTextBox2.Text = "此卡不是新卡！"; return;
                         }
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -896,10 +896,10 @@ namespace 电梯管理系统
                     // A reply of at least 48 space-separated fields counts as a completed write.
                     // It is only acted on when its first field is not "0" and
                     // MainFrm.nowcaozuojiemian is 管理卡.
-                    if (str.Split(' ').Length >= 48)
+                    if (fanhuizhi.Split(' ').Length >= 48)
                     {
 
-                        if (str.Split(' ')[0] != "0" && MainFrm.nowcaozuojiemian == "管理卡")
+                        if (fanhuizhi.Split(' ')[0] != "0" && MainFrm.nowcaozuojiemian == "管理卡")
                         {
                             // Only tab 0 saves here. The reissue on tab 2 saves in button17_Click
                             // right after sending.
@@ -933,9 +933,9 @@ namespace 电梯管理系统
                 #region 更改信息
                 if (caozuo == "UpdateCardInfo")
                 {
-                    str = f.GetUpdateCardInfo(args.data);
-                    UserHelper.kafanhuizhi = str;
-                    if (str == "55")
+                    fanhuizhi = f.GetUpdateCardInfo(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -950,7 +950,7 @@ namespace 电梯管理系统
                             richTextBox2.Text = "本卡片已加密，请与开发商联系！！"; return;
                         }
                     }
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -965,7 +965,7 @@ namespace 电梯管理系统
                             richTextBox2.Text = "本卡片为新卡"; return;
                         }
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -982,7 +982,7 @@ namespace 电梯管理系统
                     }
                     // This matches any reply that contains aa, not only one equal to it. It is
                     // checked only after 55, a5 and 85.
-                    if (str.Contains("aa"))
+                    if (fanhuizhi.Contains("aa"))
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
