@@ -30,17 +30,17 @@ namespace 电梯管理系统
 
             // This lookup runs on every text change, so a partly typed number is also looked up,
             // and null comes back until a stored card number is matched.
-            Model.Guanliyuanka 管理人卡 = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(textBox29.Text);
-            if (管理人卡 == null)
+            Model.Guanliyuanka glrk = BLL.GuanlirenkaManager.GetGuanlirenkaByKahao(textBox29.Text);
+            if (glrk == null)
             {
                 // Returns here before any holder, elevator or limit field is written.
                 richTextBox2.Text = "不存在此卡号信息！";
                 return;
             }
-            textBox30.Text = 管理人卡.Chikaren;
+            textBox30.Text = glrk.Chikaren;
             // True selects floor-selection mode and false selects voice mode; exactly one of the
             // two radio buttons is set.
-            if (管理人卡.Xuancengfangshi)
+            if (glrk.Xuancengfangshi)
             {
                 radioButton35.Checked = true;
             }
@@ -51,36 +51,36 @@ namespace 电梯管理系统
             
             // When all elevators are allowed, the elevator boxes stay empty from the clearing
             // above; otherwise all three elevator slots are filled in order 1, 2, 3.
-            if (管理人卡.Shiyongsuoyoudiantijilouceng)
+            if (glrk.Shiyongsuoyoudiantijilouceng)
             {
                 radioButton31.Checked = true;
             }
             else
             {
                 radioButton32.Checked = true;
-                textBox26.Text = 管理人卡.Dianti1;
+                textBox26.Text = glrk.Dianti1;
                 // Each stored segment is right-padded with '0' to 8 characters, so the seven
                 // A-door segments joined below give 56 characters. For example "101" becomes
                 // "10100000". PadRight never shortens, so a longer stored segment would make the
                 // joined string longer than 56. These shared UserHelper fields are overwritten on
                 // every lookup.
-                UserHelper.dianti1Amen8 = 管理人卡.Dianti1Amen8.PadRight(8, '0');
-                UserHelper.dianti1Amen16 = 管理人卡.Dianti1Amen16.PadRight(8, '0');
-                UserHelper.dianti1Amen24 = 管理人卡.Dianti1Amen24.PadRight(8, '0');
-                UserHelper.dianti1Amen32 = 管理人卡.Dianti1Amen32.PadRight(8, '0');
-                UserHelper.dianti1Amen40 = 管理人卡.Dianti1Amen40.PadRight(8, '0');
-                UserHelper.dianti1Amen48 = 管理人卡.Dianti1Amen48.PadRight(8, '0');
-                UserHelper.dianti1Amen56 = 管理人卡.Dianti1Amen56.PadRight(8, '0');
-                UserHelper.dianti1Bmen8 = 管理人卡.Dianti1Bmen8.PadRight(8, '0');
-                UserHelper.dianti1Bmen16 = 管理人卡.Dianti1Bmen16.PadRight(8, '0');
-                UserHelper.dianti1Bmen24 = 管理人卡.Dianti1Bmen24.PadRight(8, '0');
-                UserHelper.dianti1Bmen32 = 管理人卡.Dianti1Bmen32.PadRight(8, '0');
-                UserHelper.dianti1Bmen40 = 管理人卡.Dianti1Bmen40.PadRight(8, '0');
-                UserHelper.dianti1Bmen48 = 管理人卡.Dianti1Bmen48.PadRight(8, '0');
-                UserHelper.dianti1Bmen56 = 管理人卡.Dianti1Bmen56.PadRight(8, '0');
+                UserHelper.dianti1Amen8 = glrk.Dianti1Amen8.PadRight(8, '0');
+                UserHelper.dianti1Amen16 = glrk.Dianti1Amen16.PadRight(8, '0');
+                UserHelper.dianti1Amen24 = glrk.Dianti1Amen24.PadRight(8, '0');
+                UserHelper.dianti1Amen32 = glrk.Dianti1Amen32.PadRight(8, '0');
+                UserHelper.dianti1Amen40 = glrk.Dianti1Amen40.PadRight(8, '0');
+                UserHelper.dianti1Amen48 = glrk.Dianti1Amen48.PadRight(8, '0');
+                UserHelper.dianti1Amen56 = glrk.Dianti1Amen56.PadRight(8, '0');
+                UserHelper.dianti1Bmen8 = glrk.Dianti1Bmen8.PadRight(8, '0');
+                UserHelper.dianti1Bmen16 = glrk.Dianti1Bmen16.PadRight(8, '0');
+                UserHelper.dianti1Bmen24 = glrk.Dianti1Bmen24.PadRight(8, '0');
+                UserHelper.dianti1Bmen32 = glrk.Dianti1Bmen32.PadRight(8, '0');
+                UserHelper.dianti1Bmen40 = glrk.Dianti1Bmen40.PadRight(8, '0');
+                UserHelper.dianti1Bmen48 = glrk.Dianti1Bmen48.PadRight(8, '0');
+                UserHelper.dianti1Bmen56 = glrk.Dianti1Bmen56.PadRight(8, '0');
                 // The elevator is looked up by its id as a string. If it is not found, the name
                 // box still shows the elevator name but the floor box stays empty.
-                电梯管理系统.Model.Dianti dt = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(管理人卡.Dianti1id));
+                电梯管理系统.Model.Dianti dt = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(glrk.Dianti1id));
                 if (dt != null)
                 {
                     int Zongceng = dt.Zongceng;
@@ -123,22 +123,22 @@ namespace 电梯管理系统
                 }
                 // Elevator 2 follows the same steps as elevator 1 and fills textBox24 and
                 // textBox23.
-                textBox24.Text = 管理人卡.Dianti2;
-                UserHelper.dianti2Amen8 = 管理人卡.Dianti2Amen8.PadRight(8, '0');
-                UserHelper.dianti2Amen16 = 管理人卡.Dianti2Amen16.PadRight(8, '0');
-                UserHelper.dianti2Amen24 = 管理人卡.Dianti2Amen24.PadRight(8, '0');
-                UserHelper.dianti2Amen32 = 管理人卡.Dianti2Amen32.PadRight(8, '0');
-                UserHelper.dianti2Amen40 = 管理人卡.Dianti2Amen40.PadRight(8, '0');
-                UserHelper.dianti2Amen48 = 管理人卡.Dianti2Amen48.PadRight(8, '0');
-                UserHelper.dianti2Amen56 = 管理人卡.Dianti2Amen56.PadRight(8, '0');
-                UserHelper.dianti2Bmen8 = 管理人卡.Dianti2Bmen8.PadRight(8, '0');
-                UserHelper.dianti2Bmen16 = 管理人卡.Dianti2Bmen16.PadRight(8, '0');
-                UserHelper.dianti2Bmen24 = 管理人卡.Dianti2Bmen24.PadRight(8, '0');
-                UserHelper.dianti2Bmen32 = 管理人卡.Dianti2Bmen32.PadRight(8, '0');
-                UserHelper.dianti2Bmen40 = 管理人卡.Dianti2Bmen40.PadRight(8, '0');
-                UserHelper.dianti2Bmen48 = 管理人卡.Dianti2Bmen48.PadRight(8, '0');
-                UserHelper.dianti2Bmen56 = 管理人卡.Dianti2Bmen56.PadRight(8, '0');
-                电梯管理系统.Model.Dianti dt2 = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(管理人卡.Dianti2id));
+                textBox24.Text = glrk.Dianti2;
+                UserHelper.dianti2Amen8 = glrk.Dianti2Amen8.PadRight(8, '0');
+                UserHelper.dianti2Amen16 = glrk.Dianti2Amen16.PadRight(8, '0');
+                UserHelper.dianti2Amen24 = glrk.Dianti2Amen24.PadRight(8, '0');
+                UserHelper.dianti2Amen32 = glrk.Dianti2Amen32.PadRight(8, '0');
+                UserHelper.dianti2Amen40 = glrk.Dianti2Amen40.PadRight(8, '0');
+                UserHelper.dianti2Amen48 = glrk.Dianti2Amen48.PadRight(8, '0');
+                UserHelper.dianti2Amen56 = glrk.Dianti2Amen56.PadRight(8, '0');
+                UserHelper.dianti2Bmen8 = glrk.Dianti2Bmen8.PadRight(8, '0');
+                UserHelper.dianti2Bmen16 = glrk.Dianti2Bmen16.PadRight(8, '0');
+                UserHelper.dianti2Bmen24 = glrk.Dianti2Bmen24.PadRight(8, '0');
+                UserHelper.dianti2Bmen32 = glrk.Dianti2Bmen32.PadRight(8, '0');
+                UserHelper.dianti2Bmen40 = glrk.Dianti2Bmen40.PadRight(8, '0');
+                UserHelper.dianti2Bmen48 = glrk.Dianti2Bmen48.PadRight(8, '0');
+                UserHelper.dianti2Bmen56 = glrk.Dianti2Bmen56.PadRight(8, '0');
+                电梯管理系统.Model.Dianti dt2 = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(glrk.Dianti2id));
                 if (dt2 != null)
                 {
                     int Zongceng2 = dt2.Zongceng;
@@ -174,22 +174,22 @@ namespace 电梯管理系统
                     }
                 }
                 // Elevator 3 follows the same steps and fills textBox22 and textBox21.
-                textBox22.Text = 管理人卡.Dianti3;
-                UserHelper.dianti3Amen8 = 管理人卡.Dianti3Amen8.PadRight(8, '0');
-                UserHelper.dianti3Amen16 = 管理人卡.Dianti3Amen16.PadRight(8, '0');
-                UserHelper.dianti3Amen24 = 管理人卡.Dianti3Amen24.PadRight(8, '0');
-                UserHelper.dianti3Amen32 = 管理人卡.Dianti3Amen32.PadRight(8, '0');
-                UserHelper.dianti3Amen40 = 管理人卡.Dianti3Amen40.PadRight(8, '0');
-                UserHelper.dianti3Amen48 = 管理人卡.Dianti3Amen48.PadRight(8, '0');
-                UserHelper.dianti3Amen56 = 管理人卡.Dianti3Amen56.PadRight(8, '0');
-                UserHelper.dianti3Bmen8 = 管理人卡.Dianti3Bmen8.PadRight(8, '0');
-                UserHelper.dianti3Bmen16 = 管理人卡.Dianti3Bmen16.PadRight(8, '0');
-                UserHelper.dianti3Bmen24 = 管理人卡.Dianti3Bmen24.PadRight(8, '0');
-                UserHelper.dianti3Bmen32 = 管理人卡.Dianti3Bmen32.PadRight(8, '0');
-                UserHelper.dianti3Bmen40 = 管理人卡.Dianti3Bmen40.PadRight(8, '0');
-                UserHelper.dianti3Bmen48 = 管理人卡.Dianti3Bmen48.PadRight(8, '0');
-                UserHelper.dianti3Bmen56 = 管理人卡.Dianti3Bmen56.PadRight(8, '0');
-                电梯管理系统.Model.Dianti dt3 = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(管理人卡.Dianti3id));
+                textBox22.Text = glrk.Dianti3;
+                UserHelper.dianti3Amen8 = glrk.Dianti3Amen8.PadRight(8, '0');
+                UserHelper.dianti3Amen16 = glrk.Dianti3Amen16.PadRight(8, '0');
+                UserHelper.dianti3Amen24 = glrk.Dianti3Amen24.PadRight(8, '0');
+                UserHelper.dianti3Amen32 = glrk.Dianti3Amen32.PadRight(8, '0');
+                UserHelper.dianti3Amen40 = glrk.Dianti3Amen40.PadRight(8, '0');
+                UserHelper.dianti3Amen48 = glrk.Dianti3Amen48.PadRight(8, '0');
+                UserHelper.dianti3Amen56 = glrk.Dianti3Amen56.PadRight(8, '0');
+                UserHelper.dianti3Bmen8 = glrk.Dianti3Bmen8.PadRight(8, '0');
+                UserHelper.dianti3Bmen16 = glrk.Dianti3Bmen16.PadRight(8, '0');
+                UserHelper.dianti3Bmen24 = glrk.Dianti3Bmen24.PadRight(8, '0');
+                UserHelper.dianti3Bmen32 = glrk.Dianti3Bmen32.PadRight(8, '0');
+                UserHelper.dianti3Bmen40 = glrk.Dianti3Bmen40.PadRight(8, '0');
+                UserHelper.dianti3Bmen48 = glrk.Dianti3Bmen48.PadRight(8, '0');
+                UserHelper.dianti3Bmen56 = glrk.Dianti3Bmen56.PadRight(8, '0');
+                电梯管理系统.Model.Dianti dt3 = 电梯管理系统.BLL.DiantiManager.GetDiantiByID(Convert.ToString(glrk.Dianti3id));
                 if (dt3 != null)
                 {
                     int Zongceng3 = dt3.Zongceng;
@@ -227,10 +227,10 @@ namespace 电梯管理系统
             }
             // The remaining count is shown only when uses are limited; otherwise radioButton34 and
             // a reset count replace the previous card's.
-            if (管理人卡.Xiandingcishu)
+            if (glrk.Xiandingcishu)
             {
                 radioButton33.Checked = true;
-                textBox28.Text = 管理人卡.Shengyucishu.ToString();
+                textBox28.Text = glrk.Shengyucishu.ToString();
             }
             else
             {
@@ -240,11 +240,11 @@ namespace 电梯管理系统
             
             // Assigning a date outside a picker's MinDate to MaxDate range throws
             // ArgumentOutOfRangeException.
-            if (管理人卡.Xiandingqixian)
+            if (glrk.Xiandingqixian)
             {
                 radioButton26.Checked = true;
-                dateTimePicker6.Value = 管理人卡.Youxiaoqiqishishijian;
-                dateTimePicker5.Value = 管理人卡.Youxiaoqijieshushijian;
+                dateTimePicker6.Value = glrk.Youxiaoqiqishishijian;
+                dateTimePicker5.Value = glrk.Youxiaoqijieshushijian;
             }
             else
             {
@@ -256,10 +256,10 @@ namespace 电梯管理系统
             // characters long, or Substring throws. Position 0 drives checkBox21 and position 6
             // drives checkBox15, so the box numbers run in reverse. For example "1100000" checks
             // only checkBox21 and checkBox20.
-            if (管理人卡.Xiandingriqi)
+            if (glrk.Xiandingriqi)
             {
                 radioButton29.Checked = true;
-                if (管理人卡.Keshiyongriqi.Substring(0, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(0, 1) == "1")
                 {
                     checkBox21.Checked = true;
                 }
@@ -267,7 +267,7 @@ namespace 电梯管理系统
                 {
                     checkBox21.Checked = false;
                 }
-                if (管理人卡.Keshiyongriqi.Substring(1, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(1, 1) == "1")
                 {
                     checkBox20.Checked = true;
                 }
@@ -275,7 +275,7 @@ namespace 电梯管理系统
                 {
                     checkBox20.Checked = false;
                 }
-                if (管理人卡.Keshiyongriqi.Substring(2, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(2, 1) == "1")
                 {
                     checkBox19.Checked = true;
                 }
@@ -283,7 +283,7 @@ namespace 电梯管理系统
                 {
                     checkBox19.Checked = false;
                 }
-                if (管理人卡.Keshiyongriqi.Substring(3, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(3, 1) == "1")
                 {
                     checkBox18.Checked = true;
                 }
@@ -291,7 +291,7 @@ namespace 电梯管理系统
                 {
                     checkBox18.Checked = false;
                 }
-                if (管理人卡.Keshiyongriqi.Substring(4, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(4, 1) == "1")
                 {
                     checkBox17.Checked = true;
                 }
@@ -299,7 +299,7 @@ namespace 电梯管理系统
                 {
                     checkBox17.Checked = false;
                 }
-                if (管理人卡.Keshiyongriqi.Substring(5, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(5, 1) == "1")
                 {
                     checkBox16.Checked = true;
                 }
@@ -307,7 +307,7 @@ namespace 电梯管理系统
                 {
                     checkBox16.Checked = false;
                 }
-                if (管理人卡.Keshiyongriqi.Substring(6, 1) == "1")
+                if (glrk.Keshiyongriqi.Substring(6, 1) == "1")
                 {
                     checkBox15.Checked = true;
                 }
@@ -320,13 +320,13 @@ namespace 电梯管理系统
             {
                 radioButton30.Checked = true;
             }
-            if (管理人卡.Xiandingshiduan)
+            if (glrk.Xiandingshiduan)
             {
                 radioButton28.Checked = true;
                 // The times are shown as 24-hour "HH:mm", for example 8:30 in the evening becomes
                 // "20:30". Only the time of day is kept from each stored value.
-                domainUpDown6.Text = 管理人卡.Shiduanqishishike.ToString("HH:mm");
-                domainUpDown5.Text = 管理人卡.Shiduanjieshushike.ToString("HH:mm");
+                domainUpDown6.Text = glrk.Shiduanqishishike.ToString("HH:mm");
+                domainUpDown5.Text = glrk.Shiduanjieshushike.ToString("HH:mm");
             }
             else
             {
@@ -336,7 +336,7 @@ namespace 电梯管理系统
 
             // Zero means the card is not a reissue. Any other value, including a negative one,
             // counts as a reissue, and the raw number is also shown as the reissue count.
-            int S1 = 管理人卡.Dijicibuban;
+            int S1 = glrk.Dijicibuban;
             if (S1 == 0)
                 strSC = "非补办卡";
             else
@@ -344,7 +344,7 @@ namespace 电梯管理系统
 
             // The issue time is shown to the minute as "yyyy-MM-dd HH:mm". This overwrites any
             // earlier message in the info box.
-            richTextBox2.Text = GetInfoQita(管理人卡.Xuliehao, strSC, 管理人卡.Dijicibuban.ToString(), 管理人卡.Zhikaren, 管理人卡.Zhikariqi.ToString("yyyy-MM-dd HH:mm"));
+            richTextBox2.Text = GetInfoQita(glrk.Xuliehao, strSC, glrk.Dijicibuban.ToString(), glrk.Zhikaren, glrk.Zhikariqi.ToString("yyyy-MM-dd HH:mm"));
 
         }
         #endregion
