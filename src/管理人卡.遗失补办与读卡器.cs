@@ -119,8 +119,8 @@ namespace 电梯管理系统
                     kahao = s_card + kahao;
                 }
                 //层卡人
-                string chikaren = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
-                chikaren = chikaren.Substring(0, 2) + " " + chikaren.Substring(2) + " ";
+                string baoliu = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
+                baoliu = baoliu.Substring(0, 2) + " " + baoliu.Substring(2) + " ";
                 //电梯门禁
                 string s_8A1 = "00 00 00 00 00 00 00 ";//电梯门禁
                 string s_9A = "";
@@ -131,9 +131,9 @@ namespace 电梯管理系统
                 }
                 else
                 {
-                    int tempdaikuan = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox26.Text).Id;
+                    int dianti1id = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox26.Text).Id;
                     // The elevator Id goes in as one hex byte, e.g. Id 12 → "0c ".
-                    s_9A = Convert.ToString(tempdaikuan, 16).PadLeft(2, '0') + " ";
+                    s_9A = Convert.ToString(dianti1id, 16).PadLeft(2, '0') + " ";
                     string dtmc1 = "普通电梯";
                     if (电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox26.Text).Type == true)
                     {
@@ -197,19 +197,19 @@ namespace 电梯管理系统
                         }
                     }
                 }
-                string daikuan = "";
+                string xiandingcishu = "";
                 // This optional count is written as three big-endian hex bytes, e.g. 1000 → 0003e8
                 // → "00 03 e8 ". radioButton33 also sets the second control flag below.
                 if (radioButton33.Checked == true)
                 {
-                    daikuan = Convert.ToString(Convert.ToInt32(textBox28.Text), 16).PadLeft(6, '0');
+                    xiandingcishu = Convert.ToString(Convert.ToInt32(textBox28.Text), 16).PadLeft(6, '0');
 
-                    daikuan = daikuan.Substring(0, 2) + " " + daikuan.Substring(2, 2) + " "
-                      + daikuan.Substring(4, 2) + " ";
+                    xiandingcishu = xiandingcishu.Substring(0, 2) + " " + xiandingcishu.Substring(2, 2) + " "
+                      + xiandingcishu.Substring(4, 2) + " ";
                 }
                 else
                 {
-                    daikuan = "00 00 00 ";
+                    xiandingcishu = "00 00 00 ";
                 }
                 //有效期
                 string youxiaoqi = "";//
@@ -219,30 +219,30 @@ namespace 电梯管理系统
                     // in 4, the day in 5. E.g. 2024-05-17 → 0011000 0101 10001 = 0x30B1. The
                     // picker text must be year-month-day, split by '-', with a four-digit year.
                     // dateTimePicker6 goes first, then dateTimePicker5.
-                    string[] year = dateTimePicker6.Text.Split('-');//有效日期
-                    string a = year[0].Substring(2);
-                    string b = year[1];
-                    string c = year[2];
+                    string[] riqi = dateTimePicker6.Text.Split('-');//有效日期
+                    string nian = riqi[0].Substring(2);
+                    string yue = riqi[1];
+                    string ri = riqi[2];
 
-                    a = Convert.ToString(Convert.ToInt32(a), 2).PadLeft(7, '0');
-                    b = Convert.ToString(Convert.ToInt32(b), 2).PadLeft(4, '0');
-                    c = Convert.ToString(Convert.ToInt32(c), 2).PadLeft(5, '0');
-                    string x = a + b + c;
+                    nian = Convert.ToString(Convert.ToInt32(nian), 2).PadLeft(7, '0');
+                    yue = Convert.ToString(Convert.ToInt32(yue), 2).PadLeft(4, '0');
+                    ri = Convert.ToString(Convert.ToInt32(ri), 2).PadLeft(5, '0');
+                    string ksrqstr = nian + yue + ri;
 
-                    year = dateTimePicker5.Text.Split('-');//有效日期
-                    a = year[0].Substring(2);
-                    b = year[1];
-                    c = year[2];
+                    riqi = dateTimePicker5.Text.Split('-');//有效日期
+                    nian = riqi[0].Substring(2);
+                    yue = riqi[1];
+                    ri = riqi[2];
 
-                    a = Convert.ToString(Convert.ToInt32(a), 2).PadLeft(7, '0');
-                    b = Convert.ToString(Convert.ToInt32(b), 2).PadLeft(4, '0');
-                    c = Convert.ToString(Convert.ToInt32(c), 2).PadLeft(5, '0');
-                    string y = a + b + c;
+                    nian = Convert.ToString(Convert.ToInt32(nian), 2).PadLeft(7, '0');
+                    yue = Convert.ToString(Convert.ToInt32(yue), 2).PadLeft(4, '0');
+                    ri = Convert.ToString(Convert.ToInt32(ri), 2).PadLeft(5, '0');
+                    string jsrqstr = nian + yue + ri;
                     // Each date is padded to four characters, two bytes, so the pair fills four
                     // bytes.
-                    x = 业主卡.Getkxlc(x).PadLeft(4, '0');
-                    y = 业主卡.Getkxlc(y).PadLeft(4, '0');
-                    youxiaoqi = x.Trim() + y.Trim();
+                    ksrqstr = 业主卡.Getkxlc(ksrqstr).PadLeft(4, '0');
+                    jsrqstr = 业主卡.Getkxlc(jsrqstr).PadLeft(4, '0');
+                    youxiaoqi = ksrqstr.Trim() + jsrqstr.Trim();
                     youxiaoqi = youxiaoqi.Substring(0, 2) + " " + youxiaoqi.Substring(2, 2) + " "
                         + youxiaoqi.Substring(4, 2) + " " + youxiaoqi.Substring(6, 2) + " ";
                 }
@@ -352,7 +352,7 @@ namespace 电梯管理系统
                 // The field order is fixed: header, serial, card number, holder, elevator Id,
                 // floors, count, dates, time window, zero field, weekdays, reissue count, control
                 // byte.
-                string writebufer = card80 + card80xuliehao + kahao + chikaren + s_9A + s_8A1 + daikuan
+                string writebufer = card80 + card80xuliehao + kahao + baoliu + s_9A + s_8A1 + xiandingcishu
                     + youxiaoqi + shijiduan + maima + yongtixingqi + dijicibuban + kongzhizi;
 
 
@@ -521,14 +521,14 @@ namespace 电梯管理系统
         /// </summary>
         private void usbHidPort1_OnDataSend(object sender, EventArgs e)
         {
-            str = "部分数据被发送";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "部分数据被发送";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnDeviceArrived(object sender, EventArgs e)
         {
-            str = "发现一个设备！";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "发现一个设备！";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnDeviceRemoved(object sender, EventArgs e)
@@ -540,14 +540,14 @@ namespace 电梯管理系统
                 this.Invoke(new EventHandler(usbHidPort1_OnDeviceRemoved), new object[] { sender, e });
                 return;
             }
-            str = "设备已移动";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已移动";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnSpecifiedDeviceArrived(object sender, EventArgs e)
         {
-            str = "设备已找到";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已找到";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnSpecifiedDeviceRemoved(object sender, EventArgs e)
@@ -558,8 +558,8 @@ namespace 电梯管理系统
                 return;
             }
 
-            str = "设备已被移除";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已被移除";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         #region 处理传过来的数据消息
@@ -591,18 +591,18 @@ namespace 电梯管理系统
                 #region 读卡号
                 if (caozuo == "ReadCardId")
                 {
-                    str = f.getCardID(args.data);
-                    UserHelper.kafanhuizhi = "卡号：" + str;
-                    _CurrentCardID = str;
+                    fanhuizhi = f.getCardID(args.data);
+                    UserHelper.kafanhuizhi = "卡号：" + fanhuizhi;
+                    _CurrentCardID = fanhuizhi;
                 }
                 #endregion
                 #region 连接读卸器
                 if (caozuo == "ConnectRead")
                 {
-                    str = f.getlianjieDuxieQi(args.data);
+                    fanhuizhi = f.getlianjieDuxieQi(args.data);
                     // Each ';' part of the reply is appended on its own line. Unlike the other
                     // branches, this adds to kafanhuizhi instead of replacing it.
-                    string[] stemp = str.Split(';');
+                    string[] stemp = fanhuizhi.Split(';');
                     for (int i = 0; i < stemp.Length; i++)
                     {
                         UserHelper.kafanhuizhi += stemp[i] + "\n";
@@ -613,11 +613,11 @@ namespace 电梯管理系统
                 if (caozuo == "ReadCardInfo")
                 {
 
-                    str = f.getCardInfo(args.data);
+                    fanhuizhi = f.getCardInfo(args.data);
 
                     #region 加密卡
                     // In this branch 55 means an encrypted card, a5 a new card and 85 no card.
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -635,7 +635,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 新卡
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -653,7 +653,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 无卡
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -670,10 +670,10 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 是否本小区的卡
-                    UserHelper.kafanhuizhi = " 卡信息：" + str;
+                    UserHelper.kafanhuizhi = " 卡信息：" + fanhuizhi;
                     // The reply is hex text split by spaces. Bytes 6 and 7 hold the site serial
                     // and byte 8 the card type.
-                    string[] bt2 = str.Split(' ');
+                    string[] bt2 = fanhuizhi.Split(' ');
                     #endregion
                     #region 判断是否本小区卡卡片
                     string temp_xuliehao = bt2[6].PadLeft(2, '0') + bt2[7].PadLeft(2, '0');
@@ -762,12 +762,12 @@ namespace 电梯管理系统
                 #region 卡初始化
                 if (caozuo == "ChuShiHuaCard")
                 {
-                    str = f.getChuShiHuaCard(args.data);
+                    fanhuizhi = f.getChuShiHuaCard(args.data);
                     // The reply is stored before the checks, so the raw reply is kept even on the
                     // early returns.
-                    UserHelper.kafanhuizhi = str;
+                    UserHelper.kafanhuizhi = fanhuizhi;
                     #region 加密卡
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -785,7 +785,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 新卡
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -803,7 +803,7 @@ namespace 电梯管理系统
                     }
                     #endregion
                     #region 无卡
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -823,7 +823,7 @@ namespace 电梯管理系统
                     #endregion
                     #region 初始化新卡
                     // aa is the only reply reported as a successful initialisation.
-                    if (str == "aa")
+                    if (fanhuizhi == "aa")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -845,24 +845,24 @@ namespace 电梯管理系统
                 #region 设备上次充值
                 if (caozuo == "UserChongZhi")
                 {
-                    str = f.GetUserChongZhi(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = f.GetUserChongZhi(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                 }
                 #endregion
                 #region 卡延长时间
                 if (caozuo == "YanChangTime")
                 {
-                    str = f.GetYanChangTime(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = f.GetYanChangTime(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                 }
                 #endregion
                 #region 写入数据
                 if (caozuo == "WriteCard")
                 {
-                    str = f.GetWriteCard(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = f.GetWriteCard(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                     // For a write, 55 means the card is not new, not that it is encrypted.
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -877,7 +877,7 @@ namespace 电梯管理系统
                             richTextBox2.Text = "此卡不是新卡！"; return;
                         }
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -896,10 +896,10 @@ namespace 电梯管理系统
                     // A reply of at least 48 space-separated fields counts as a completed write.
                     // It is only acted on when its first field is not "0" and
                     // MainFrm.nowcaozuojiemian is 管理卡.
-                    if (str.Split(' ').Length >= 48)
+                    if (fanhuizhi.Split(' ').Length >= 48)
                     {
 
-                        if (str.Split(' ')[0] != "0" && MainFrm.nowcaozuojiemian == "管理卡")
+                        if (fanhuizhi.Split(' ')[0] != "0" && MainFrm.nowcaozuojiemian == "管理卡")
                         {
                             // Only tab 0 saves here. The reissue on tab 2 saves in button17_Click
                             // right after sending.
@@ -933,9 +933,9 @@ namespace 电梯管理系统
                 #region 更改信息
                 if (caozuo == "UpdateCardInfo")
                 {
-                    str = f.GetUpdateCardInfo(args.data);
-                    UserHelper.kafanhuizhi = str;
-                    if (str == "55")
+                    fanhuizhi = f.GetUpdateCardInfo(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
+                    if (fanhuizhi == "55")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -950,7 +950,7 @@ namespace 电梯管理系统
                             richTextBox2.Text = "本卡片已加密，请与开发商联系！！"; return;
                         }
                     }
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -965,7 +965,7 @@ namespace 电梯管理系统
                             richTextBox2.Text = "本卡片为新卡"; return;
                         }
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
@@ -982,7 +982,7 @@ namespace 电梯管理系统
                     }
                     // This matches any reply that contains aa, not only one equal to it. It is
                     // checked only after 55, a5 and 85.
-                    if (str.Contains("aa"))
+                    if (fanhuizhi.Contains("aa"))
                     {
                         if (tabControl1.SelectedIndex == 0)
                         {
