@@ -141,41 +141,41 @@ namespace 电梯管理系统
                 // down to the 8 group.
                 if (type0 == "普通电梯")
                 {
-                    string a81 = GetDkxlc(UserHelper.dianti1Amen56);
-                    string a82 = GetDkxlc(UserHelper.dianti1Amen48);
-                    string a83 = GetDkxlc(UserHelper.dianti1Amen40);
-                    string a84 = GetDkxlc(UserHelper.dianti1Amen32);
-                    string a85 = GetDkxlc(UserHelper.dianti1Amen24);
-                    string a86 = GetDkxlc(UserHelper.dianti1Amen16);
-                    string a87 = GetDkxlc(UserHelper.dianti1Amen8);
-                    dianti1Louceng = a81 + a82 + a83 + a84 + a85 + a86 + a87;
+                    string lc56 = GetDkxlc(UserHelper.dianti1Amen56);
+                    string lc48 = GetDkxlc(UserHelper.dianti1Amen48);
+                    string lc40 = GetDkxlc(UserHelper.dianti1Amen40);
+                    string lc32 = GetDkxlc(UserHelper.dianti1Amen32);
+                    string lc24 = GetDkxlc(UserHelper.dianti1Amen24);
+                    string lc16 = GetDkxlc(UserHelper.dianti1Amen16);
+                    string lc8 = GetDkxlc(UserHelper.dianti1Amen8);
+                    dianti1Louceng = lc56 + lc48 + lc40 + lc32 + lc24 + lc16 + lc8;
                 }
                 else
                 {
-                    string d11 = "";
-                    if (UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4) { d11 = UserHelper.dianti1Amen32.Substring(0, 4); }
-                    string d22 = "";
-                    if (UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4) { d22 = UserHelper.dianti1Bmen32.Substring(0, 4); }
+                    string a32 = "";
+                    if (UserHelper.dianti1Amen32 != "" && UserHelper.dianti1Amen32.Length >= 4) { a32 = UserHelper.dianti1Amen32.Substring(0, 4); }
+                    string b32 = "";
+                    if (UserHelper.dianti1Bmen32 != "" && UserHelper.dianti1Bmen32.Length >= 4) { b32 = UserHelper.dianti1Bmen32.Substring(0, 4); }
                     // A through-door elevator takes the first 28 characters of the A-door and
                     // B-door masks. Only the first 4 characters of each 32 group are used.
-                    string dd1 = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + d11;
-                    string dd2 = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + d22;
+                    string amen = UserHelper.dianti1Amen8 + UserHelper.dianti1Amen16 + UserHelper.dianti1Amen24 + a32;
+                    string bmen = UserHelper.dianti1Bmen8 + UserHelper.dianti1Bmen16 + UserHelper.dianti1Bmen24 + b32;
                     // A door whose masks are shorter or unset is padded with closed floors to the
                     // other's length, so this elevator always sends its floor bytes.
-                    dd1 = dd1.PadRight(dd2.Length, '0');
-                    dd2 = dd2.PadRight(dd1.Length, '0');
-                    if (dd1.Length == dd2.Length)
+                    amen = amen.PadRight(bmen.Length, '0');
+                    bmen = bmen.PadRight(amen.Length, '0');
+                    if (amen.Length == bmen.Length)
                     {
-                        if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
-                        string ddd = "";
+                        if (amen.Length < 28) { amen = amen.PadRight(28, '0'); bmen = bmen.PadRight(28, '0'); }
+                        string jiaocuo = "";
                         // Interleaves the two doors character by character: A1 B1 A2 B2 and so on,
                         // giving 56 characters. These are then formatted as 7 bytes (14 hex
                         // digits).
                         for (int ii = 0; ii < 28; ii++)
                         {
-                            ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
+                            jiaocuo = jiaocuo + amen.Substring(ii, 1) + bmen.Substring(ii, 1);
                         }
-                        dianti1Louceng = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                        dianti1Louceng = GetDkxlc(jiaocuo).Trim().PadLeft(14, '0');
                         dianti1Louceng = dianti1Louceng.Substring(0, 2) + " " + dianti1Louceng.Substring(2, 2) + " " + dianti1Louceng.Substring(4, 2) + " " + dianti1Louceng.Substring(6, 2) + " " + dianti1Louceng.Substring(8, 2) + " " + dianti1Louceng.Substring(10, 2) + " " + dianti1Louceng.Substring(12, 2) + " ";
                     }
                 }
@@ -223,28 +223,28 @@ namespace 电梯管理系统
                     // The date text is split on '-', so the picker must show yyyy-MM-dd. Each date
                     // packs into 16 bits: year within the century in 7 bits, month in 4, day in 5.
                     // For example, 2024-05-09 gives 0011000 0101 01001.
-                    string[] sips = dateTimePicker8.Text.Split('-');
-                    string dd11 = sips[0].Substring(2);
-                    string dd22 = sips[1];
-                    string dd33 = sips[2];
-                    dd11 = Convert.ToString(Convert.ToInt32(dd11), 2).PadLeft(7, '0');
-                    dd22 = Convert.ToString(Convert.ToInt32(dd22), 2).PadLeft(4, '0');
-                    dd33 = Convert.ToString(Convert.ToInt32(dd33), 2).PadLeft(5, '0');
-                    string ddsy = dd11 + dd22 + dd33;
+                    string[] riqi1 = dateTimePicker8.Text.Split('-');
+                    string qishiNian = riqi1[0].Substring(2);
+                    string qishiYue = riqi1[1];
+                    string qishiRi = riqi1[2];
+                    qishiNian = Convert.ToString(Convert.ToInt32(qishiNian), 2).PadLeft(7, '0');
+                    qishiYue = Convert.ToString(Convert.ToInt32(qishiYue), 2).PadLeft(4, '0');
+                    qishiRi = Convert.ToString(Convert.ToInt32(qishiRi), 2).PadLeft(5, '0');
+                    string qishi = qishiNian + qishiYue + qishiRi;
 
-                    string[] sips2 = dateTimePicker7.Text.Split('-');
-                    string ddd11 = sips2[0].Substring(2);
-                    string ddd22 = sips2[1];
-                    string ddd33 = sips2[2];
-                    ddd11 = Convert.ToString(Convert.ToInt32(ddd11), 2).PadLeft(7, '0');
-                    ddd22 = Convert.ToString(Convert.ToInt32(ddd22), 2).PadLeft(4, '0');
-                    ddd33 = Convert.ToString(Convert.ToInt32(ddd33), 2).PadLeft(5, '0');
-                    string ddsy2 = ddd11 + ddd22 + ddd33;
+                    string[] riqi2 = dateTimePicker7.Text.Split('-');
+                    string jieshuNian = riqi2[0].Substring(2);
+                    string jieshuYue = riqi2[1];
+                    string jieshuRi = riqi2[2];
+                    jieshuNian = Convert.ToString(Convert.ToInt32(jieshuNian), 2).PadLeft(7, '0');
+                    jieshuYue = Convert.ToString(Convert.ToInt32(jieshuYue), 2).PadLeft(4, '0');
+                    jieshuRi = Convert.ToString(Convert.ToInt32(jieshuRi), 2).PadLeft(5, '0');
+                    string jieshu = jieshuNian + jieshuYue + jieshuRi;
 
                     // The two dates give four hex digits each, 4 bytes in all.
-                    ddsy = Getkxlc(ddsy).PadLeft(4, '0');
-                    ddsy2 = Getkxlc(ddsy2).PadLeft(4, '0');
-                    youxiaoqi = ddsy.Trim() + ddsy2.Trim();
+                    qishi = Getkxlc(qishi).PadLeft(4, '0');
+                    jieshu = Getkxlc(jieshu).PadLeft(4, '0');
+                    youxiaoqi = qishi.Trim() + jieshu.Trim();
                     youxiaoqi = youxiaoqi.Substring(0, 2) + " " + youxiaoqi.Substring(2, 2) + " " + youxiaoqi.Substring(4, 2) + " " + youxiaoqi.Substring(6, 2) + " ";
 
                 }
@@ -258,21 +258,21 @@ namespace 电梯管理系统
                 {
                     // The time must read HH:mm. The hour takes 5 bits and the minute 6, so 08:30
                     // gives 01000 011110. Two times make 22 bits, padded to 3 bytes.
-                    string[] sips = domainUpDown8.Text.Split(':');
-                    string sipi0 = sips[0];
-                    string sipi1 = sips[1];
-                    sipi0 = Convert.ToString(Convert.ToInt32(sipi0), 2).PadLeft(5, '0');
-                    sipi1 = Convert.ToString(Convert.ToInt32(sipi1), 2).PadLeft(6, '0');
-                    string gzsy = sipi0 + sipi1;
+                    string[] time1 = domainUpDown8.Text.Split(':');
+                    string qishihour = time1[0];
+                    string qishimin = time1[1];
+                    qishihour = Convert.ToString(Convert.ToInt32(qishihour), 2).PadLeft(5, '0');
+                    qishimin = Convert.ToString(Convert.ToInt32(qishimin), 2).PadLeft(6, '0');
+                    string qishi = qishihour + qishimin;
 
-                    string[] sipis = domainUpDown7.Text.Split(':');
-                    string sipi00 = sipis[0];
-                    string sipi11 = sipis[1];
-                    sipi00 = Convert.ToString(Convert.ToInt32(sipi00), 2).PadLeft(5, '0');
-                    sipi11 = Convert.ToString(Convert.ToInt32(sipi11), 2).PadLeft(6, '0');
-                    string gzsy22 = sipi00 + sipi11;
+                    string[] time2 = domainUpDown7.Text.Split(':');
+                    string jieshuhour = time2[0];
+                    string jieshumin = time2[1];
+                    jieshuhour = Convert.ToString(Convert.ToInt32(jieshuhour), 2).PadLeft(5, '0');
+                    jieshumin = Convert.ToString(Convert.ToInt32(jieshumin), 2).PadLeft(6, '0');
+                    string jieshu = jieshuhour + jieshumin;
 
-                    shiduan = gzsy + gzsy22;
+                    shiduan = qishi + jieshu;
                     shiduan = Getkxlc(shiduan).Trim().PadLeft(6, '0');
                     shiduan = shiduan.Substring(0, 2) + " " + shiduan.Substring(2, 2) + " " + shiduan.Substring(4, 2) + " ";
                 }
@@ -286,21 +286,21 @@ namespace 电梯管理系统
                 string vipShiduan = "00 00 00 ";
                 if (rdbyz50.Checked)
                 {
-                    string[] sipps = domainUpDown14.Text.Split(':');
-                    string sippi0 = sipps[0];
-                    string sippi1 = sipps[1];
-                    sippi0 = Convert.ToString(Convert.ToInt32(sippi0), 2).PadLeft(5, '0');
-                    sippi1 = Convert.ToString(Convert.ToInt32(sippi1), 2).PadLeft(6, '0');
-                    string gzsyy = sippi0 + sippi1;
+                    string[] time1 = domainUpDown14.Text.Split(':');
+                    string qishihour = time1[0];
+                    string qishimin = time1[1];
+                    qishihour = Convert.ToString(Convert.ToInt32(qishihour), 2).PadLeft(5, '0');
+                    qishimin = Convert.ToString(Convert.ToInt32(qishimin), 2).PadLeft(6, '0');
+                    string qishi = qishihour + qishimin;
 
-                    string[] sipiis = domainUpDown13.Text.Split(':');
-                    string sipi000 = sipiis[0];
-                    string sipi110 = sipiis[1];
-                    sipi000 = Convert.ToString(Convert.ToInt32(sipi000), 2).PadLeft(5, '0');
-                    sipi110 = Convert.ToString(Convert.ToInt32(sipi110), 2).PadLeft(6, '0');
-                    string gzsyyy = sipi000 + sipi110;
+                    string[] time2 = domainUpDown13.Text.Split(':');
+                    string jieshuhour = time2[0];
+                    string jieshumin = time2[1];
+                    jieshuhour = Convert.ToString(Convert.ToInt32(jieshuhour), 2).PadLeft(5, '0');
+                    jieshumin = Convert.ToString(Convert.ToInt32(jieshumin), 2).PadLeft(6, '0');
+                    string jieshu = jieshuhour + jieshumin;
 
-                    vipShiduan = gzsyy + gzsyyy;
+                    vipShiduan = qishi + jieshu;
                     vipShiduan = Getkxlc(vipShiduan).Trim().PadLeft(6, '0');
                     vipShiduan = vipShiduan.Substring(0, 2) + " " + vipShiduan.Substring(2, 2) + " " + vipShiduan.Substring(4, 2) + " ";
                 }
@@ -388,34 +388,34 @@ namespace 电梯管理系统
                     if (BLL.DiantiManager.GetDiantiByMc(txtyz43.Text).Type == true) { stype0 = "贯通门电梯"; }
                     if (stype0 == "普通电梯")
                     {
-                        string sa81 = GetDkxlc(UserHelper.dianti2Amen56);
-                        string sa82 = GetDkxlc(UserHelper.dianti2Amen48);
-                        string sa83 = GetDkxlc(UserHelper.dianti2Amen40);
-                        string sa84 = GetDkxlc(UserHelper.dianti2Amen32);
-                        string sa85 = GetDkxlc(UserHelper.dianti2Amen24);
-                        string sa86 = GetDkxlc(UserHelper.dianti2Amen16);
-                        string sa87 = GetDkxlc(UserHelper.dianti2Amen8);
-                        dianti2Louceng = sa81 + sa82 + sa83 + sa84 + sa85 + sa86 + sa87;
+                        string lc56 = GetDkxlc(UserHelper.dianti2Amen56);
+                        string lc48 = GetDkxlc(UserHelper.dianti2Amen48);
+                        string lc40 = GetDkxlc(UserHelper.dianti2Amen40);
+                        string lc32 = GetDkxlc(UserHelper.dianti2Amen32);
+                        string lc24 = GetDkxlc(UserHelper.dianti2Amen24);
+                        string lc16 = GetDkxlc(UserHelper.dianti2Amen16);
+                        string lc8 = GetDkxlc(UserHelper.dianti2Amen8);
+                        dianti2Louceng = lc56 + lc48 + lc40 + lc32 + lc24 + lc16 + lc8;
                     }
                     else
                     {
-                        string d11 = "";
-                        if (UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4) { d11 = UserHelper.dianti2Amen32.Substring(0, 4); }
-                        string d22 = "";
-                        if (UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4) { d22 = UserHelper.dianti2Bmen32.Substring(0, 4); }
-                        string dd1 = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + d11;
-                        string dd2 = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + d22;
-                        dd1 = dd1.PadRight(dd2.Length, '0');
-                        dd2 = dd2.PadRight(dd1.Length, '0');
-                        if (dd1.Length == dd2.Length)
+                        string a32 = "";
+                        if (UserHelper.dianti2Amen32 != "" && UserHelper.dianti2Amen32.Length >= 4) { a32 = UserHelper.dianti2Amen32.Substring(0, 4); }
+                        string b32 = "";
+                        if (UserHelper.dianti2Bmen32 != "" && UserHelper.dianti2Bmen32.Length >= 4) { b32 = UserHelper.dianti2Bmen32.Substring(0, 4); }
+                        string amen = UserHelper.dianti2Amen8 + UserHelper.dianti2Amen16 + UserHelper.dianti2Amen24 + a32;
+                        string bmen = UserHelper.dianti2Bmen8 + UserHelper.dianti2Bmen16 + UserHelper.dianti2Bmen24 + b32;
+                        amen = amen.PadRight(bmen.Length, '0');
+                        bmen = bmen.PadRight(amen.Length, '0');
+                        if (amen.Length == bmen.Length)
                         {
-                            if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
-                            string ddd = "";
+                            if (amen.Length < 28) { amen = amen.PadRight(28, '0'); bmen = bmen.PadRight(28, '0'); }
+                            string jiaocuo = "";
                             for (int ii = 0; ii < 28; ii++)
                             {
-                                ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
+                                jiaocuo = jiaocuo + amen.Substring(ii, 1) + bmen.Substring(ii, 1);
                             }
-                            dianti2Louceng = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                            dianti2Louceng = GetDkxlc(jiaocuo).Trim().PadLeft(14, '0');
                             dianti2Louceng = dianti2Louceng.Substring(0, 2) + " " + dianti2Louceng.Substring(2, 2) + " " + dianti2Louceng.Substring(4, 2) + " " + dianti2Louceng.Substring(6, 2) + " " + dianti2Louceng.Substring(8, 2) + " " + dianti2Louceng.Substring(10, 2) + " " + dianti2Louceng.Substring(12, 2) + " ";
                         }
                     }
@@ -433,34 +433,34 @@ namespace 电梯管理系统
                         if (BLL.DiantiManager.GetDiantiByMc(txtyz41.Text).Type == true) { sstype0 = "贯通门电梯"; }
                         if (sstype0 == "普通电梯")
                         {
-                            string ssa81 = GetDkxlc(UserHelper.dianti3Amen56);
-                            string ssa82 = GetDkxlc(UserHelper.dianti3Amen48);
-                            string ssa83 = GetDkxlc(UserHelper.dianti3Amen40);
-                            string ssa84 = GetDkxlc(UserHelper.dianti3Amen32);
-                            string ssa85 = GetDkxlc(UserHelper.dianti3Amen24);
-                            string ssa86 = GetDkxlc(UserHelper.dianti3Amen16);
-                            string ssa87 = GetDkxlc(UserHelper.dianti3Amen8);
-                            dianti3Louceng = ssa81 + ssa82 + ssa83 + ssa84 + ssa85 + ssa86 + ssa87;
+                            string lc56 = GetDkxlc(UserHelper.dianti3Amen56);
+                            string lc48 = GetDkxlc(UserHelper.dianti3Amen48);
+                            string lc40 = GetDkxlc(UserHelper.dianti3Amen40);
+                            string lc32 = GetDkxlc(UserHelper.dianti3Amen32);
+                            string lc24 = GetDkxlc(UserHelper.dianti3Amen24);
+                            string lc16 = GetDkxlc(UserHelper.dianti3Amen16);
+                            string lc8 = GetDkxlc(UserHelper.dianti3Amen8);
+                            dianti3Louceng = lc56 + lc48 + lc40 + lc32 + lc24 + lc16 + lc8;
                         }
                         else
                         {
-                            string d11 = "";
-                            if (UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4) { d11 = UserHelper.dianti3Amen32.Substring(0, 4); }
-                            string d22 = "";
-                            if (UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4) { d22 = UserHelper.dianti3Bmen32.Substring(0, 4); }
-                            string dd1 = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + d11;
-                            string dd2 = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + d22;
-                            dd1 = dd1.PadRight(dd2.Length, '0');
-                            dd2 = dd2.PadRight(dd1.Length, '0');
-                            if (dd1.Length == dd2.Length)
+                            string a32 = "";
+                            if (UserHelper.dianti3Amen32 != "" && UserHelper.dianti3Amen32.Length >= 4) { a32 = UserHelper.dianti3Amen32.Substring(0, 4); }
+                            string b32 = "";
+                            if (UserHelper.dianti3Bmen32 != "" && UserHelper.dianti3Bmen32.Length >= 4) { b32 = UserHelper.dianti3Bmen32.Substring(0, 4); }
+                            string amen = UserHelper.dianti3Amen8 + UserHelper.dianti3Amen16 + UserHelper.dianti3Amen24 + a32;
+                            string bmen = UserHelper.dianti3Bmen8 + UserHelper.dianti3Bmen16 + UserHelper.dianti3Bmen24 + b32;
+                            amen = amen.PadRight(bmen.Length, '0');
+                            bmen = bmen.PadRight(amen.Length, '0');
+                            if (amen.Length == bmen.Length)
                             {
-                                if (dd1.Length < 28) { dd1 = dd1.PadRight(28, '0'); dd2 = dd2.PadRight(28, '0'); }
-                                string ddd = "";
+                                if (amen.Length < 28) { amen = amen.PadRight(28, '0'); bmen = bmen.PadRight(28, '0'); }
+                                string jiaocuo = "";
                                 for (int ii = 0; ii < 28; ii++)
                                 {
-                                    ddd = ddd + dd1.Substring(ii, 1) + dd2.Substring(ii, 1);
+                                    jiaocuo = jiaocuo + amen.Substring(ii, 1) + bmen.Substring(ii, 1);
                                 }
-                                dianti3Louceng = GetDkxlc(ddd).Trim().PadLeft(14, '0');
+                                dianti3Louceng = GetDkxlc(jiaocuo).Trim().PadLeft(14, '0');
                                 dianti3Louceng = dianti3Louceng.Substring(0, 2) + " " + dianti3Louceng.Substring(2, 2) + " " + dianti3Louceng.Substring(4, 2) + " " + dianti3Louceng.Substring(6, 2) + " " + dianti3Louceng.Substring(8, 2) + " " + dianti3Louceng.Substring(10, 2) + " " + dianti3Louceng.Substring(12, 2) + " ";
                             }
                         }
