@@ -524,10 +524,10 @@ namespace 电梯管理系统
                 try
                 {
                     Model.User user = BLL.UserManager.GetUserByLoginID(UserHelper.username);
-                    int xianshujie = user.Chongzhishangxian;
+                    int chongzhishangxian = user.Chongzhishangxian;
                     // An amount too large for Int32 throws here and is over the limit as well. A
                     // non-numeric amount or a missing user shows its own error.
-                    if (Convert.ToInt32(txtyz54.Text) > xianshujie)
+                    if (Convert.ToInt32(txtyz54.Text) > chongzhishangxian)
                     {
                         MessageBox.Show("充值金额已超过您的充值上限！请重新输入！");
                         txtyz54.Focus();

@@ -378,7 +378,7 @@ namespace 电梯管理系统
             try
             {
                 caozuo = "WriteCard";
-                string kensllic = "10 ";
+                string qianzhui = "10 ";
                 string kahaoic = this.txtyz4.Text;
                 string kahaoshiliu = "";
                 kahaoic = kahaoic.Trim();
@@ -397,7 +397,7 @@ namespace 电梯管理系统
                 {
                     kahaoshiliu = Convert.ToString(Convert.ToInt32(kahaoic), 16).PadLeft(4, '0');
                     kahaoshiliu = kahaoshiliu.Substring(0, 2) + " " + kahaoshiliu.Substring(2, 2) + " ";
-                    kahaoshiliu = kensllic + kahaoshiliu;
+                    kahaoshiliu = qianzhui + kahaoshiliu;
                 }
                 // The four-digit room number is split into two decimal pairs, and each pair is
                 // written as one hex byte. Example: "1203" becomes "0c 03 ". The length check
@@ -581,7 +581,7 @@ namespace 电梯管理系统
                 {
                     shiduankongzhi = "00 00 00 ";
                 }
-                string yeZhuCaoZuo = "00 00 00 ";
+                string vipShiduan = "00 00 00 ";
                 if (rdbyz46.Checked == true)
                 {
                     // The VIP time window uses the same 22-bit start/end packing as the
@@ -601,9 +601,9 @@ namespace 电梯管理系统
                     jieshumin = Convert.ToString(Convert.ToInt32(jieshumin), 2).PadLeft(6, '0');
                     string jieshu = jieshuhour + jieshumin;
 
-                    yeZhuCaoZuo = qishi + jieshu;
-                    yeZhuCaoZuo = Getkxlc(yeZhuCaoZuo).Trim().PadLeft(6, '0');
-                    yeZhuCaoZuo = yeZhuCaoZuo.Substring(0, 2) + " " + yeZhuCaoZuo.Substring(2, 2) + " " + yeZhuCaoZuo.Substring(4, 2) + " ";
+                    vipShiduan = qishi + jieshu;
+                    vipShiduan = Getkxlc(vipShiduan).Trim().PadLeft(6, '0');
+                    vipShiduan = vipShiduan.Substring(0, 2) + " " + vipShiduan.Substring(2, 2) + " " + vipShiduan.Substring(4, 2) + " ";
                 }
 
                 string shujiyongfa = "";
@@ -618,7 +618,7 @@ namespace 电梯管理系统
                 {
                     shujiyongfa = "00 ";
                 }
-                string numberofPussingUse = Convert.ToString(model.Dijicibuban, 16).PadLeft(2, '0') + " ";
+                string bubancishu = Convert.ToString(model.Dijicibuban, 16).PadLeft(2, '0') + " ";
                 string anXing = "";
                 if (rdbyz46.Checked == true)
                 {
@@ -680,8 +680,8 @@ namespace 电梯管理系统
                 // everything after it. Fields that are switched off are filled with zero bytes,
                 // which keeps their width.
                 string command = ICCard.ICWriteDataHead + GD + kahaoshiliu + xuanceng + dianti1 + temp1 +
-                                        chengtidikouMoney + yongtishiduan + shiduankongzhi + yeZhuCaoZuo + shujiyongfa +
-                                        numberofPussingUse + anXing;
+                                        chengtidikouMoney + yongtishiduan + shiduankongzhi + vipShiduan + shujiyongfa +
+                                        bubancishu + anXing;
                 // The lift 2 block is appended only when a second lift is named, and lift 3 only
                 // inside that. The card therefore holds one, two or three lift blocks in order,
                 // matching the mode-byte flag.
