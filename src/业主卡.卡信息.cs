@@ -391,15 +391,13 @@ namespace 电梯管理系统
                                 kc2 = kc2 + diantik1.Substring(i, 1);
                             }
                         }
-                        string kcmem1 = kc1;
                         // Door A text is assigned and door B is appended right after it, with no
                         // separator between the two.
                         kedongloushu11 = "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
-                            kcmem1, dyhs1.Memo);
+                            kc1, dyhs1.Memo);
 
-                        kcmem1 = kc2;
                         kedongloushu11 += "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
-                            kcmem1, dyhs1.Memo);
+                            kc2, dyhs1.Memo);
                     }
                 }
             }
@@ -574,13 +572,11 @@ namespace 电梯管理系统
                                 kc2 = kc2 + diantik1.Substring(i, 1);
                             }
                         }
-                        string kcmem1 = kc1;
                         kedongloushu22 = "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
-                            kcmem1, dyhs1.Memo);
+                            kc1, dyhs1.Memo);
 
-                        kcmem1 = kc2;
                         kedongloushu22 +=  "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
-                            kcmem1, dyhs1.Memo);
+                            kc2, dyhs1.Memo);
                     }
                 }
             }
@@ -752,13 +748,11 @@ namespace 电梯管理系统
                                 kc2 = kc2 + diantik1.Substring(i, 1);
                             }
                         }
-                        string kcmem1 = kc1;
                         kedongloushu33 =  "A门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
-                            kcmem1, dyhs1.Memo);
+                            kc1, dyhs1.Memo);
 
-                        kcmem1 = kc2;
                         kedongloushu33 += "B门: " + ICCard.GetUsedFloors(dyhs1.Qishiceng, dyhs1.Zongceng, 
-                            kcmem1, dyhs1.Memo);
+                            kc2, dyhs1.Memo);
                     }
                 }
             }
