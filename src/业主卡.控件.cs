@@ -384,7 +384,7 @@ namespace 电梯管理系统
 		/// read before then must allow for null.
 		/// </summary>
 		private string	caozuo;
-		private string  str;
+		private string  fanhuizhi;
 		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>

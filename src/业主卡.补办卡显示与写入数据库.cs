@@ -386,8 +386,8 @@ namespace 电梯管理系统
         private void usbHidPort1_OnDeviceArrived(Object sender, EventArgs e)
         {
             // The arrival message is stored in shared UserHelper state, not shown directly.
-            str = "发现一个设备！";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "发现一个设备！";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
         private void radioButton48_CheckedChanged(Object sender, EventArgs e)
         {

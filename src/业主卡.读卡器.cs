@@ -30,18 +30,18 @@ namespace 电梯管理系统
                 //读卡卡号
                 if (caozuo == "ReadCardId")
                 {
-                    str = MainFrm.f.getCardID(args.data);
-                    UserHelper.kafanhuizhi = "卡号：" + str;
+                    fanhuizhi = MainFrm.f.getCardID(args.data);
+                    UserHelper.kafanhuizhi = "卡号：" + fanhuizhi;
                     //记录当前卡号
-                    _CurrentCardID = str;
+                    _CurrentCardID = fanhuizhi;
                 };
                 //连接读写器
                 if (caozuo == "ConnectRead")
                 {
-                    str = MainFrm.f.getlianjieDuxieQi(args.data);
+                    fanhuizhi = MainFrm.f.getlianjieDuxieQi(args.data);
                     // The connection reply is a list of fields separated by semicolons, and each
                     // one is appended to the shared reply text on its own line.
-                    string[] Kxx = str.Split(';');
+                    string[] Kxx = fanhuizhi.Split(';');
                     for (int i = 0; i < Kxx.Length; i++)
                     {
                         UserHelper.kafanhuizhi = UserHelper.kafanhuizhi + Kxx[i] + "\n";
@@ -75,10 +75,10 @@ namespace 电梯管理系统
                 //读卡信息
                 if (caozuo == "ReadCardInfo")
                 {
-                    str = MainFrm.f.getCardInfo(args.data);
+                    fanhuizhi = MainFrm.f.getCardInfo(args.data);
                     // "55", "a5" and "85" are status replies rather than card contents. Each
                     // writes a message to the box of the open page and stops processing.
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         // Pages 0 to 3 map to richTextBox1, 3, 4 and 2 in that order. The same
                         // mapping is used throughout this handler.
@@ -100,7 +100,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -120,7 +120,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -142,8 +142,8 @@ namespace 电梯管理系统
                     }
                     // Card contents are space-separated hex bytes, and the fields below are read
                     // from them by position.
-                    UserHelper.kafanhuizhi = " 卡信息：" + str;
-                    string[] Kxx = str.Split(' ');
+                    UserHelper.kafanhuizhi = " 卡信息：" + fanhuizhi;
+                    string[] Kxx = fanhuizhi.Split(' ');
 
                     //验证序列号
                     string xuliehao = Kxx[6].PadLeft(2, '0') + Kxx[7].PadLeft(2, '0');
@@ -248,9 +248,9 @@ namespace 电梯管理系统
                 //初始化
                 if (caozuo == "ChuShiHuaCard")
                 {
-                    str = MainFrm.f.getChuShiHuaCard(args.data);
-                    UserHelper.kafanhuizhi = str;
-                    if (str == "55")
+                    fanhuizhi = MainFrm.f.getChuShiHuaCard(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
+                    if (fanhuizhi == "55")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -270,7 +270,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -290,7 +290,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -312,7 +312,7 @@ namespace 电梯管理系统
                     }
                     // "aa" is the success reply for initialisation. Any other reply leaves the
                     // boxes unchanged and is only placed in the shared reply text.
-                    if (str == "aa")
+                    if (fanhuizhi == "aa")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -338,23 +338,23 @@ namespace 电梯管理系统
                 {
                     // Top-up and time-extension replies are only placed in the shared reply text,
                     // and no box on this form is updated.
-                    str = MainFrm.f.GetUserChongZhi(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = MainFrm.f.GetUserChongZhi(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                 }
                 //延长时间反馈
                 if (caozuo == "YanChangTime")
                 {
-                    str = MainFrm.f.GetYanChangTime(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = MainFrm.f.GetYanChangTime(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                 }
                 //写卡
                 if (caozuo == "WriteCard")
                 {
-                    str = MainFrm.f.GetWriteCard(args.data);
-                    UserHelper.kafanhuizhi = str;
+                    fanhuizhi = MainFrm.f.GetWriteCard(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
                     // For a write, "55" means the card is not blank. This differs from the read
                     // and initialise replies, where the same code means the card is encrypted.
-                    if (str == "55")
+                    if (fanhuizhi == "55")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -374,7 +374,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -396,12 +396,12 @@ namespace 电梯管理系统
                     }
 
                     //写卡成功，判断是否写数据库
-                    if (str.Split(' ').Length >= 48)
+                    if (fanhuizhi.Split(' ').Length >= 48)
                     {
                         // The database is touched only when the first field is not "0" and the
                         // owner-card screen is the active one. This keeps a write started from
                         // another screen from being recorded against an owner card here.
-                        if (str.Split(' ')[0] != "0" && MainFrm.nowcaozuojiemian == "业主卡")
+                        if (fanhuizhi.Split(' ')[0] != "0" && MainFrm.nowcaozuojiemian == "业主卡")
                         {
                             if (tabctlyz.SelectedIndex == 0)
                             {
@@ -482,9 +482,9 @@ namespace 电梯管理系统
                 //修改业主卡
                 if (caozuo == "UpdateCardInfo")
                 {
-                    str = MainFrm.f.GetUpdateCardInfo(args.data);
-                    UserHelper.kafanhuizhi = str;
-                    if (str == "55")
+                    fanhuizhi = MainFrm.f.GetUpdateCardInfo(args.data);
+                    UserHelper.kafanhuizhi = fanhuizhi;
+                    if (fanhuizhi == "55")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -504,7 +504,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "a5")
+                    if (fanhuizhi == "a5")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -524,7 +524,7 @@ namespace 电梯管理系统
                         }
                         return;
                     }
-                    if (str == "85")
+                    if (fanhuizhi == "85")
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -546,7 +546,7 @@ namespace 电梯管理系统
                     }
                     // A success reply only has to contain "aa", whereas the initialise reply must
                     // equal "aa" exactly.
-                    if (str.Contains("aa"))
+                    if (fanhuizhi.Contains("aa"))
                     {
                         if (tabctlyz.SelectedIndex == 0)
                         {
@@ -573,8 +573,8 @@ namespace 电梯管理系统
         private void usbHidPort1_OnDataSend(object sender, EventArgs e)
         {
             // The send event only updates the shared reply text, and no control is touched.
-            str = "部分数据被发送";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "部分数据被发送";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnDeviceRemoved(object sender, EventArgs e)
@@ -587,16 +587,16 @@ namespace 电梯管理系统
             }
             else
             {
-                str = "设备已移动";
-                UserHelper.kafanhuizhi = str;
+                fanhuizhi = "设备已移动";
+                UserHelper.kafanhuizhi = fanhuizhi;
             }
         }
 
         private void usbHidPort1_OnSpecifiedDeviceArrived(object sender, EventArgs e)
         {
             // Arrival changes no control, so this handler does not marshal to the UI thread.
-            str = "设备已找到";
-            UserHelper.kafanhuizhi = str;
+            fanhuizhi = "设备已找到";
+            UserHelper.kafanhuizhi = fanhuizhi;
         }
 
         private void usbHidPort1_OnSpecifiedDeviceRemoved(object sender, EventArgs e)
@@ -608,8 +608,8 @@ namespace 电梯管理系统
             }
             else
             {
-                str = "我的设备已被移除";
-                UserHelper.kafanhuizhi = str;
+                fanhuizhi = "我的设备已被移除";
+                UserHelper.kafanhuizhi = fanhuizhi;
             }
         }
     }
