@@ -399,15 +399,15 @@ namespace 电梯管理系统
                 // A normal elevator writes only the A-door masks, highest floor group first.
                 if (pt == "普通电梯")
                 {
-                    string a8 = GetDkxlc(UserHelper.dianti1Amen56);
-                    string a7 = GetDkxlc(UserHelper.dianti1Amen48);
-                    string a6 = GetDkxlc(UserHelper.dianti1Amen40);
-                    string a5 = GetDkxlc(UserHelper.dianti1Amen32);
-                    string a4 = GetDkxlc(UserHelper.dianti1Amen24);
-                    string a3 = GetDkxlc(UserHelper.dianti1Amen16);
-                    string a2 = GetDkxlc(UserHelper.dianti1Amen8);
+                    string lc56 = GetDkxlc(UserHelper.dianti1Amen56);
+                    string lc48 = GetDkxlc(UserHelper.dianti1Amen48);
+                    string lc40 = GetDkxlc(UserHelper.dianti1Amen40);
+                    string lc32 = GetDkxlc(UserHelper.dianti1Amen32);
+                    string lc24 = GetDkxlc(UserHelper.dianti1Amen24);
+                    string lc16 = GetDkxlc(UserHelper.dianti1Amen16);
+                    string lc8 = GetDkxlc(UserHelper.dianti1Amen8);
 
-                    dkxlc = a8 + a7 + a6 + a5 + a4 + a3 + a2;
+                    dkxlc = lc56 + lc48 + lc40 + lc32 + lc24 + lc16 + lc8;
                 }
                 else
                 {
@@ -696,15 +696,15 @@ namespace 电梯管理系统
                     }
                     if (pt2 == "普通电梯")
                     {
-                        string a8 = GetDkxlc(UserHelper.dianti2Amen56);
-                        string a7 = GetDkxlc(UserHelper.dianti2Amen48);
-                        string a6 = GetDkxlc(UserHelper.dianti2Amen40);
-                        string a5 = GetDkxlc(UserHelper.dianti2Amen32);
-                        string a4 = GetDkxlc(UserHelper.dianti2Amen24);
-                        string a3 = GetDkxlc(UserHelper.dianti2Amen16);
-                        string a2 = GetDkxlc(UserHelper.dianti2Amen8);
+                        string lc56 = GetDkxlc(UserHelper.dianti2Amen56);
+                        string lc48 = GetDkxlc(UserHelper.dianti2Amen48);
+                        string lc40 = GetDkxlc(UserHelper.dianti2Amen40);
+                        string lc32 = GetDkxlc(UserHelper.dianti2Amen32);
+                        string lc24 = GetDkxlc(UserHelper.dianti2Amen24);
+                        string lc16 = GetDkxlc(UserHelper.dianti2Amen16);
+                        string lc8 = GetDkxlc(UserHelper.dianti2Amen8);
 
-                        dkxlc2 = a8 + a7 + a6 + a5 + a4 + a3 + a2;
+                        dkxlc2 = lc56 + lc48 + lc40 + lc32 + lc24 + lc16 + lc8;
                     }
                     else
                     {
@@ -756,14 +756,14 @@ namespace 电梯管理系统
                         }
                         if (pt3 == "普通电梯")
                         {
-                            string a8 = GetDkxlc(UserHelper.dianti3Amen56);
-                            string a7 = GetDkxlc(UserHelper.dianti3Amen48);
-                            string a6 = GetDkxlc(UserHelper.dianti3Amen40);
-                            string a5 = GetDkxlc(UserHelper.dianti3Amen32);
-                            string a4 = GetDkxlc(UserHelper.dianti3Amen24);
-                            string a3 = GetDkxlc(UserHelper.dianti3Amen16);
-                            string a2 = GetDkxlc(UserHelper.dianti3Amen8);
-                            dkxlc3 = a8 + a7 + a6 + a5 + a4 + a3 + a2;
+                            string lc56 = GetDkxlc(UserHelper.dianti3Amen56);
+                            string lc48 = GetDkxlc(UserHelper.dianti3Amen48);
+                            string lc40 = GetDkxlc(UserHelper.dianti3Amen40);
+                            string lc32 = GetDkxlc(UserHelper.dianti3Amen32);
+                            string lc24 = GetDkxlc(UserHelper.dianti3Amen24);
+                            string lc16 = GetDkxlc(UserHelper.dianti3Amen16);
+                            string lc8 = GetDkxlc(UserHelper.dianti3Amen8);
+                            dkxlc3 = lc56 + lc48 + lc40 + lc32 + lc24 + lc16 + lc8;
                         }
                         else
                         {

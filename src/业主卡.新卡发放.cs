@@ -619,69 +619,69 @@ namespace 电梯管理系统
                     shujiyongfa = "00 ";
                 }
                 string bubancishu = Convert.ToString(model.Dijicibuban, 16).PadLeft(2, '0') + " ";
-                string anXing = "";
+                string biaozhiwei = "";
                 if (rdbyz46.Checked == true)
                 {
-                    anXing += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    anXing += "0";
+                    biaozhiwei += "0";
                 }
                 if (rdbyz7.Checked == true)
                 {
-                    anXing += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    anXing += "0";
+                    biaozhiwei += "0";
                 }
                 if (rdbyz6.Checked == true || rdbyz5.Checked == true)
                 {
-                    anXing += "1";
+                    biaozhiwei += "1";
                 }
                 else
                 {
-                    anXing += "0";
+                    biaozhiwei += "0";
                 }
                 // The second-lift flag tests the lift text without trimming, which matches the
                 // check that later appends the lift 2 block. Whitespace alone therefore counts as
                 // a lift in both places.
                 if (this.txtyz7.Text.Length == 0)
                 {
-                    anXing += "0";
+                    biaozhiwei += "0";
                 }
                 else
                 {
-                    anXing += "1";
+                    biaozhiwei += "1";
                 }
                 // The mode byte holds five flags, from high to low: VIP, validity dates, prepaid
                 // balance or count, second lift present, and the floor-selection mode. The left
                 // padding puts these in the low five bits of the byte.
                 if (this.rdbyz1.Checked)
                 {
-                    anXing += "0";
+                    biaozhiwei += "0";
                 }
                 else
                 {
-                    anXing += "1";
+                    biaozhiwei += "1";
                 }
-                anXing = anXing.PadLeft(8, '0');
-                anXing = Getkxlc(anXing);
+                biaozhiwei = biaozhiwei.PadLeft(8, '0');
+                biaozhiwei = Getkxlc(biaozhiwei);
 
                 // The dongle serial is sent as two bytes. Serials above 0xFFFF produce more than
                 // four hex digits, and then only the first four are used.
-                string GD = UserHelper.xuliehao;
-                GD = Convert.ToString(Convert.ToInt32(GD), 16).PadLeft(4, '0');
-                GD = GD.Substring(0, 2) + " " + GD.Substring(2, 2) + " ";
+                string xuliehao = UserHelper.xuliehao;
+                xuliehao = Convert.ToString(Convert.ToInt32(xuliehao), 16).PadLeft(4, '0');
+                xuliehao = xuliehao.Substring(0, 2) + " " + xuliehao.Substring(2, 2) + " ";
 
                 // The order of the segments is the card layout. The fields that follow are
                 // identified by position, so reordering, dropping or resizing any segment shifts
                 // everything after it. Fields that are switched off are filled with zero bytes,
                 // which keeps their width.
-                string command = ICCard.ICWriteDataHead + GD + kahaoshiliu + xuanceng + dianti1 + temp1 +
+                string command = ICCard.ICWriteDataHead + xuliehao + kahaoshiliu + xuanceng + dianti1 + temp1 +
                                         chengtidikouMoney + yongtishiduan + shiduankongzhi + vipShiduan + shujiyongfa +
-                                        bubancishu + anXing;
+                                        bubancishu + biaozhiwei;
                 // The lift 2 block is appended only when a second lift is named, and lift 3 only
                 // inside that. The card therefore holds one, two or three lift blocks in order,
                 // matching the mode-byte flag.

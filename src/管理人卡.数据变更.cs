@@ -286,15 +286,15 @@ namespace 电梯管理系统
                 string _buchangzhuanyequan = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
                 _buchangzhuanyequan = _buchangzhuanyequan.Substring(0, 2) + " " + _buchangzhuanyequan.Substring(2) + " ";
                 string _kexuanlouceng = "00 00 00 00 00 00 00 ";
-                string _dianti1nian = "";
+                string _dianti1id = "";
                 if (this.textBox16.Text == "")
                 {
-                    _dianti1nian = "00 ";
+                    _dianti1id = "00 ";
                 }
                 else
                 {
                     int _id1 = DiantiManager.GetDiantiByMc(this.textBox16.Text).Id;
-                    _dianti1nian = Convert.ToString(_id1, 16).PadLeft(2, '0') + " ";
+                    _dianti1id = Convert.ToString(_id1, 16).PadLeft(2, '0') + " ";
                     string sd = "普通电梯";
                     if (DiantiManager.GetDiantiByMc(this.textBox16.Text).Type == true)
                     {
@@ -503,7 +503,7 @@ namespace 电梯管理系统
                 // serial, card number, two zero bytes, elevator 1 id and floors, count, term, time
                 // window, three zero bytes, weekdays, Dijicibuban, then flags. Reordering or
                 // resizing any field shifts every field after it.
-                string icjuan = ICCard.ICWriteDataHead + _Xuliehao + _zqid + _buchangzhuanyequan + _dianti1nian +
+                string icjuan = ICCard.ICWriteDataHead + _Xuliehao + _zqid + _buchangzhuanyequan + _dianti1id +
                 _kexuanlouceng + _xiandingcishu + _xiandingqixian + _xiandingshiduan + _kaicizongshu + _keyongriqi +
                 _dijiceng + _fuzhuxinxi;
 

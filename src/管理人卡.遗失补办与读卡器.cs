@@ -360,8 +360,8 @@ namespace 电梯管理系统
                 // one (textBox22) is only added when the second (textBox24) is filled.
                 if (textBox24.Text.Length > 0)
                 {
-                    int tempdiantikuandao1 = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox24.Text).Id;
-                    string sz9a1 = Convert.ToString(tempdiantikuandao1, 16).PadLeft(2, '0') + " ";
+                    int dianti2id = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox24.Text).Id;
+                    string sz9a1 = Convert.ToString(dianti2id, 16).PadLeft(2, '0') + " ";
 
 
                     string sz8a1 = "";
@@ -421,8 +421,8 @@ namespace 电梯管理系统
 
                     if (textBox22.Text.Length > 0)
                     {
-                        int tempdiantikuandao2 = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox22.Text).Id;
-                        string sz9a2 = Convert.ToString(tempdiantikuandao2, 16).PadLeft(2, '0') + " ";
+                        int dianti3id = 电梯管理系统.BLL.DiantiManager.GetDiantiByMc(textBox22.Text).Id;
+                        string sz9a2 = Convert.ToString(dianti3id, 16).PadLeft(2, '0') + " ";
 
                         string sz8a2 = "";
                         string dtmc3 = "普通电梯";
