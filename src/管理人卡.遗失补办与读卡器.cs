@@ -119,8 +119,8 @@ namespace 电梯管理系统
                     kahao = s_card + kahao;
                 }
                 //层卡人
-                string baoliu = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
-                baoliu = baoliu.Substring(0, 2) + " " + baoliu.Substring(2) + " ";
+                string chikaren = Convert.ToString(Convert.ToInt32("0000"), 16).PadLeft(4, '0');
+                chikaren = chikaren.Substring(0, 2) + " " + chikaren.Substring(2) + " ";
                 //电梯门禁
                 string s_8A1 = "00 00 00 00 00 00 00 ";//电梯门禁
                 string s_9A = "";
@@ -352,7 +352,7 @@ namespace 电梯管理系统
                 // The field order is fixed: header, serial, card number, holder, elevator Id,
                 // floors, count, dates, time window, zero field, weekdays, reissue count, control
                 // byte.
-                string writebufer = card80 + card80xuliehao + kahao + baoliu + s_9A + s_8A1 + xiandingcishu
+                string writebufer = card80 + card80xuliehao + kahao + chikaren + s_9A + s_8A1 + xiandingcishu
                     + youxiaoqi + shijiduan + maima + yongtixingqi + dijicibuban + kongzhizi;
 
 
